@@ -1,0 +1,6 @@
+namespace NorviMex.Common.Caching.Memory
+{
+    internal partial class InMemoryBeaconPayloadsCache : IBeaconPayloadsCache
+    {
+    }
+}

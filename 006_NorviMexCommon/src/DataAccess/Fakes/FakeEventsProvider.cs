@@ -1,0 +1,197 @@
+using NorviMex.Common.DataModels;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Linq;
+using System;
+using NorviMex.Common.Utility.Constants;
+using NorviMex.Common.Exceptions;
+using NorviMex.Common.DataModels.Responses;
+
+namespace NorviMex.Common.DataAccess.Fakes
+{
+    public class FakeEventsProvider : IEventsProvider
+    {
+        /// <summary>
+        /// Holds the subscribed events. Its comparer makes events with the same Id count as one
+        /// entry.
+        /// </summary>
+        readonly HashSet<NorviMexEvent> userEvents;
+        IEnumerable<NorviMexEvent> fakeEvents = new NorviMexEvent[] { };
+
+        /// <summary>
+        /// The single sample talk is only returned for event id 1, in GetEventTalksAsync.
+        /// </summary>
+        IEnumerable<Talk> fakeTalks = new Talk[]
+        {
+            new Talk(0, "Test Talk", "This is a test talk", "Test room", DateTime.Now, 0, "Sample Speaker", "")
+        };
+
+        static NorviMexProfile fakeSpeaker = new NorviMexProfile
+        {
+            Name = "Sample Speaker"
+        };
+
+        public FakeEventsProvider()
+        {
+            this.userEvents = new HashSet<NorviMexEvent>(new NorviMexEventComparer());
+        }
+
+        public async System.Threading.Tasks.Task<IEnumerable<NorviMexEvent>> GetPublicEventsAsync()
+        {
+            await Task.Delay(MiscConstants.FakeOperationsDelay);
+            return this.fakeEvents;
+        }
+
+        /// <summary>
+        /// The paging arguments are ignored. The whole list always comes back as one page, numbered
+        /// 0, that is both first and last.
+        /// </summary>
+        public async System.Threading.Tasks.Task<PaginatedResponse<NorviMexEvent>> GetPublicEventsAsync(int paginationSkip, int amount)
+        {
+            await Task.Delay(MiscConstants.FakeOperationsDelay);
+            return new PaginatedResponse<NorviMexEvent>
+            {
+                Contents = this.fakeEvents,
+                IsLastPage = true,
+                IsFirstPage = true,
+                TotalElements = this.fakeEvents.Count(),
+                PageCount = 1,
+                PageNumber = 0,
+                NumberOfElements = this.fakeEvents.Count()
+            };
+        }
+
+        public async System.Threading.Tasks.Task<IEnumerable<NorviMexEvent>> GetUserEventsAsync()
+        {
+            await Task.Delay(MiscConstants.FakeOperationsDelay);
+            // The live set is returned, not a copy, so later subscribe and unsubscribe calls show
+            // through an enumeration the caller still holds.
+            return this.userEvents;
+        }
+
+        public async System.Threading.Tasks.Task<NorviMexEvent> SubscribeToEventAsync(long eventId, long userId)
+        {
+            await Task.Delay(MiscConstants.FakeOperationsDelay);
+            // The event must exist among fakeEvents. An unknown id throws even if the user is
+            // already subscribed.
+            var targetEvent = this.fakeEvents.FirstOrDefault(x => x.Id == eventId);
+            if (targetEvent == null)
+            {
+                throw new ResourceNotFoundException();
+            }
+
+            // This explicit Id check duplicates what the comparer already does on Add, so
+            // subscribing twice leaves a single entry.
+            if (!this.userEvents.Any(x => x.Id == eventId))
+            {
+                this.userEvents.Add(targetEvent);
+            }
+
+			// This overload returns a new, empty event rather than the subscribed one. userId
+			// plays no part.
+			return new NorviMexEvent();
+        }
+
+        public async System.Threading.Tasks.Task<NorviMexEvent> GetEventAsync(long eventId)
+        {
+            await Task.Delay(MiscConstants.FakeOperationsDelay);
+            var result = fakeEvents.FirstOrDefault(vEvent => vEvent.Id == eventId);
+            if (result == null)
+            {
+                throw new ResourceNotFoundException();
+            }
+
+            return result;
+        }
+
+        public async System.Threading.Tasks.Task<IEnumerable<Talk>> GetEventTalksAsync(long eventId)
+        {
+            await Task.Delay(MiscConstants.FakeOperationsDelay);
+            // Only event id 1 has talks. Every other id yields an empty list, never an exception.
+            return eventId == 1 ? this.fakeTalks : new Talk[] { };
+        }
+
+        public async System.Threading.Tasks.Task UnsubscribeFromEventAsync(long eventId)
+        {
+            await Task.Delay(MiscConstants.FakeOperationsDelay);
+            var targetEvent = this.fakeEvents.FirstOrDefault(x => x.Id == eventId);
+            if (targetEvent == null)
+            {
+                throw new ResourceNotFoundException();
+            }
+
+            // The event is removed by Id through the comparer. Removing an event that was never
+            // subscribed is a no-op, but an unknown id throws.
+            this.userEvents.Remove(targetEvent);
+        }
+
+        public async System.Threading.Tasks.Task<NorviMexEvent> SubscribeToEventAsync(long eventId)
+        {
+            await Task.Delay(MiscConstants.FakeOperationsDelay);
+            var targetEvent = this.fakeEvents.FirstOrDefault(x => x.Id == eventId);
+            if (targetEvent == null)
+            {
+                throw new ResourceNotFoundException();
+            }
+
+            // Adding a duplicate is ignored by the HashSet, so this overload also stays
+            // idempotent.
+            this.userEvents.Add(targetEvent);
+
+            return targetEvent;
+        }
+
+        public Task<IEnumerable<NorviMexEvent>> GetTodaysPublicEventsAsync()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<IEnumerable<NorviMexEvent>> GetFuturePublicEventsAsync(int eventsCount)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<IEnumerable<NorviMexEvent>> GetPastPublicEventsAsync(int eventsCount)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<IEnumerable<NorviMexEvent>> GetFeaturedEventsAsync()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<IEnumerable<TalkOverview>> GetTalksOverviewForEventAsync(long eventId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<IEnumerable<NorviMexEvent>> GetEventNameAsyinc(string name)
+        {
+            throw new NotImplementedException();
+        }
+    }
+
+    /// <summary>
+    /// Equality by Id only. A null on either side is never equal, not even null to null.
+    /// </summary>
+    class NorviMexEventComparer : IEqualityComparer<NorviMexEvent>
+    {
+        public bool Equals(NorviMexEvent x, NorviMexEvent y)
+        {
+            if (x == null || y == null)
+            {
+                return false;
+            }
+
+            return x.Id == y.Id;
+        }
+
+        public int GetHashCode(NorviMexEvent obj)
+        {
+            // The Id is truncated to int. Ids over int.MaxValue can share a bucket, but Equals
+            // still tells them apart. A null obj throws.
+            return (int)obj.Id;
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+
+using Android.OS;
+using Android.Support.V4.App;
+
+using NorviMex.Common.DataAccess;
+using NorviMex.Common.DataModels;
+using NorviMex.Common.DataModels.Gallery;
+using NorviMex.Droid.Configuration;
+using NorviMex.Droid.WorkerFragments.Observables;
+
+using Ninject;
+
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
+using System.Reactive.Subjects;
+
+namespace NorviMex.Droid.WorkerFragments {
+  /// <summary>
+  /// Retained worker fragment caching one album stream per event id.
+  /// </summary>
+  public class GalleryWorkerFragment : Fragment {
+    public GalleryWorkerFragment() {
+      ServiceLocator.Inject(this);
+    }
+
+    #region Dependencies
+
+    private IEventContentsProvider contentProvider;
+
+    private IObservable<Album> eventGalleryAlbumObservable;
+    private long eventGalleryAlbumEventId;
+
+    [Inject]
+    public void ProvideDependencies(IEventContentsProvider contentProvider) {
+      if (contentProvider == null)
+        throw new ArgumentNullException("contentProvider");
+
+      this.contentProvider = contentProvider;
+    }
+
+    #endregion
+
+    public override void OnCreate(Bundle savedInstanceState) {
+      base.OnCreate(savedInstanceState);
+
+      // Tell the Android framework not to destroy the fragment across configuration changes.
+      // We are going to store the most important UI state in memory, not in application state
+      // or the system bundles, so we can't allow the fragment to be destroyed.
+      RetainInstance = true;
+    }
+
+    /// <summary>
+    /// The cache key is only eventId, so switching isGallery for the same event returns the stream
+    /// built for the earlier flag.
+    /// </summary>
+    public IObservable<Album> GetEventGalleryAlbums(long eventId, bool isGallery = false) {
+      if (eventGalleryAlbumObservable != null && eventGalleryAlbumEventId == eventId)
+        return eventGalleryAlbumObservable;
+
+      eventGalleryAlbumEventId = eventId;
+      if (!isGallery) {
+        eventGalleryAlbumObservable = contentProvider.GetEventGalleryAsync(eventId).ToObservable().SelectMany(
+                albums => albums).Replay().RefCount().ObserveOn(Android.App.Application.SynchronizationContext);
+
+        // Keeps the shared replay connected; on error the cache is cleared so the next call
+        // refetches.
+        eventGalleryAlbumObservable.Subscribe(
+            album => { },
+            error => {
+              eventGalleryAlbumObservable = null;
+            });
+      } else {
+        eventGalleryAlbumObservable = contentProvider.GetEventBlueprintAsync(eventId).ToObservable().SelectMany(
+            albums => albums).Replay().RefCount().ObserveOn(Android.App.Application.SynchronizationContext);
+
+        eventGalleryAlbumObservable.Subscribe(
+            album => { },
+            error => {
+              eventGalleryAlbumObservable = null;
+            });
+      }
+
+
+      return eventGalleryAlbumObservable;
+    }
+
+  }
+}

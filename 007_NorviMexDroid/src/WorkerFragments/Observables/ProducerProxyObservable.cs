@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reactive;
+
+namespace NorviMex.Droid.WorkerFragments.Observables
+{
+	/// <summary>
+	/// Hand-driven observable: the owner calls OnNext, OnError and OnCompleted, and each is fanned
+	/// out to the current subscribers.
+	/// </summary>
+	internal class ProducerProxyObservable<TObserved> : IObservable<TObserved>
+	{
+		private class DisposableSubscription : IDisposable
+		{
+			private Action disposeCallback;
+
+			public DisposableSubscription(Action disposeCallback)
+			{
+				if (disposeCallback == null)
+				{
+					throw new ArgumentNullException("disposeCallback");
+				}
+
+				this.disposeCallback = disposeCallback;
+			}
+
+			public void Dispose()
+			{
+				this.disposeCallback.Invoke();
+			}
+		}
+
+		private List<IObserver<TObserved>> observers;
+
+		public ProducerProxyObservable()
+		{
+			observers = new List<IObserver<TObserved>>();
+		}
+
+		public virtual IDisposable Subscribe(IObserver<TObserved> observer)
+		{
+			if (observer == null)
+			{
+				throw new ArgumentNullException("observer");
+			}
+
+			observers.Add(observer);
+
+			// Disposing removes the observer; a second dispose just finds nothing left to remove.
+			return new DisposableSubscription(() => observers.Remove(observer));
+		}
+
+		public virtual void OnNext(TObserved value)
+		{
+			for (int i = 0; i < observers.Count; i++)
+			{
+				// Count is checked on every pass and ElementAtOrDefault can return null, so an
+				// observer that unsubscribes during delivery does not throw, though the next
+				// observer may be skipped.
+				IObserver<TObserved> observer = observers.ElementAtOrDefault(i);
+				observer?.OnNext(value);
+			}
+		}
+
+		public virtual void OnError(Exception error)
+		{
+			for (int i = 0; i < observers.Count; i++)
+			{
+				IObserver<TObserved> observer = observers.ElementAtOrDefault(i);
+				observer?.OnError(error);
+			}
+		}
+
+		public virtual void OnCompleted()
+		{
+			for (int i = 0; i < observers.Count; i++)
+			{
+				IObserver<TObserved> observer = observers.ElementAtOrDefault(i);
+				observer?.OnCompleted();
+			}
+		}
+	}
+}
