@@ -50,11 +50,16 @@ namespace NorviMex.Common.Configuration
             }
         }
 
+        /// <summary>
+        /// The NORVIMEX_WEB_SERVICE_BASE environment variable when it is set, else the production
+        /// address.
+        /// </summary>
         public string WebServiceBase
         {
             get
             {
-                return "https://api.eventcontacts.example/rest-api-0.0.1-SNAPSHOT/";
+                return System.Environment.GetEnvironmentVariable("NORVIMEX_WEB_SERVICE_BASE")
+                    ?? "https://api.eventcontacts.example/rest-api-0.0.1-SNAPSHOT/";
             }
         }
 

@@ -12,6 +12,7 @@ using NorviMex.Common.Caching.Synchronization.Models;
 using NorviMex.Common.DataAccess;
 using NorviMex.Common.DataModels;
 using NorviMex.Common.DataModels.Contacts;
+using NorviMex.Common.DataModels.Enumerations;
 using NorviMex.Common.DataModels.Responses;
 using NorviMex.Common.Exceptions;
 using NorviMex.Common.Internationalization;
@@ -192,6 +193,46 @@ namespace NorviMex.Common.Caching.SQLite
 			}
 		}
 
+		/// <summary>
+		/// 	Uploads the current user's note attachments that the server does not have yet, and
+		/// 	downloads those missing on this device. A file that fails is tried again at the next
+		/// 	synchronization.
+		/// </summary>
+		/// <returns>
+		/// 	The <see cref="Task"/>.
+		/// </returns>
+		public async Task SynchronizeFilesAsync()
+		{
+			var username = currentUsername;
+			var attachments = await workProcessor.PostSQLiteQuery(connection => (
+				from cNote in connection.Table<CachedContactNote>().Where(cNote => cNote.OwnerUsername == username)
+				from cAttach in connection.Table<CachedContactNoteAttachment>().Where(cAttach => cAttach.NoteId == cNote.Id && !cAttach.MarkedForDeletion)
+				select cAttach
+			).ToList());
+
+			foreach (var attachment in attachments) {
+				try {
+					if (!attachment.UploadedToServer && fileRepository.FileExists(attachment.Filename)) {
+						await fileProvider.UploadFileAsync(fileRepository.GetReadableFileStream(attachment.Filename), attachment.Filename, FileContainer.NoteAttachments);
+						attachment.UploadedToServer = true;
+					}
+					else if (attachment.UploadedToServer && !attachment.ExistsOnClient) {
+						using (var fileStream = await fileProvider.DownloadFileAsStreamAsync(attachment.Filename, FileContainer.NoteAttachments)) {
+							await fileRepository.StoreFileAsync(fileStream, attachment.Filename);
+						}
+						attachment.ExistsOnClient = true;
+					}
+					else {
+						continue;
+					}
+					await workProcessor.PostSQLiteCommand(connection => connection.Update(attachment));
+				}
+				catch (Exception) {
+					continue;
+				}
+			}
+		}
+
 #endregion
 
 #region ICacheSynchronizationController
@@ -275,6 +316,15 @@ namespace NorviMex.Common.Caching.SQLite
 			//stop if there's a problem deleting the contacts marked for deletion
 			try {
 				await DeleteMarkedContactsAsync();
+			}
+			catch (Exception) {
+				return;
+			}
+
+			//stop if there's a problem deleting the notes and attachments marked for deletion
+			try {
+				await DeleteMarkedNotesAsync();
+				await DeleteMarkedAttachments();
 			}
 			catch (Exception) {
 				return;

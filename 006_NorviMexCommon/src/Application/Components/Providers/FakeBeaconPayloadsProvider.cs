@@ -18,5 +18,11 @@ namespace NorviMex.Common.Application.Components.Providers
             // empty result stores nothing.
             return Task.FromResult(new BeaconNotification[] { }.AsEnumerable());
         }
+
+        /// <see cref="IBeaconPayloadsProvider"/>
+        public Task<IEnumerable<EventBeaconsInformation>> GetBeaconsConfigurationForCurrentUserAsync()
+        {
+            return Task.FromResult(new EventBeaconsInformation[] { }.AsEnumerable());
+        }
     }
 }

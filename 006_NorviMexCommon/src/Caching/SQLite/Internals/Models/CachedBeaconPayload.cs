@@ -58,7 +58,7 @@ namespace NorviMex.Common.Caching.SQLite.Internals.Models
                 title: this.NotificationTitle,
                 content: this.NotificationContent,
                 link: this.NotificationLink,
-                forBeacon: associatedBeacon);
+                associatedBeacon: associatedBeacon);
         }
     }
 }

@@ -144,8 +144,8 @@ namespace NorviMex.Common.Caching.SQLite.Internals.Models
                 JobTitle,
                 CellphoneNumber,
                 PhoneNumber,
-                (Enumerations.Gender)GenderId,
-                (Enumerations.AgeRange)AgeRangeId);
+                (DataModels.Enumerations.Gender)GenderId,
+                (DataModels.Enumerations.AgeRange)AgeRangeId);
 
             return identity;
         }

@@ -1,0 +1,23 @@
+-- The cache schema. The unique and primary keys are what makes InsertOrReplace an upsert;
+-- pavilions and countries are written once per exhibitor, so a repeat is ignored.
+CREATE TABLE IF NOT EXISTS CachedEvents (EventId INTEGER PRIMARY KEY, Name TEXT, Description TEXT, StartDate INTEGER, EndDate INTEGER, LogoImageURL TEXT, EventWebsiteAddress TEXT, OrganizerWebsiteAddress TEXT, OrganizerName TEXT, CoverImageURL TEXT, CountryName TEXT, CityName TEXT, Address TEXT, Latitude REAL, Longitude REAL, InfluenceRadius REAL, HasExhibitors INTEGER, HasActiveSurveys INTEGER, HasGallery INTEGER, HasNews INTEGER, HasStreamingVideos INTEGER);
+CREATE TABLE IF NOT EXISTS CachedEventBanners (EventId INTEGER NOT NULL UNIQUE, ImageUrl TEXT, TargetLink TEXT, ApprovalStatusCode INTEGER, IsActive INTEGER, IsValidated INTEGER);
+CREATE TABLE IF NOT EXISTS CachedUserEvents (Username TEXT, EventId INTEGER);
+CREATE TABLE IF NOT EXISTS CachedEventTalks (TalkId INTEGER PRIMARY KEY, EventId INTEGER, Title TEXT, Description TEXT, Location TEXT, StartDate INTEGER, EndDate INTEGER, SpeakerName TEXT, HasDetails INTEGER, IsSatisfactionSurvey INTEGER);
+CREATE TABLE IF NOT EXISTS CachedNorviMexProfiles (Username TEXT PRIMARY KEY, Id INTEGER, Name TEXT, Email TEXT, LandlinePhoneNumber TEXT, GenderId INTEGER, AgeRangeId INTEGER, CountryName TEXT, CompanyName TEXT, EconomicActivityId INTEGER, DocumentNumber TEXT, PhotoUrl TEXT, AssociatedNote TEXT);
+CREATE TABLE IF NOT EXISTS CachedNorviMexContacts (EventId INTEGER, OwnerUsername TEXT, ContactUsername TEXT, Name TEXT, Rating INTEGER, PhotoFilename TEXT, CreationDate INTEGER, UpdateDate INTEGER, UploadedToServer INTEGER, MarkedForDeletion INTEGER, UNIQUE (OwnerUsername, ContactUsername, EventId));
+CREATE TABLE IF NOT EXISTS CachedNorviMexIdentities (EventId INTEGER, Username TEXT, Name TEXT, EmailAddress TEXT, CountryCode TEXT, CityName TEXT, CompanyName TEXT, CompanySectorCode TEXT, JobTitle TEXT, CellphoneNumber TEXT, PhoneNumber TEXT, GenderId INTEGER, AgeRangeId INTEGER, PhotoFilename TEXT, UNIQUE (EventId, Username));
+CREATE TABLE IF NOT EXISTS CachedContactNotes (Id TEXT PRIMARY KEY, EventId INTEGER, OwnerUsername TEXT, ContactUsername TEXT, CreationDate INTEGER, TextContent TEXT, UploadedToServer INTEGER, HasReminder INTEGER, ReminderDate INTEGER, MarkedForDeletion INTEGER);
+CREATE TABLE IF NOT EXISTS CachedContactNoteAttachments (Id TEXT PRIMARY KEY, NoteId TEXT, AttachmentTypeId INTEGER, Filename TEXT, UploadedToServer INTEGER, ExistsOnClient INTEGER, MarkedForDeletion INTEGER, CreationDate INTEGER);
+CREATE TABLE IF NOT EXISTS CachedEventContactManifests (OwnerUsername TEXT, EventId INTEGER, EventName TEXT, ContactsAllowance INTEGER, UNIQUE (OwnerUsername, EventId));
+CREATE TABLE IF NOT EXISTS CachedBeaconPayloads (EventId INTEGER, BeaconGuid TEXT, NotificationTitle TEXT, NotificationContent TEXT, NotificationLink TEXT, Major INTEGER, Minor INTEGER, UNIQUE (EventId, BeaconGuid));
+CREATE TABLE IF NOT EXISTS CachedBeaconDisplayHistory (Username TEXT, EventId INTEGER, BeaconGuid TEXT, UNIQUE (Username, EventId, BeaconGuid));
+CREATE TABLE IF NOT EXISTS Exhibitors (CompanyId INTEGER, EventId INTEGER, Name TEXT, ContactEmail TEXT, Website TEXT, PhysicalAddress TEXT, CountryCode TEXT, CountryName TEXT, CityName TEXT, StateName TEXT, StandNumber TEXT, PavilionId INTEGER, PavilionName TEXT, Universe TEXT, ProductEN TEXT, ProductES TEXT);
+CREATE TABLE IF NOT EXISTS ExhibitorCountries (EventId INTEGER, CountryCode TEXT, CountryName TEXT, UNIQUE (EventId, CountryCode) ON CONFLICT IGNORE);
+CREATE TABLE IF NOT EXISTS ExhibitorPhoneNumbers (CompanyId INTEGER, EventId INTEGER, Id INTEGER PRIMARY KEY, PhoneNumber TEXT);
+CREATE TABLE IF NOT EXISTS ExhibitorProducts (CompanyId INTEGER, EventId INTEGER, ProductId INTEGER, BrandName TEXT, NameES TEXT, NameEN TEXT, FieldNameES TEXT, FieldNameEN TEXT, CategoryNameEN TEXT, CategoryNameES TEXT);
+CREATE TABLE IF NOT EXISTS ExhibitionPavilions (EventId INTEGER, PavilionId INTEGER PRIMARY KEY, PavilionName TEXT, UNIQUE (EventId, PavilionName) ON CONFLICT IGNORE);
+CREATE TABLE IF NOT EXISTS UserExhibitorInterests (EventId INTEGER, CompanyId INTEGER, UserId INTEGER, UNIQUE (EventId, CompanyId, UserId));
+CREATE TABLE IF NOT EXISTS ExhibitorsDataCacheLog (EventId INTEGER, SynchronizationDate INTEGER);
+CREATE TABLE IF NOT EXISTS AdvertisementsDataCacheLog (EventId INTEGER, SynchronizationDate INTEGER);
+CREATE TABLE IF NOT EXISTS CachedAdvertisements (Id TEXT, LinkUrl TEXT, ImageUrl TEXT, ClickCount INTEGER, ScreenImpressionCount INTEGER, EventId INTEGER, CreationDate INTEGER);
