@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Ninject;
+using NorviMex.Common.Application;
 using NorviMex.Common.Application.Components.Models;
 using NorviMex.Common.BusinessLogic;
 using NorviMex.Common.Caching;
@@ -42,6 +43,31 @@ namespace NorviMex.Common.Tests
 
             Assert.Equal(1, connection.ExecuteScalar<int>("SELECT COUNT(*) FROM MigrationHistory"));
             Assert.Equal(history, connection.ExecuteScalar<long>("SELECT ApplicationDate FROM MigrationHistory"));
+        }
+
+        [Fact]
+        public async Task ApplicationStartInitializesTheCachesThenTheComponentsAndStopDisposesThem()
+        {
+            var kernel = SQLiteKernel();
+            var component = new RecordingComponent();
+            kernel.Bind<IApplicationComponent>().ToConstant(component);
+            var application = kernel.Get<IApplicationDelegate>();
+
+            application.OnApplicationStarting();
+            await component.Initialized.Task.WaitAsync(TimeSpan.FromSeconds(10));
+            Assert.Equal(1, kernel.Get<ISQLiteConnectionProvider>().GetSQLiteConnection().ExecuteScalar<int>("SELECT COUNT(*) FROM MigrationHistory"));
+
+            application.OnApplicationStopping();
+            await component.Disposed.Task.WaitAsync(TimeSpan.FromSeconds(10));
+        }
+
+        private class RecordingComponent : IApplicationComponent
+        {
+            public TaskCompletionSource<bool> Initialized { get; } = new TaskCompletionSource<bool>();
+            public TaskCompletionSource<bool> Disposed { get; } = new TaskCompletionSource<bool>();
+            public string Name => "recording";
+            public Task InitializeAsync() => Task.FromResult(Initialized.TrySetResult(true));
+            public Task DisposeAsync() => Task.FromResult(Disposed.TrySetResult(true));
         }
 
         [Fact]
