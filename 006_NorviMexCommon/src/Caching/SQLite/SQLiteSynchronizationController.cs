@@ -1121,7 +1121,7 @@ namespace NorviMex.Common.Caching.SQLite
 			if (userEvents == null) {
 				throw new ArgumentNullException("userEvents");
 			}
-			// Advertisements are refreshed only for events that have exhibitors, and the same
+			// Advertisements are refreshed only for events that have exhibitors, and their
 			// not-needed exception skips an event.
 			foreach (var userEvent in userEvents.Where(vEvent => vEvent.HasExhibitors)) {
 				try {
@@ -1149,7 +1149,7 @@ namespace NorviMex.Common.Caching.SQLite
 						return;
 					}
 				}
-				catch (ExhibitorsSyncNotNeededException) {
+				catch (AdvertisementsSyncNotNeededException) {
 					// We don't need to sync this guy's advertisements, probably because he's Premium
 					continue;
 				}

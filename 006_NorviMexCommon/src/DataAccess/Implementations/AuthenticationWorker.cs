@@ -82,14 +82,14 @@ namespace NorviMex.Common.DataAccess.Implementations
 
         /// <summary>
         /// Returns the stored token, first refreshing it through RequestNewTokenAsync when it has
-        /// not yet expired and a refresh token is stored. Past the expiry date no refresh is
-        /// attempted and the stored token is returned as it is.
+        /// expired and a refresh token is stored. Before the expiry date the stored token is
+        /// returned as it is.
         /// </summary>
         public async Task<string> GetAuthTokenAsync()
         {
             var storedProfile = await authenticationStore.GetStoredProfileAsync();
 
-            if (storedProfile.TokenExpirationDate > DateTime.Now)
+            if (storedProfile.TokenExpirationDate <= DateTime.Now)
             {
                 // With no refresh token nothing can be renewed, so the stored token is returned
                 // directly and the store is not read a second time.
@@ -291,6 +291,7 @@ namespace NorviMex.Common.DataAccess.Implementations
 
             var requestMessage = new HttpRequestMessage(HttpMethod.Post,
                 string.Concat(configurationProvider.WebServiceBase, @"/api/logout"));
+            await requestMessage.AuthenticateAsync(this);
 
             var response = await requestProcessor.SendHTTPRequestAsync(requestMessage);
             response.EnsureSuccessStatusCode();
