@@ -1,0 +1,175 @@
+// The host: does Android's part for the app on this machine, and no more. It loads the app
+// assembly, creates its [Application] class and runs OnCreate, launches the activity marked
+// MainLauncher, and after each step prints the screen. Commands, one a line on standard input:
+//   tap ID | type ID TEXT | item ID N | menu ID | back | screen | quit
+// where ID is a view's id name (tap also takes the text of a button, tab or dialog button).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Android.App;
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace NorviMexHost
+{
+    public static class Program
+    {
+        static readonly TimeSpan StepTimeout = TimeSpan.FromSeconds(30);
+        static Dictionary<int, string> idNames;
+        static string shownToast;
+
+        public static int Main(string[] args)
+        {
+            var appName = args.Length > 0 ? args[0] : "NorviMex.Droid";
+            var appPath = Path.Combine(AppContext.BaseDirectory, appName + ".dll");
+            var appAssembly = File.Exists(appPath) ? Assembly.LoadFrom(appPath) : Assembly.Load(appName);
+            idNames = IdNames(appAssembly);
+
+            var applicationType = appAssembly.GetTypes().Single(t => t.GetCustomAttribute<ApplicationAttribute>() != null);
+            var application = (Application)Activator.CreateInstance(applicationType);
+            application.OnCreate();
+            Step("start");
+
+            var launcher = appAssembly.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            application.StartActivity(new Intent(application, launcher).AddFlags(ActivityFlags.NewTask));
+            Step("launch " + launcher.Name);
+
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                var words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0) continue;
+                if (words[0] == "quit") break;
+                try
+                {
+                    if (Run(words)) Step(line.Trim());
+                }
+                catch (Exception exception)
+                {
+                    Console.WriteLine($"! {exception.GetType().Name}: {exception.Message}");
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>Carries out one command; false when it is not one.</summary>
+        static bool Run(string[] words)
+        {
+            string Arg(int i) => i < words.Length ? words[i] : throw new ArgumentException($"'{words[0]}' needs more words");
+            switch (words[0])
+            {
+                case "screen":
+                    return true;
+                case "back":
+                    StandIn.Back();
+                    return true;
+                case "tap":
+                    var target = string.Join(" ", words.Skip(1));
+                    var view = Find(target) ?? Visible().FirstOrDefault(v => v is TextView t && t.Text == target && (v.Clickable || v is Button))
+                        ?? throw new ArgumentException($"nothing to tap named '{target}'");
+                    view.PerformClick();
+                    return true;
+                case "type":
+                    var field = Find(Arg(1)) as TextView ?? throw new ArgumentException($"no text field '{words[1]}'");
+                    field.Text = Arg(2);
+                    return true;
+                case "item":
+                    var list = Find(Arg(1)) as ViewGroup ?? throw new ArgumentException($"no list '{words[1]}'");
+                    var index = int.Parse(Arg(2));
+                    (list.GetChildAt(index) ?? throw new ArgumentException($"'{words[1]}' has no item {index}")).PerformClick();
+                    return true;
+                case "menu":
+                    var id = idNames.FirstOrDefault(p => p.Value == Arg(1)).Key;
+                    if (StandIn.OptionsMenu?.PerformIdentifierAction(id, 0) != true) throw new ArgumentException($"no menu item '{words[1]}'");
+                    return true;
+                default:
+                    Console.WriteLine("? commands: tap ID | type ID TEXT | item ID N | menu ID | back | screen | quit");
+                    return false;
+            }
+        }
+
+        /// <summary>Lets the app run until it is idle, then prints the screen.</summary>
+        static void Step(string what)
+        {
+            if (!StandIn.Pump(StepTimeout)) Console.WriteLine("(still busy)");
+            Console.WriteLine($"== {what}");
+            var activity = StandIn.ForegroundActivity;
+            if (activity == null)
+            {
+                Console.WriteLine("(no activity on screen)");
+                return;
+            }
+            Console.WriteLine($"[{activity.GetType().Name}] {activity.Title}");
+            Print(StandIn.RootView(activity), 1);
+            if (StandIn.OpenDialog != null)
+            {
+                Console.WriteLine("-- dialog");
+                Print(StandIn.RootView(StandIn.OpenDialog), 1);
+            }
+            var menu = StandIn.OptionsMenu;
+            if (menu != null && menu.Size() > 0)
+            {
+                var items = Enumerable.Range(0, menu.Size()).Select(menu.GetItem).Where(i => i.IsVisible);
+                Console.WriteLine("-- menu: " + string.Join(", ", items.Select(i => $"{Name(i.ItemId)} \"{i.TitleFormatted}\"")));
+            }
+            if (StandIn.LastToast != null && StandIn.LastToast != shownToast)
+            {
+                shownToast = StandIn.LastToast;
+                Console.WriteLine($"-- toast: {shownToast}");
+            }
+        }
+
+        /// <summary>A visible view: its id name, type and text, then its children indented.</summary>
+        static void Print(View view, int depth)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible) return;
+            var text = view is TextView t ? $" \"{t.Text}\"" : "";
+            var checkedState = view is CompoundButton c ? (c.Checked ? " [x]" : " [ ]") : "";
+            var image = view is ImageView && view.Tag != null ? $" <{view.Tag}>" : "";
+            if (view.Id != -1 || text.Length > 0 || image.Length > 0 || view is ViewGroup == false)
+            {
+                Console.WriteLine($"{new string(' ', depth * 2)}{Name(view.Id)} {view.GetType().Name}{text}{checkedState}{image}");
+            }
+            if (view is ViewGroup group)
+            {
+                for (int i = 0; i < group.ChildCount; i++) Print(group.GetChildAt(i), depth + 1);
+            }
+        }
+
+        static IEnumerable<View> Visible()
+        {
+            var roots = new List<View> { StandIn.RootView(StandIn.OpenDialog), StandIn.RootView(StandIn.ForegroundActivity) };
+            return roots.Where(r => r != null).SelectMany(r => Walk(r));
+        }
+
+        static IEnumerable<View> Walk(View view)
+        {
+            if (view.Visibility != ViewStates.Visible) yield break;
+            yield return view;
+            if (view is ViewGroup group)
+            {
+                for (int i = 0; i < group.ChildCount; i++) foreach (var v in Walk(group.GetChildAt(i))) yield return v;
+            }
+        }
+
+        static View Find(string idName) => Visible().FirstOrDefault(v => v.Id != -1 && Name(v.Id) == idName);
+
+        static string Name(int id) => id == -1 ? "-" : idNames.TryGetValue(id, out var name) ? name : id.ToString();
+
+        /// <summary>Id names from the app's Resource.Id and the framework's Android.Resource.Id.</summary>
+        static Dictionary<int, string> IdNames(Assembly appAssembly)
+        {
+            var idClasses = new[] { typeof(Android.Resource.Id) }.Concat(appAssembly.GetTypes().Where(t => t.Name == "Id" && t.DeclaringType?.Name == "Resource"));
+            var names = new Dictionary<int, string>();
+            foreach (var field in idClasses.SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static)).Where(f => f.FieldType == typeof(int)))
+            {
+                names.TryAdd((int)field.GetValue(null), field.Name);
+            }
+            return names;
+        }
+    }
+}
