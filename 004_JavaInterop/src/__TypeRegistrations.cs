@@ -28,9 +28,9 @@ namespace Java.Interop {
             // here can each build it, which is harmless because both arrays hold the same entries.
             if (package_com_brariren_github_swipyrefreshlayout_library_mappings == null) {
                 package_com_brariren_github_swipyrefreshlayout_library_mappings = new string[]{
-                    "com/brariren/github/swipyrefreshlayout/library/BuildConfig:BrariRen.Swipy.BuildConfig",
-                    "com/brariren/github/swipyrefreshlayout/library/SwipyRefreshLayout:BrariRen.Swipy.SwipyRefreshLayout",
-                    "com/brariren/github/swipyrefreshlayout/library/SwipyRefreshLayoutDirection:BrariRen.Swipy.SwipyRefreshLayoutDirection",
+                    "com/brariren/github/swipyrefreshlayout/library/BuildConfig:OrangeGangsters.Swipy.BuildConfig",
+                    "com/brariren/github/swipyrefreshlayout/library/SwipyRefreshLayout:OrangeGangsters.Swipy.SwipyRefreshLayout",
+                    "com/brariren/github/swipyrefreshlayout/library/SwipyRefreshLayoutDirection:OrangeGangsters.Swipy.SwipyRefreshLayoutDirection",
                 };
             }
             return Lookup (package_com_brariren_github_swipyrefreshlayout_library_mappings, klass);

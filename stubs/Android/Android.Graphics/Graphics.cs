@@ -38,6 +38,16 @@ namespace Android.Graphics
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config);
         public Bitmap Copy(Config config, bool isMutable) => new Bitmap(Width, Height, config);
         public void Recycle() { }
+        int[] pixels;
+        /// <summary>The colour at (x, y); 0 (transparent) where nothing was set.</summary>
+        public int GetPixel(int x, int y) => pixels == null ? 0 : pixels[y * Width + x];
+        /// <summary>Copies colours from <paramref name="source"/> (rows <paramref name="stride"/> apart) into the rectangle at (x, y).</summary>
+        public void SetPixels(int[] source, int offset, int stride, int x, int y, int width, int height)
+        {
+            if (x < 0 || y < 0 || width < 0 || height < 0 || x + width > Width || y + height > Height) throw new Java.Lang.IllegalArgumentException("x + width must be <= bitmap.width() and y + height must be <= bitmap.height()");
+            pixels = pixels ?? new int[Width * Height];
+            for (int row = 0; row < height; row++) Array.Copy(source, offset + row * stride, pixels, (y + row) * Width + x, width);
+        }
 
         public sealed class Config : Java.Lang.Object
         {

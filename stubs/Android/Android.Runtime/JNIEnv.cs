@@ -1,8 +1,9 @@
 // Stand-in for the Android platform (Mono.Android) for running on desktop .NET: the JNI plumbing of the
-// generated bindings. No Java is reached: calls return defaults, object creation returns a fresh handle so a
-// managed peer exists, and strings, arrays and fields written through JNI are kept so they read back.
+// generated bindings. No Java is reached: calls return defaults, object creation and object-returning calls return a fresh handle so a
+// managed peer exists, and strings, arrays, collections and fields written through JNI are kept so they read back.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -100,14 +101,14 @@ namespace Android.Runtime
         public static void CallStaticVoidMethod(IntPtr klass, IntPtr method, params JValue[] args) { }
         public static unsafe void CallStaticVoidMethod(IntPtr klass, IntPtr method, JValue* args) { }
 
-        public static IntPtr CallObjectMethod(IntPtr handle, IntPtr method) => IntPtr.Zero;
-        public static IntPtr CallObjectMethod(IntPtr handle, IntPtr method, params JValue[] args) => IntPtr.Zero;
-        public static unsafe IntPtr CallObjectMethod(IntPtr handle, IntPtr method, JValue* args) => IntPtr.Zero;
-        public static IntPtr CallNonvirtualObjectMethod(IntPtr handle, IntPtr klass, IntPtr method) => IntPtr.Zero;
-        public static IntPtr CallNonvirtualObjectMethod(IntPtr handle, IntPtr klass, IntPtr method, params JValue[] args) => IntPtr.Zero;
-        public static unsafe IntPtr CallNonvirtualObjectMethod(IntPtr handle, IntPtr klass, IntPtr method, JValue* args) => IntPtr.Zero;
-        public static IntPtr CallStaticObjectMethod(IntPtr klass, IntPtr method, params JValue[] args) => IntPtr.Zero;
-        public static unsafe IntPtr CallStaticObjectMethod(IntPtr klass, IntPtr method, JValue* args) => IntPtr.Zero;
+        public static IntPtr CallObjectMethod(IntPtr handle, IntPtr method) => NewHandle();
+        public static IntPtr CallObjectMethod(IntPtr handle, IntPtr method, params JValue[] args) => NewHandle();
+        public static unsafe IntPtr CallObjectMethod(IntPtr handle, IntPtr method, JValue* args) => NewHandle();
+        public static IntPtr CallNonvirtualObjectMethod(IntPtr handle, IntPtr klass, IntPtr method) => NewHandle();
+        public static IntPtr CallNonvirtualObjectMethod(IntPtr handle, IntPtr klass, IntPtr method, params JValue[] args) => NewHandle();
+        public static unsafe IntPtr CallNonvirtualObjectMethod(IntPtr handle, IntPtr klass, IntPtr method, JValue* args) => NewHandle();
+        public static IntPtr CallStaticObjectMethod(IntPtr klass, IntPtr method, params JValue[] args) => NewHandle();
+        public static unsafe IntPtr CallStaticObjectMethod(IntPtr klass, IntPtr method, JValue* args) => NewHandle();
 
         public static bool CallBooleanMethod(IntPtr handle, IntPtr method) => false;
         public static bool CallBooleanMethod(IntPtr handle, IntPtr method, params JValue[] args) => false;
@@ -151,6 +152,13 @@ namespace Android.Runtime
             return Java.Lang.Object.PeekObject(handle)?.ToString();
         }
         internal static object GetValue(IntPtr handle) => values.TryGetValue(handle, out var v) ? v : null;
+        internal static IntPtr NewValue(object value)
+        {
+            if (value == null) return IntPtr.Zero;
+            var h = NewHandle();
+            values[h] = value;
+            return h;
+        }
 
         public static IntPtr NewArray<T>(T[] array)
         {
@@ -177,5 +185,24 @@ namespace Android.Runtime
         }
 
         public static IntPtr ToLocalJniHandle(IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
+    }
+
+    /// <summary>java.util collections passed through JNI: a copy is kept under a fresh handle, as Java would hold its own.</summary>
+    public static class JavaCollection<T>
+    {
+        public static ICollection<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JNIEnv.GetValue(handle) as ICollection<T>;
+        public static IntPtr ToLocalJniHandle(ICollection<T> items) => items == null ? IntPtr.Zero : JNIEnv.NewValue(new List<T>(items));
+    }
+
+    public static class JavaList<T>
+    {
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JNIEnv.GetValue(handle) as IList<T>;
+        public static IntPtr ToLocalJniHandle(IList<T> items) => items == null ? IntPtr.Zero : JNIEnv.NewValue(new List<T>(items));
+    }
+
+    public static class JavaDictionary<K, V>
+    {
+        public static IDictionary<K, V> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JNIEnv.GetValue(handle) as IDictionary<K, V>;
+        public static IntPtr ToLocalJniHandle(IDictionary<K, V> items) => items == null ? IntPtr.Zero : JNIEnv.NewValue(new Dictionary<K, V>(items));
     }
 }

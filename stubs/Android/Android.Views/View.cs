@@ -77,6 +77,7 @@ namespace Android.Views
         public bool RequestFocus() { IsFocused = true; return true; }
         public void ClearFocus() { IsFocused = false; }
         public void Invalidate() { }
+        protected virtual void OnDraw(Canvas canvas) { }
         public void SetBackgroundColor(Color color) { Background = new ColorDrawable(color); }
         public void SetBackgroundResource(int resid) { Background = new Drawable { ResourceId = resid }; }
         public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);

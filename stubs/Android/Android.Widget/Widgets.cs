@@ -174,6 +174,12 @@ namespace Android.Widget
         protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
+    public abstract class AdapterView : ViewGroup
+    {
+        protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        protected abstract Java.Lang.Object RawAdapter { get; set; }
+    }
+
     public class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context) { }

@@ -93,6 +93,11 @@ namespace Java.Lang
         public override int GetHashCode() => value.GetHashCode();
     }
 
+    public abstract class Enum : Object
+    {
+        protected Enum(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
     public interface IRunnable : IJavaObject { void Run(); }
 
     public sealed class Integer : Object
@@ -142,6 +147,8 @@ namespace Java.Lang
         public Throwable(string message) : base(message) { }
         public Throwable(string message, System.Exception inner) : base(message, inner) { }
         protected Throwable(IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+        protected virtual System.Type ThresholdType => typeof(Throwable);
         public IntPtr Handle { get; }
         public void Dispose() { }
     }

@@ -3,7 +3,7 @@ using Android.Views;
 using Android.Widget;
 using Square.Picasso;
 using Android.Support.V7.Widget;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using NorviMex.Common.DataModels.Gallery;
 
 namespace NorviMex.Droid.Adapters.ViewHolders

@@ -1,7 +1,7 @@
 using System;
 using Android.Views;
 using Android.Widget;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using Square.Picasso;
 using Android.Support.V7.Widget;
 using Android.Content;

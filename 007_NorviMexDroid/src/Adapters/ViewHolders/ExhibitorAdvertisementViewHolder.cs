@@ -2,7 +2,7 @@ using System;
 using Android.Views;
 using Android.Widget;
 using Android.Graphics;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using Square.Picasso;
 using Android.Support.V7.Widget;
 using Android.Content;

@@ -6,7 +6,7 @@ using Android.Support.V7.Widget;
 using Android.Content;
 using NorviMex.Common.DataModels;
 using NorviMex.Droid.Utility;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using NorviMex.Droid.Adapters.ViewHolders.Utility;
 
 namespace NorviMex.Droid.Adapters.ViewHolders

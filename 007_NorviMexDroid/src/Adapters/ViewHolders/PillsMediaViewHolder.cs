@@ -2,7 +2,7 @@ using System;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using NorviMex.Common.DataModels;
 
 namespace NorviMex.Droid.Adapters.ViewHolders

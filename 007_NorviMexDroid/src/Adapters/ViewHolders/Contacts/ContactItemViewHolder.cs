@@ -2,7 +2,7 @@ using System;
 using Android.Views;
 using Android.Widget;
 using Android.Support.V7.Widget;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 
 namespace NorviMex.Droid.Adapters.ViewHolders.Contacts
 {

@@ -7,7 +7,7 @@ using Android.Support.V7.Widget;
 using Android.Content;
 using Android.Graphics.Drawables;
 
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using Square.Picasso;
 
 using NorviMex.Common.DataModels.Contacts;

@@ -1,7 +1,7 @@
 using Android.Views;
 using Android.Widget;
 using Android.Support.V7.Widget;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 
 namespace NorviMex.Droid.Adapters.ViewHolders.Contacts
 {

@@ -3,7 +3,7 @@ using Android.Views;
 using Android.Content;
 using Android.Widget;
 using Android.Support.V7.Widget;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using NorviMex.Common.DataModels.Contacts;
 using NorviMex.Droid.DataRenderers;
 
