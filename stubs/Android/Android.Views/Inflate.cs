@@ -152,6 +152,16 @@ namespace Android.Views
 
         static ViewStates Visibility(string v) => v == "gone" ? ViewStates.Gone : v == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
 
+        /// <summary>Loads the assemblies the app references, so that their views can be found before anything else loads them.</summary>
+        static void LoadAppReferences()
+        {
+            if (ResourceStore.AppAssembly == null) ResourceStore.FindAppDesigner();
+            foreach (var reference in ResourceStore.AppAssembly?.GetReferencedAssemblies() ?? new AssemblyName[0])
+            {
+                try { Assembly.Load(reference); } catch (Exception) { }
+            }
+        }
+
         /// <summary>A plain widget name, a .NET or Java class name (case-insensitive), or a [Register]ed Java name.</summary>
         internal static Type Resolve(string name) => name == null ? null : types.GetOrAdd(name, n =>
         {
@@ -159,6 +169,7 @@ namespace Android.Views
                 foreach (var ns in new[] { "Android.Widget.", "Android.Views.", "Android.Webkit." })
                     if (typeof(View).Assembly.GetType(ns + n) is Type t && typeof(View).IsAssignableFrom(t)) return t;
             var dotted = n.Replace('$', '+');
+            LoadAppReferences();
             var assemblies = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).ToList();
             foreach (var asm in assemblies)
             {
