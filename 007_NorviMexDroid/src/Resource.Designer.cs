@@ -2279,6 +2279,12 @@ namespace NorviMex.Droid {
 			
 			public const int WriteNewInNoteBtn = 2131493768;
 			
+			public const int UsernameText = 2131493769;
+			
+			public const int GenderButton = 2131493770;
+			
+			public const int RegistrationButton = 2131493771;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -3068,6 +3074,9 @@ namespace NorviMex.Droid {
 			
 			// aapt resource value: 0x7f0300ef
 			public const int VoiceAttachmentsRow = 2130903279;
+			
+			// aapt resource value: 0x7f0300f0
+			public const int fragment_events_list = 2130903280;
 		}
 		
 		public partial class Menu
@@ -4540,6 +4549,8 @@ namespace NorviMex.Droid {
 			public const int voicenote_wait = 2131231401;
 
 			public const int yes_text = 2131231402;
+
+			public const int registration_email_used = 2131231403;
 			
 			static String()
 			{

@@ -19,6 +19,7 @@ namespace NorviMexHost
     public static class Program
     {
         static readonly TimeSpan StepTimeout = TimeSpan.FromSeconds(30);
+        static readonly TimeSpan SettleTime = TimeSpan.FromSeconds(2);
         static Dictionary<int, string> idNames;
         static string shownToast;
 
@@ -92,10 +93,19 @@ namespace NorviMexHost
             }
         }
 
-        /// <summary>Lets the app run until it is idle, then prints the screen.</summary>
+        /// <summary>Lets the app run until it is idle, then prints the screen. An async handler that awaits another
+        /// screen (e.g. a dialog's button awaiting the login screen) keeps the app busy until the user acts, so the
+        /// wait also ends once the screen has stayed the same for SettleTime.</summary>
         static void Step(string what)
         {
-            if (!StandIn.Pump(StepTimeout)) Console.WriteLine("(still busy)");
+            var seen = Fingerprint();
+            for (var waited = TimeSpan.Zero; !StandIn.Pump(SettleTime); waited += SettleTime)
+            {
+                var now = Fingerprint();
+                if (now == seen) break;
+                if (waited >= StepTimeout) { Console.WriteLine("(still busy)"); break; }
+                seen = now;
+            }
             Console.WriteLine($"== {what}");
             var activity = StandIn.ForegroundActivity;
             if (activity == null)
@@ -129,7 +139,8 @@ namespace NorviMexHost
             if (view == null || view.Visibility != ViewStates.Visible) return;
             var text = view is TextView t ? $" \"{t.Text}\"" : "";
             var checkedState = view is CompoundButton c ? (c.Checked ? " [x]" : " [ ]") : "";
-            var image = view is ImageView && view.Tag != null ? $" <{view.Tag}>" : "";
+            var source = view is ImageView ? Square.Picasso.PicassoStandIn.SourceOf(view) : null;
+            var image = source != null ? $" <{source}>" : "";
             if (view.Id != -1 || text.Length > 0 || image.Length > 0 || view is ViewGroup == false)
             {
                 Console.WriteLine($"{new string(' ', depth * 2)}{Name(view.Id)} {view.GetType().Name}{text}{checkedState}{image}");
@@ -139,6 +150,9 @@ namespace NorviMexHost
                 for (int i = 0; i < group.ChildCount; i++) Print(group.GetChildAt(i), depth + 1);
             }
         }
+
+        static string Fingerprint() => StandIn.ForegroundActivity?.Title + StandIn.LastToast
+            + string.Concat(Visible().Select(v => $"|{v.Id} {v.GetType().Name} {(v as TextView)?.Text}"));
 
         static IEnumerable<View> Visible()
         {

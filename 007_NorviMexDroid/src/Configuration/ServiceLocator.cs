@@ -29,8 +29,12 @@ namespace NorviMex.Droid.Configuration
 				// The fake set swaps auth, configuration, data providers, caching and push
 				// messaging, while the business, utility and platform modules stay shared.
 				injectionKernel = new StandardKernel (
-				                       new FakeAuthModule (),
+				                       new FakeAndroidAuthModule (context),
 				                       new FakeConfigurationModule (),
+				                       new DataProvidersModule (),
+				                       new SQLiteCachingModule (),
+				                       new BeaconNotificationsModule (),
+				                       new FakeKernelOverridesModule (),
 				                       new FakeDataProvidersModule (),
 				                       new BusinessLogicModule (),
 				                       new UtilityModule (),
@@ -55,7 +59,8 @@ namespace NorviMex.Droid.Configuration
 				                       new AndroidPlatformServicesModule (),
 									   new SegmentInstrumentationModule (),
 									   new PushMessagingModule (),
-									   new AndroidUtilityModule (context)
+									   new AndroidUtilityModule (context),
+				                       new BeaconNotificationsModule ()
 				                   );
 			}
 		}

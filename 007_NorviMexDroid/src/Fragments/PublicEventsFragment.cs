@@ -572,7 +572,7 @@ namespace NorviMex.Droid.Fragments
 			ShowSnackbar (GetString (Resource.String.event_list_load_more_error_message));
 		}
 
-		class EventsAdapter : RecyclerView.Adapter
+		internal class EventsAdapter : RecyclerView.Adapter
 		{
 
 			IList<NorviMexEvent> events;

@@ -12,9 +12,9 @@ namespace NorviMex.Droid.ViewModels
 
         public DataChangeEvent(TObject changeObject, DataChangeType change)
         {
-            // Only ObjectCreated may carry a null object; every other change type needs the
+            // Only None may carry a null object; every other change type needs the
             // object.
-            if (change != DataChangeType.ObjectCreated && changeObject == null)
+            if (change != DataChangeType.None && changeObject == null)
                 throw new ArgumentNullException(nameof(changeObject));
 
             ChangeObject = changeObject;

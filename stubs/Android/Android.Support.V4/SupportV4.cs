@@ -22,6 +22,8 @@ namespace Android.Support.V4.App
         protected FragmentActivity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
         public FragmentManager SupportFragmentManager =>
             supportFragmentManager ?? (supportFragmentManager = new FragmentManager(Engine<FragmentManager>(() => new FragmentEngine(this))));
+        LoaderManager supportLoaderManager;
+        public LoaderManager SupportLoaderManager => supportLoaderManager ?? (supportLoaderManager = new LoaderManager(() => this));
     }
 
     public class FragmentManager : Java.Lang.Object
