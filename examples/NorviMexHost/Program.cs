@@ -1,8 +1,10 @@
 // The host: does Android's part for the app on this machine, and no more. It loads the app
 // assembly, creates its [Application] class and runs OnCreate, launches the activity marked
 // MainLauncher, and after each step prints the screen. Commands, one a line on standard input:
-//   tap ID | type ID TEXT | item ID N | menu ID | back | screen | quit
-// where ID is a view's id name (tap also takes the text of a button, tab or dialog button).
+//   tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | back | screen | quit
+// where ID is a view's id name (tap also takes the text of a button, tab or dialog button), and open
+// starts one of the app's activities with an intent carrying the extras (numbers as long, true/false
+// as bool, else text), as another app or a notification would.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,13 +23,14 @@ namespace NorviMexHost
         static readonly TimeSpan StepTimeout = TimeSpan.FromSeconds(30);
         static readonly TimeSpan SettleTime = TimeSpan.FromSeconds(2);
         static Dictionary<int, string> idNames;
+        static Assembly appAssembly;
         static string shownToast;
 
         public static int Main(string[] args)
         {
             var appName = args.Length > 0 ? args[0] : "NorviMex.Droid";
             var appPath = Path.Combine(AppContext.BaseDirectory, appName + ".dll");
-            var appAssembly = File.Exists(appPath) ? Assembly.LoadFrom(appPath) : Assembly.Load(appName);
+            appAssembly = File.Exists(appPath) ? Assembly.LoadFrom(appPath) : Assembly.Load(appName);
             idNames = IdNames(appAssembly);
 
             var applicationType = appAssembly.GetTypes().Single(t => t.GetCustomAttribute<ApplicationAttribute>() != null);
@@ -83,12 +86,25 @@ namespace NorviMexHost
                     var index = int.Parse(Arg(2));
                     (list.GetChildAt(index) ?? throw new ArgumentException($"'{words[1]}' has no item {index}")).PerformClick();
                     return true;
+                case "open":
+                    var activityType = appAssembly.GetTypes().SingleOrDefault(t => t.Name == Arg(1) && typeof(Activity).IsAssignableFrom(t))
+                        ?? throw new ArgumentException($"no activity '{words[1]}'");
+                    var context = (Context)StandIn.ForegroundActivity ?? Application.Context;
+                    var intent = new Intent(context, activityType).AddFlags(ActivityFlags.NewTask);
+                    foreach (var extra in words.Skip(2).SelectMany(w => w.Split(' ', StringSplitOptions.RemoveEmptyEntries)).Select(e => e.Split('=', 2)))
+                    {
+                        if (long.TryParse(extra[1], out var number)) intent.PutExtra(extra[0], number);
+                        else if (bool.TryParse(extra[1], out var flag)) intent.PutExtra(extra[0], flag);
+                        else intent.PutExtra(extra[0], extra[1]);
+                    }
+                    context.StartActivity(intent);
+                    return true;
                 case "menu":
                     var id = idNames.FirstOrDefault(p => p.Value == Arg(1)).Key;
                     if (StandIn.OptionsMenu?.PerformIdentifierAction(id, 0) != true) throw new ArgumentException($"no menu item '{words[1]}'");
                     return true;
                 default:
-                    Console.WriteLine("? commands: tap ID | type ID TEXT | item ID N | menu ID | back | screen | quit");
+                    Console.WriteLine("? commands: tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | back | screen | quit");
                     return false;
             }
         }
