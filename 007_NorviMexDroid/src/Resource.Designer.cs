@@ -3077,6 +3077,9 @@ namespace NorviMex.Droid {
 			
 			// aapt resource value: 0x7f0300f0
 			public const int fragment_events_list = 2130903280;
+			
+			// aapt resource value: 0x7f0300f1
+			public const int fragment_exhibitor_detail = 2130903281;
 		}
 		
 		public partial class Menu
@@ -4551,6 +4554,8 @@ namespace NorviMex.Droid {
 			public const int yes_text = 2131231402;
 
 			public const int registration_email_used = 2131231403;
+
+			public const int ContactsReportUnavailable = 2131231404;
 			
 			static String()
 			{

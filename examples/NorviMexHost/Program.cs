@@ -101,7 +101,8 @@ namespace NorviMexHost
                     return true;
                 case "menu":
                     var id = idNames.FirstOrDefault(p => p.Value == Arg(1)).Key;
-                    if (StandIn.OptionsMenu?.PerformIdentifierAction(id, 0) != true) throw new ArgumentException($"no menu item '{words[1]}'");
+                    if (StandIn.OptionsMenu?.FindItem(id) == null) throw new ArgumentException($"no menu item '{words[1]}'");
+                    StandIn.OptionsMenu.PerformIdentifierAction(id, 0);
                     return true;
                 default:
                     Console.WriteLine("? commands: tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | back | screen | quit");

@@ -8,6 +8,7 @@ using Android.Support.V4.App;
 using Android.Support.V4.Content;
 using Android.Support.V4.View;
 using Android.Support.V7.App;
+using Android.Views;
 using Com.Lilarcor.Cheeseknife;
 using NorviMex.Common.DataModels;
 using NorviMex.Droid.Fragments;
@@ -96,6 +97,26 @@ namespace NorviMex.Droid.Activities
 			base.OnDestroy();
 			// Disposing the receiver unregisters it.
 			this.userEventsChangedReceiver.Dispose();
+		}
+
+		public override bool OnCreateOptionsMenu(IMenu menu)
+		{
+			MenuInflater.Inflate(Resource.Menu.HomeNavigationMenu, menu);
+			return true;
+		}
+
+		/// <summary>
+		/// The menu's "about" item opens the app info.
+		/// </summary>
+		public override bool OnOptionsItemSelected(IMenuItem item)
+		{
+			if (item.ItemId == Resource.Id.AboutNorviMexMenuItem)
+			{
+				StartActivity(new Intent(this, typeof(AppInfoActivity)));
+				return true;
+			}
+
+			return base.OnOptionsItemSelected(item);
 		}
 
 		public void ShowEventDetails(NorviMexEvent selectedEvent)

@@ -221,7 +221,7 @@ namespace NorviMex.Droid.Adapters
             picasso.Load("file://" + photoPath)
                    .Error(Resource.Drawable.ic_event_logo)
                    .Fit()
-                   .RoundImage(Resource.Dimension.contactDefaultImageSize, owner, StrokeSize: 0)
+                   .RoundImage(Resource.Dimension.contactDefaultImageSize, owner, marginInPixels: 0)
                    .Into(viewHolder.ContactPhotoImageView);
           }
           else

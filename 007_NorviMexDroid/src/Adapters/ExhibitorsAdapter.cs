@@ -208,13 +208,13 @@ namespace NorviMex.Droid.Adapters
         {
             const int startA = ViewTypeExhibitor;
             const int startB = ViewTypeAdvertiser;
-            if (exhibitors == null || advertisements == null)
+            if (exhibitors == null || (advertisements == null && adStrategy != AdvertisingStrategy.None))
             {
                 return;
             }
             // When there are no adverts or the strategy is None, the list contains only exhibitor
             // rows in their original order.
-            if (!advertisements.Any() || adStrategy == AdvertisingStrategy.None)
+            if (adStrategy == AdvertisingStrategy.None || !advertisements.Any())
             {
                 specifications = exhibitors.Select((ex, index) => new ExhibitorViewSpecification(startA, index)).ToList();
                 NotifyDataSetChanged();

@@ -995,7 +995,7 @@ namespace NorviMex.Droid.Fragments
 
                 var hasTextNote = !String.IsNullOrEmpty(note.TextContent);
                 var hasAudioNote = note.Attachments.Any(attachment => attachment.Type == NorviMex.Common.DataModels.Contacts.NoteAttachmentType.Audio);
-                var hasPictureNote = note.Attachments.Any(attachment => attachment.Type == NorviMex.Common.DataModels.Contacts.NoteAttachmentType.Picture);
+                var hasPictureNote = note.Attachments.Any(attachment => attachment.Type == NorviMex.Common.DataModels.Contacts.NoteAttachmentType.Image);
 
                 if (hasTextNote)
                 {

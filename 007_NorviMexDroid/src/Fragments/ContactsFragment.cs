@@ -86,7 +86,7 @@ namespace NorviMex.Droid.Fragments
 			internal DisplayStages DisplayStage { get; set; }
 			internal long PendingContactAdditionRequestEventId { get; set; }
 
-			internal UiState() : base()
+			public UiState() : base()
 			{
 				// -1 means no pending contact-addition request; the rest of the fragment compares
 				// against -1, not against any negative value.

@@ -1,6 +1,7 @@
 // Stand-in for the Android platform (Mono.Android) for running on desktop .NET: fragments. One engine serves both
 // Android.App fragments and the support library's: transactions run the fragment lifecycle, put the fragment's view
-// into its container, keep the back stack, and show a dialog fragment's dialog.
+// into its container, keep the back stack, show a dialog fragment's dialog, and rebuild the options menu when a
+// fragment with menu items comes or goes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -134,6 +135,7 @@ namespace Android.App
             s.ShowsDialog = s.IsDialogFragment && container == 0;
             Added.Add(f);
             MoveTo(f, State);
+            if (s.HasMenu) activity.InvalidateOptionsMenu();
         }
 
         void Remove(IFragmentPeer f, bool keep)
@@ -142,6 +144,7 @@ namespace Android.App
             f.S.Removing = true;
             f.S.Added = false;
             MoveTo(f, keep ? Math.Min(1, f.S.State) : 0);
+            if (f.S.HasMenu) activity.InvalidateOptionsMenu();
         }
 
         internal void RemoveNow(IFragmentPeer f) => Remove(f, false);

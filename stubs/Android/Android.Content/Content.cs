@@ -248,7 +248,25 @@ namespace Android.Content
             File.OpenRead(SharedFiles.TryGetValue(uri.ToString(), out var path) ? path : uri.Scheme == "file" ? uri.Path : uri.ToString());
         public static void AddPeriodicSync(Android.Accounts.Account account, string authority, Bundle extras, long pollFrequency) { }
         public static void SetIsSyncable(Android.Accounts.Account account, string authority, int syncable) { }
-        public static void SetSyncAutomatically(Android.Accounts.Account account, string authority, bool sync) { }
+        /// <summary>Android's sync manager syncs an account once it is set to sync automatically (with master sync on):
+        /// here once, after the main thread's current work, through the app's sync adapter service, on a worker thread.</summary>
+        public static void SetSyncAutomatically(Android.Accounts.Account account, string authority, bool sync)
+        {
+            if (!sync || !MasterSyncAutomatically) return;
+            var service = ResourceStore.AppAssembly?.GetTypes().FirstOrDefault(t => t.GetCustomAttributes(typeof(IntentFilterAttribute), false)
+                .Cast<IntentFilterAttribute>().Any(f => f.Actions.Contains("android.content.SyncAdapter")));
+            if (service != null) Application.Context.BindService(new Intent(Application.Context, service), new SyncConnection(account, authority), Bind.AutoCreate);
+        }
+
+        sealed class SyncConnection : Java.Lang.Object, IServiceConnection
+        {
+            readonly Android.Accounts.Account account;
+            readonly string authority;
+            internal SyncConnection(Android.Accounts.Account account, string authority) { this.account = account; this.authority = authority; }
+            public void OnServiceConnected(ComponentName name, IBinder service) => System.Threading.Tasks.Task.Run(() =>
+                ((AbstractThreadedSyncAdapter.SyncBinder)service).Adapter.OnPerformSync(account, new Bundle(), authority, new ContentProviderClient(), new SyncResult()));
+            public void OnServiceDisconnected(ComponentName name) { }
+        }
     }
 
     public class ContentValues : Java.Lang.Object { }
@@ -267,9 +285,10 @@ namespace Android.Content
 
     public abstract class AbstractThreadedSyncAdapter : Java.Lang.Object
     {
-        readonly Binder binder = new Binder();
-        protected AbstractThreadedSyncAdapter(Context context, bool autoInitialize) { Context = context; }
-        protected AbstractThreadedSyncAdapter(Context context, bool autoInitialize, bool allowParallelSyncs) { Context = context; }
+        internal sealed class SyncBinder : Binder { internal AbstractThreadedSyncAdapter Adapter; }
+        readonly SyncBinder binder;
+        protected AbstractThreadedSyncAdapter(Context context, bool autoInitialize) { Context = context; binder = new SyncBinder { Adapter = this }; }
+        protected AbstractThreadedSyncAdapter(Context context, bool autoInitialize, bool allowParallelSyncs) : this(context, autoInitialize) { }
         public Context Context { get; }
         public IBinder SyncAdapterBinder => binder;
         public abstract void OnPerformSync(Android.Accounts.Account account, Bundle extras, string authority, ContentProviderClient provider, SyncResult syncResult);

@@ -32,6 +32,7 @@ namespace Android.Support.V4.App
         internal FragmentManager(FragmentEngine engine) { Engine = engine; }
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(Engine);
         public Fragment FindFragmentByTag(string tag) => Engine.FindByTag(tag) as Fragment;
+        public Fragment FindFragmentById(int id) { Engine.ExecutePending(); return Engine.FindById(id) as Fragment; }
         public bool ExecutePendingTransactions() => Engine.ExecutePending();
         public void PopBackStack() => MainLoop.Post(() => Engine.PopBackStack());
     }

@@ -1,7 +1,7 @@
 // Stand-in for Google Play Services base and location (Xamarin.GooglePlayServices.Base / .Location) for running on
-// desktop .NET. Play Services count as available; a GoogleApiClient connects at once and tells its callbacks; the
-// geofencing API keeps the geofences added (no device, so none is ever crossed); GeofencingEvent.FromIntent reads the
-// extras of the intent a crossing would start the service with (transition, comma-separated request ids, error code).
+// desktop .NET. Play Services count as available; a GoogleApiClient connects at once and tells its callbacks from the
+// main queue; the geofencing API keeps the geofences added (no device, so none is ever crossed); GeofencingEvent.FromIntent
+// reads the extras of the intent a crossing would start the service with (transition, comma-separated request ids, error code).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,12 +42,13 @@ namespace Android.Gms.Common.Apis
 
         internal bool IsConnected { get; private set; }
 
-        /// <summary>Connects at once and calls OnConnected of each connection callback.</summary>
+        /// <summary>Connects at once; OnConnected of each connection callback follows on the main thread, as Play
+        /// Services reports it (never inside Connect).</summary>
         public void Connect()
         {
             if (IsConnected) return;
             IsConnected = true;
-            foreach (var c in callbacks) c.OnConnected(null);
+            new Handler(Looper.MainLooper).Post(() => { foreach (var c in callbacks) c.OnConnected(null); });
         }
 
         public void Disconnect() { IsConnected = false; }

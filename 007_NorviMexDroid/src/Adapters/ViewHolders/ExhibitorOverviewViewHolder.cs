@@ -116,8 +116,8 @@ namespace NorviMex.Droid.Adapters.ViewHolders
 
             var contactsList = exhibitor.ContactPhoneNumbers as IList<string>;
             // Only the first phone number is shown; the cast gives null if the collection is not
-            // an IList, and an empty list throws here.
-            contactNumber.Text = string.Format("{0}: {1}", owner.GetString(Resource.String.Tel), contactsList[0]);
+            // an IList, and an empty list shows no number.
+            contactNumber.Text = string.Format("{0}: {1}", owner.GetString(Resource.String.Tel), contactsList.Count > 0 ? contactsList[0] : "");
             exhibitorEmailAddressLabel.Text = boundExhibitor.ContactEmail;
             exhibitorProductsLabel.Text = boundExhibitor.ProductsString;
             exhibitorWebsiteLabel.Text = boundExhibitor.Website;

@@ -7,6 +7,7 @@ using Android.Views;
 using NorviMex.Common.DataModels.Contacts;
 using NorviMex.Droid.Adapters;
 using NorviMex.Droid.Configuration;
+using NorviMex.Droid.DataPersisters;
 using NorviMex.Droid.Utility;
 using NorviMex.Droid.ViewModels;
 using Square.Picasso;
@@ -240,7 +241,7 @@ namespace NorviMex.Droid.Fragments.Contacts
 
             // Unknown events only reveal the list. They are not passed to the adapter, so an empty
             // initial state does not redraw rows.
-            if (contactChange.Change == DataChangeType.Unknown)
+            if (contactChange.Change == DataChangeType.None)
             {
                 // This can happen automatically if nothing was there in the past. Only process
                 // actual changes here to avoid UI flicking.

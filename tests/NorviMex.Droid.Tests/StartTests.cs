@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.Runtime;
+using Android.Widget;
+using NorviMex.Common.Application;
+using NorviMex.Common.Caching;
+using NorviMex.Common.DataAccess;
+using NorviMex.Common.DataModels;
+using NorviMex.Droid.Activities;
+using NorviMex.Droid.Configuration;
+using NorviMex.Droid.Fragments;
+using NorviMex.Droid.Loaders;
+using NorviMex.Droid.Services;
+using NorviMex.Droid.Tests.Support;
+using NorviMex.Droid.ViewModels;
+using NorviMex.Droid.WorkerFragments;
+using Xunit;
+using static NorviMex.Droid.Tests.Support.AppFixture;
+
+namespace NorviMex.Droid.Tests
+{
+    /// <summary>The start: kernels and components, the launcher, the events home, login and registration.</summary>
+    [Collection(AppCollection.Name)]
+    public class StartTests
+    {
+        private readonly AppFixture app;
+
+        public StartTests(AppFixture app)
+        {
+            this.app = app;
+            app.Reset();
+        }
+
+        private string Str(int id) => app.Application.GetString(id);
+
+        private static string Text(int id) => View<TextView>(id)?.Text;
+
+        private static IEnumerable<string> Titles() => Visible().OfType<TextView>().Where(v => v.Id == Resource.Id.event_title).Select(v => v.Text).OrderBy(n => n);
+
+        private static IEnumerable<string> Names(Func<IEventsProvider, Task<IEnumerable<NorviMexEvent>>> fetch) =>
+            Wait(() => fetch(ServiceLocator.Get<IEventsProvider>())).Select(e => e.Name).OrderBy(n => n);
+
+        private static void LogInOnScreen(string password)
+        {
+            Type(Resource.Id.UsernameText, "ana.lopez");
+            Type(Resource.Id.PasswordText, password);
+            Tap(Resource.Id.LoginButton);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void EitherKernelBuildsWhatTheApplicationAndTheScreensResolve(bool useFakes)
+        {
+            ServiceLocator.ConfigureKernel(app.Application, useFakes);
+            try
+            {
+                ServiceLocator.Inject(new ApplicationService());
+                Assert.Equal(3, ServiceLocator.Get<IApplicationComponent[]>().Length);
+                new AuthLoader(app.Application);
+                new EventsLoader(app.Application);
+                new EventListsWorkerFragment();
+                ServiceLocator.Inject(new UserEventsFragment());
+                new ParcelableNorviMexEvent(new NorviMexEvent());
+            }
+            finally
+            {
+                app.Restart();
+            }
+        }
+
+        [Fact]
+        public void StartInitializesTheCachesAndEveryComponent()
+        {
+            app.LogIn();
+            Pump();
+            app.Restart(newData: true);
+
+            // The beacon component, run after the caches are up, keeps the payloads of the events the user follows.
+            var cache = ServiceLocator.Get<IBeaconPayloadsCache>();
+            bool Kept() => Task.Run(() => cache.EventHasUndeliveredPayloadsAsync("ana.lopez", 1)).ContinueWith(t => t.IsCompletedSuccessfully && t.Result).Result;
+            for (int i = 0; i < 50 && !Kept(); i++) Task.Delay(100).Wait();
+            Assert.True(Kept());
+            Assert.True(!app.ComponentFailures.Any(), string.Join("\n", app.ComponentFailures));
+        }
+
+        [Fact]
+        public void LauncherShowsTheTutorialOnceThenTheHomeWithTodaysPublicEvents()
+        {
+            app.Start(typeof(TutorialActivity));
+            Tap(Resource.Id.TutorialActionButton);
+
+            Assert.IsType<EventsActivity>(StandIn.ForegroundActivity);
+            Assert.True(EventsActivity.tutorialFollowing);
+            Assert.Equal(new[] { "Expo Moda Textil", "Foro de Innovación" }, Titles());
+            Assert.Equal(Names(p => p.GetTodaysPublicEventsAsync()), Titles());
+
+            app.Start(typeof(TutorialActivity));
+            Assert.IsType<EventsActivity>(StandIn.ForegroundActivity);
+            app.Start(typeof(TutorialActivity), i => i.PutExtra(TutorialActivity.TutorialOverrideArgKey, true));
+            Assert.IsType<TutorialActivity>(StandIn.ForegroundActivity);
+        }
+
+        [Fact]
+        public void LoginRefusesMissingOrWrongCredentialsThenDeliversTheProfileAndReportsSuccess()
+        {
+            var loggedIn = LoginActivity.LoginAsync(app.Application);
+            Pump();
+            Tap(Resource.Id.LoginButton);
+            Assert.Equal(Str(Resource.String.EmptyCredentialsWarning), Text(Resource.Id.LoginWarningText));
+            LogInOnScreen("wrong");
+            Assert.Equal(Str(Resource.String.LoginError), Text(Resource.Id.LoginWarningText));
+            Assert.False(loggedIn.IsCompleted || ServiceLocator.Get<IAuthenticationStore>().UserIsLoggedIn);
+
+            LogInOnScreen("Visitor2024!");
+            Assert.True(loggedIn.IsCompleted && loggedIn.Result);
+            Assert.Null(StandIn.ForegroundActivity);
+            Assert.Equal("ana.lopez", Wait(() => ServiceLocator.Get<IAuthenticationStore>().GetStoredProfileAsync()).Username);
+        }
+
+        [Fact]
+        public void MyEventsAskALoggedOutUserToLogInThenListHerEvents()
+        {
+            app.Start(typeof(EventsActivity));
+            Tap(Resource.String.events_tab_mine, text: true);
+            Assert.Equal(Str(Resource.String.MyEventsLoginPromptMessage), Text(Resource.Id.error_view_text));
+            Assert.Equal(Str(Resource.String.LoginPromptActionButtonLabel), Text(Resource.Id.error_view_action));
+
+            Tap(Resource.Id.error_view_action);
+            Tap(Resource.String.yes_text, text: true);
+            LogInOnScreen("Visitor2024!");
+
+            Assert.NotEmpty(Titles());
+            Assert.Equal(Names(p => p.GetUserEventsAsync()), Titles());
+        }
+
+        [Fact]
+        public void MyEventsOfANewlyRegisteredUserSayThereAreNoneAndLeadToThePublicEvents()
+        {
+            app.Start(typeof(EventsActivity));
+            Tap(Resource.String.events_tab_mine, text: true);
+            Tap(Resource.Id.error_view_action);
+            Tap(Resource.String.no_text, text: true);
+            Type(Resource.Id.NameText, "Luis Pérez");
+            Type(Resource.Id.EmailText, $"luis.{Guid.NewGuid():N}@example.com");
+            Type(Resource.Id.PasswordText, "Visitor2025!");
+            Tap(Resource.Id.RegistrationButton);
+
+            Assert.Equal(Str(Resource.String.MyEventsNoneAvailableMessage), Text(Resource.Id.error_view_text));
+            Assert.Equal(Str(Resource.String.ViewEventsActionButtonLabel), Text(Resource.Id.error_view_action));
+            Tap(Resource.Id.error_view_action);
+            Assert.Contains("Foro de Innovación", Titles());
+        }
+
+        [Fact]
+        public void FeaturedEventsShowTheLoadErrorWhoseActionRetries()
+        {
+            Environment.SetEnvironmentVariable("NORVIMEX_WEB_SERVICE_BASE", "http://127.0.0.1:9/");
+            app.Start(typeof(EventsActivity));
+            Tap(Resource.String.events_tab_special, text: true);
+            Assert.Equal(Str(Resource.String.event_list_load_error_message), Text(Resource.Id.error_view_text));
+            Assert.Equal(Str(Resource.String.event_list_load_error_action), Text(Resource.Id.error_view_action));
+
+            Environment.SetEnvironmentVariable("NORVIMEX_WEB_SERVICE_BASE", app.ServiceBase);
+            Tap(Resource.Id.error_view_action);
+            Assert.Equal(Names(p => p.GetFeaturedEventsAsync()), Titles());
+        }
+    }
+}
