@@ -2285,6 +2285,8 @@ namespace NorviMex.Droid {
 			
 			public const int RegistrationButton = 2131493771;
 			
+			public const int TalkQuestionsList = 2131493772;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -20,7 +20,7 @@ namespace NorviMexHost
 {
     public static class Program
     {
-        static readonly TimeSpan StepTimeout = TimeSpan.FromSeconds(30);
+        static readonly TimeSpan StepTimeout = TimeSpan.FromSeconds(10);
         static readonly TimeSpan SettleTime = TimeSpan.FromSeconds(2);
         static Dictionary<int, string> idNames;
         static Assembly appAssembly;
@@ -150,7 +150,7 @@ namespace NorviMexHost
             }
         }
 
-        /// <summary>A visible view: its id name, type and text, then its children indented.</summary>
+        /// <summary>A visible view: its id name, type and text (a bar chart its bars), then its children indented.</summary>
         static void Print(View view, int depth)
         {
             if (view == null || view.Visibility != ViewStates.Visible) return;
@@ -158,9 +158,12 @@ namespace NorviMexHost
             var checkedState = view is CompoundButton c ? (c.Checked ? " [x]" : " [ ]") : "";
             var source = view is ImageView ? Square.Picasso.PicassoStandIn.SourceOf(view) : null;
             var image = source != null ? $" <{source}>" : "";
+            var chart = view as MikePhil.Charting.Charts.BarChart;
+            var bars = chart?.Data == null ? "" : " " + string.Join(" ", chart.Data.DataSets.OfType<MikePhil.Charting.Data.DataSet>().SelectMany(s => s.Values)
+                .Select(e => $"{chart.XAxis.ValueFormatter?.GetFormattedValue(e.X, chart.XAxis) ?? e.X.ToString()}={e.Y}"));
             if (view.Id != -1 || text.Length > 0 || image.Length > 0 || view is ViewGroup == false)
             {
-                Console.WriteLine($"{new string(' ', depth * 2)}{Name(view.Id)} {view.GetType().Name}{text}{checkedState}{image}");
+                Console.WriteLine($"{new string(' ', depth * 2)}{Name(view.Id)} {view.GetType().Name}{text}{checkedState}{image}{bars}");
             }
             if (view is ViewGroup group)
             {

@@ -121,9 +121,9 @@ namespace NorviMex.Droid.Activities
 
 		public void ShowEventDetails(NorviMexEvent selectedEvent)
 		{
-			// The event details screen reads the selected event from here; opening that screen
-			// belongs to the event details work and is added with it.
+			// The event details screen also reads the selected event from here (its floor plans).
 			EventActivity = selectedEvent;
+			StartActivity(EventDetailsActivity.NewIntent(this, selectedEvent));
 		}
 
 		public void ShowPublicEventsList()

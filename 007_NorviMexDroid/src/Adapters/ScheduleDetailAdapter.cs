@@ -95,9 +95,7 @@ namespace NorviMex.Droid.Adapters
                     var headerTalk = talks[position];
                     var dateHeaderViewHolder = (DateHeaderViewHolder)holder;
                     dateHeaderViewHolder.HeaderTitle.Text = headerTalk.Title;
-                    // The colour resource is read as a string and then parsed, so it must hold a
-                    // literal colour like "#RRGGBB".
-                    dateHeaderViewHolder.HeaderTitle.SetBackgroundColor(Color.ParseColor(owner.GetString(Resource.Color.base3)));
+                    dateHeaderViewHolder.HeaderTitle.SetBackgroundColor(GUIUtility.GetColor(owner, Resource.Color.base3));
                     break;
 
                 case (int)ViewTypes.TalkRow:
@@ -132,7 +130,7 @@ namespace NorviMex.Droid.Adapters
                         {
                             var overlayColor = ContextCompat.GetColor(owner, Resource.Color.medium_grey_90);
                             picasso.Load(Resource.Drawable.profile_photo_generic_medium)
-                            .LayerColor(overlayColor)
+                            .LayerColor(overlayColor, true)
                             .RoundImage(Resource.Dimension.speaker_avatar_size, owner).Into(talkViewHolder.SpeakerPhotoView);
                         }
                         else

@@ -870,6 +870,26 @@ namespace NorviMex.Droid.Fragments
             public event EventHandler<View> FollowEventToggleViewCreated;
             public event EventHandler<EventArgs> LocationDisplay;
 
+            /// <summary>
+            /// Shows the event of the view model. Staff (the app's and the event's administrators)
+            /// get a survey's results with its questions.
+            /// </summary>
+            public EventAdapter(Android.App.Activity owner, EventWithTalks viewModel, Picasso picasso)
+            {
+                if (owner == null)
+                    throw new ArgumentNullException("owner");
+                if (picasso == null)
+                    throw new ArgumentNullException("picasso");
+
+                this.owner = owner;
+                this.layoutInflater = LayoutInflater.From(owner);
+                this.picasso = picasso;
+                var authStore = ServiceLocator.Get<IAuthenticationStore>();
+                this.userIsStaff = authStore.UserIsLoggedIn
+                    && new[] { NorviMexRoles.Admin, NorviMexRoles.EventAdmin }.Any(role => authStore.CachedProfile.Roles.HasFlag(role));
+                EventViewModel = viewModel;
+            }
+
             public EventWithTalks EventViewModel
             {
                 get { return _eventViewModel; }
@@ -964,7 +984,7 @@ namespace NorviMex.Droid.Fragments
                             var surveyHead = (HeadTitleViewHolder)holder;
 
                             surveyHead.headerTitle.Text = owner.GetString(Resource.String.event_detail_relevance_sondage);
-                            surveyHead.headerTitle.SetBackgroundColor(Color.ParseColor(owner.GetString(Resource.Color.sondage_color)));
+                            surveyHead.headerTitle.SetBackgroundColor(GUIUtility.GetColor(owner, Resource.Color.sondage_color));
                         }
                         break;
                     case ViewTypes.SurveyDateHeaderRow:
@@ -973,7 +993,7 @@ namespace NorviMex.Droid.Fragments
                             var dateMarkerObject = EventViewModel.Surveys.ElementAt<SatisfactionSurveyOverview>(position - 2);
                             var surveyDateHeader = (DateHeaderViewHolder)holder;
                             surveyDateHeader.HeaderTitle.Text = dateMarkerObject.Title;
-                            surveyDateHeader.HeaderTitle.SetBackgroundColor(Color.ParseColor(owner.GetString(Resource.Color.sondage_color)));
+                            surveyDateHeader.HeaderTitle.SetBackgroundColor(GUIUtility.GetColor(owner, Resource.Color.sondage_color));
                             break;
                         }
                     case ViewTypes.SurveyRow:
@@ -1050,8 +1070,8 @@ namespace NorviMex.Droid.Fragments
                     case ViewTypes.Default:
                         {
                             var view = new EventDetailBottom(layoutInflater.Inflate(Resource.Layout.event_detail_bottom, parent, false), owner);
-                            view.EventDetailLocation.Click += PlaneClicked;
-                            view.EventDetailPlanes.Click += LocationClicked;
+                            view.EventDetailLocation.Click += LocationClicked;
+                            view.EventDetailPlanes.Click += PlaneClicked;
 
                             return view;
                         }

@@ -121,7 +121,7 @@ namespace NorviMex.Droid.Fragments
 		}
 
 		private void OnNotificationsResponseObtained(
-			NotificationsLoader.Response<System.Collections.Generic.IEnumerable<Common.DataModels.Notifications.EventNotification>> eventNotificationsResponse)
+			NotificationsLoader.Response<System.Collections.Generic.IEnumerable<NorviMex.Common.DataModels.Notifications.EventNotification>> eventNotificationsResponse)
 		{
 			// The loading indicator is hidden first so that it is gone whether the response ends
 			// in an error, an empty list or data.
@@ -255,7 +255,7 @@ namespace NorviMex.Droid.Fragments
 			ShowErrorUI();
 		}
 
-		private void OnNotificationClicked(object sender, Common.DataModels.Notifications.EventNotification notification)
+		private void OnNotificationClicked(object sender, NorviMex.Common.DataModels.Notifications.EventNotification notification)
 		{
 			if (notification == null)
 				throw new ArgumentNullException(nameof(notification));
@@ -327,9 +327,9 @@ namespace NorviMex.Droid.Fragments
 
 					var response = (NotificationsLoader.IResponse)data;
 					switch (response.ResponseType) {
-						case NotificationsLoader.ResponseType.Notifications:
+						case NotificationsLoader.ResponseType.EventNotifications:
 
-							var notificationsResponse = (NotificationsLoader.Response<System.Collections.Generic.IEnumerable<Common.DataModels.Notifications.EventNotification>>)data;
+							var notificationsResponse = (NotificationsLoader.Response<System.Collections.Generic.IEnumerable<NorviMex.Common.DataModels.Notifications.EventNotification>>)data;
 							OnNotificationsResponseObtained(notificationsResponse);
 							break;
 
@@ -358,9 +358,9 @@ namespace NorviMex.Droid.Fragments
 		private class NotificationsAdapter : RecyclerView.Adapter
 		{
 			private LayoutInflater layoutInflater;
-			private System.Collections.Generic.IEnumerable<Common.DataModels.Notifications.EventNotification> notifications;
+			private System.Collections.Generic.IEnumerable<NorviMex.Common.DataModels.Notifications.EventNotification> notifications;
 
-			public event EventHandler<Common.DataModels.Notifications.EventNotification> NotificationClicked;
+			public event EventHandler<NorviMex.Common.DataModels.Notifications.EventNotification> NotificationClicked;
 
 			/// <summary>
 			/// Count() and ElementAt() enumerate the sequence, so for a non-list source each call
@@ -374,10 +374,10 @@ namespace NorviMex.Droid.Fragments
 					throw new ArgumentNullException(nameof(context));
 
 				this.layoutInflater = LayoutInflater.From(context);
-				this.notifications = new Common.DataModels.Notifications.EventNotification[] { };
+				this.notifications = new NorviMex.Common.DataModels.Notifications.EventNotification[] { };
 			}
 
-			public void SwapNotifications(System.Collections.Generic.IEnumerable<Common.DataModels.Notifications.EventNotification> notifications)
+			public void SwapNotifications(System.Collections.Generic.IEnumerable<NorviMex.Common.DataModels.Notifications.EventNotification> notifications)
 			{
 				if (notifications == null)
 					throw new ArgumentNullException(nameof(notifications));
@@ -422,9 +422,9 @@ namespace NorviMex.Droid.Fragments
 			[InjectView(Resource.Id.notification_link_label)]
 			private TextView notificationLinkLabel;
 
-			private Common.DataModels.Notifications.EventNotification boundNotification;
+			private NorviMex.Common.DataModels.Notifications.EventNotification boundNotification;
 
-			public event EventHandler<Common.DataModels.Notifications.EventNotification> NotificationClicked;
+			public event EventHandler<NorviMex.Common.DataModels.Notifications.EventNotification> NotificationClicked;
 
 			public NotificationViewHolder(View itemView) : base(itemView)
 			{
@@ -435,7 +435,7 @@ namespace NorviMex.Droid.Fragments
 				notificationLinkLabel.PaintFlags |= Android.Graphics.PaintFlags.UnderlineText;
 			}
 
-			public void BindToNotification(Common.DataModels.Notifications.EventNotification notification)
+			public void BindToNotification(NorviMex.Common.DataModels.Notifications.EventNotification notification)
 			{
 				if (notification == null)
 					throw new ArgumentNullException(nameof(notification));

@@ -196,7 +196,7 @@ namespace NorviMex.Droid.Fragments
 			userProfile = authStore.CachedProfile;
 
 			bool passedUserIsStaff = Arguments.GetBoolean(QuestionUserIsStaff);
-			userIsAdmin = new[] { NorviMexRoles.Administrator }.Any(role => userProfile.Roles.HasFlag(role));
+			userIsAdmin = new[] { NorviMexRoles.Admin }.Any(role => userProfile.Roles.HasFlag(role));
 			// Administrators are treated as staff even when the caller passed false.
 			userIsStaff = passedUserIsStaff || userIsAdmin;
 		}

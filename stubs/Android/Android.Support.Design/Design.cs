@@ -55,6 +55,8 @@ namespace Android.Support.Design.Widget
             }
         }
         public IMenu Menu { get; } = new Android.Views.Menu(null);
+        /// <summary>Kept only: every item shows its label here.</summary>
+        public int LabelVisibilityMode { get; set; }
         public event EventHandler<NavigationItemSelectedEventArgs> NavigationItemSelected;
 
         public class NavigationItemSelectedEventArgs : EventArgs
@@ -83,5 +85,13 @@ namespace Android.Support.Design.Widget
                 AddView(tab);
             }
         }
+    }
+}
+
+namespace Android.Support.Design.BottomNavigation
+{
+    public static class LabelVisibilityMode
+    {
+        public const int LabelVisibilityLabeled = 1;
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for Google Play Services maps (Xamarin.GooglePlayServices.Maps) for running on desktop .NET: a MapView
-// hands its GoogleMap to the ready callback on the main queue; the map keeps its type, markers and camera. Nothing
-// is drawn or downloaded.
+// hands its GoogleMap to the ready callback on the main queue; the map keeps its type, markers and camera, and its
+// view shows each marker as a line of text. Nothing else is drawn or downloaded.
 using System.Collections.Generic;
 using Android.Content;
 using Android.OS;
@@ -17,8 +17,8 @@ namespace Android.Gms.Maps
 
     public class MapView : FrameLayout
     {
-        readonly GoogleMap map = new GoogleMap();
-        public MapView(Context context) : base(context) { }
+        readonly GoogleMap map;
+        public MapView(Context context) : base(context) { map = new GoogleMap(this); }
 
         /// <summary>Calls back with the map on the main queue.</summary>
         public void GetMapAsync(IOnMapReadyCallback callback) { Post(() => callback.OnMapReady(map)); }
@@ -35,13 +35,18 @@ namespace Android.Gms.Maps
     {
         public const int MapTypeNormal = 1;
         internal readonly List<MarkerOptions> Markers = new List<MarkerOptions>();
-        internal GoogleMap() { }
+        readonly MapView view;
+        internal GoogleMap(MapView view) { this.view = view; }
 
         public int MapType { get; set; } = MapTypeNormal;
         internal LatLng CameraTarget { get; private set; }
         internal float CameraZoom { get; private set; }
 
-        public void AddMarker(MarkerOptions options) { Markers.Add(options); }
+        public void AddMarker(MarkerOptions options)
+        {
+            Markers.Add(options);
+            view.AddView(new TextView(view.Context) { Text = $"{options.Title} ({options.Position?.Latitude}, {options.Position?.Longitude})" });
+        }
         public void MoveCamera(CameraUpdate update) { CameraTarget = update.Target; CameraZoom = update.Zoom; }
     }
 

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.OS;
+using Android.Runtime;
+using Android.Support.V4.App;
+using Android.Support.V7.Widget;
+using Android.Widget;
+using MikePhil.Charting.Charts;
+using MikePhil.Charting.Data;
+using NorviMex.Common.DataAccess;
+using NorviMex.Common.DataModels;
+using NorviMex.Droid.Activities;
+using NorviMex.Droid.Configuration;
+using NorviMex.Droid.Fragments;
+using NorviMex.Droid.Fragments.Schedule;
+using NorviMex.Droid.Loaders;
+using NorviMex.Droid.Tests.Support;
+using NorviMex.Droid.WorkerFragments;
+using Xunit;
+using static NorviMex.Droid.Tests.Support.AppFixture;
+
+namespace NorviMex.Droid.Tests
+{
+    /// <summary>
+    /// An event's details and what they lead to: following it, its schedule and talks, questions and surveys, its
+    /// notifications, and the rules these rest on (login and following first, either kernel builds them).
+    /// </summary>
+    [Collection(AppCollection.Name)]
+    public class EventDetailsTests
+    {
+        private readonly AppFixture app;
+
+        public EventDetailsTests(AppFixture app)
+        {
+            this.app = app;
+            app.Reset();
+        }
+
+        private string Str(int id) => app.Application.GetString(id);
+
+        private static string[] Texts(params int[] ids) => Visible().OfType<TextView>().Where(v => ids.Contains(v.Id)).Select(v => v.Text).ToArray();
+
+        /// <summary>Clicks item n of the visible list with that id, as the host's item command does.</summary>
+        private static void Item(int listId, int n)
+        {
+            View<RecyclerView>(listId).GetChildAt(n).PerformClick();
+            Pump();
+        }
+
+        private void OpenDetails(long eventId) => app.Start(typeof(EventDetailsActivity), i => i.PutExtra(EventDetailsFragment.EventIdArgument, eventId));
+
+        /// <summary>Collects what a questions loader delivers.</summary>
+        private class LoaderResults : Java.Lang.Object, LoaderManager.ILoaderCallbacks
+        {
+            public readonly List<Java.Lang.Object> Responses = new List<Java.Lang.Object>();
+            public Android.Support.V4.Content.Loader OnCreateLoader(int id, Bundle args) => new QuestionsLoader(StandIn.ForegroundActivity);
+            public void OnLoadFinished(Android.Support.V4.Content.Loader loader, Java.Lang.Object data) => Responses.Add(data);
+            public void OnLoaderReset(Android.Support.V4.Content.Loader loader) { }
+        }
+
+        [Fact]
+        public void FollowingAnEventFromItsDetailsReachesTheServiceAndMyEvents()
+        {
+            app.LogIn();
+            var events = ServiceLocator.Get<IEventsProvider>();
+            try
+            {
+                app.Start(typeof(EventsActivity));
+                Tap(Resource.String.events_tab_special, text: true);
+                Item(Resource.Id.EventsList, Array.IndexOf(Texts(Resource.Id.event_title), "Feria del Calzado"));
+                Assert.IsType<EventDetailsActivity>(StandIn.ForegroundActivity);
+                Assert.Equal(new[] { "Feria del Calzado" }, Texts(Resource.Id.eventDetailTitle));
+
+                Tap(Resource.Id.subscriptionToggleButton);
+                Assert.Equal(Str(Resource.String.event_details_successful_subscription_toast_message), StandIn.LastToast);
+                Assert.Contains(3L, Wait(() => events.GetUserEventsAsync()).Select(e => e.Id));
+                StandIn.Back();
+                Pump();
+                Tap(Resource.String.events_tab_mine, text: true);
+                Assert.Contains("Feria del Calzado", Texts(Resource.Id.event_title));
+            }
+            finally
+            {
+                Wait(() => events.UnsubscribeFromEventAsync(3));
+            }
+        }
+
+        [Fact]
+        public void AnAgendasTalksComeGroupedByDayAndATalkOpensItsDetails()
+        {
+            app.Start(typeof(EventScheduleActivity), i => i.PutExtra(EventScheduleActivity.EventIdArgument, 1L));
+            string Day(int offset) => DateTime.Today.AddDays(offset).ToString("D");
+
+            Assert.Equal(new[] { "Main stage", "Workshops" }, Texts(Resource.Id.pill_text_view));
+            Assert.Equal(new[] { Day(0), "Tendencias de la temporada", Day(1), "Sostenibilidad textil" }, Texts(Resource.Id.headerText, Resource.Id.talkTitle));
+            Item(Resource.Id.PillsRecyclerView, 1);
+            Assert.Equal("Workshops", StandIn.ForegroundActivity.Title);
+            Assert.Equal(new[] { Day(0), "Taller de patronaje" }, Texts(Resource.Id.headerText, Resource.Id.talkTitle));
+
+            Item(Resource.Id.detail_recycler, 1);
+            Assert.Equal("Taller de patronaje", Assert.IsType<TalkDetailsActivity>(StandIn.ForegroundActivity).Title);
+            Assert.Equal(new[] { "Marta Ruiz", "Taller 2" }, Texts(Resource.Id.TalkSpeakerText, Resource.Id.TalkLocationText));
+        }
+
+        [Fact]
+        public void ASingleAnswerSentThroughTheQuestionsLoaderChangesTheCountsTheQuestionShows()
+        {
+            app.LogIn();
+            app.Start(typeof(TalkDetailsActivity), i => i.PutExtra(TalkDetailsActivity.TalkIdArgument, 101L));
+            var questions = View<LinearLayout>(Resource.Id.TalkQuestionsList);
+            Assert.Equal(new[] { "¿Qué tejido prefiere?", "¿Qué colores usará?", "¿Qué le gustaría ver el próximo año?" },
+                Enumerable.Range(0, questions.ChildCount).Select(i => ((TextView)questions.GetChildAt(i)).Text));
+
+            var results = new LoaderResults();
+            var loader = (QuestionsLoader)((FragmentActivity)StandIn.ForegroundActivity).SupportLoaderManager.InitLoader(9, null, results);
+            Question Fetch() { loader.FetchQuestion(1001); Pump(); return ((QuestionsLoader.Response<Question>)results.Responses.Last()).Response; }
+            long Count(Question q, long answer) => q.PossibleAnswers.Single(a => a.Id == answer).UsageCount;
+            var before = Fetch();
+            loader.SubmitSingleSelectionAnswer(2, 1001);
+            Pump();
+            Assert.Null(((QuestionsLoader.Response)results.Responses.Last()).Exception);
+            var after = Fetch();
+            Assert.Equal((Count(before, 1), Count(before, 2) + 1), (Count(after, 1), Count(after, 2)));
+            Assert.Equal((2L, false), (after.SelectedAnswers.Single(), after.UserCanAnswerQuestion));
+
+            // Answered, the question opened from the talk shows its results.
+            questions.GetChildAt(0).PerformClick();
+            Pump();
+            var bars = ((DataSet)View<BarChart>(Resource.Id.qf_bar_chart).Data.DataSets.Single()).Values.Select(e => (long)e.Y);
+            Assert.Equal(after.PossibleAnswers.Select(a => a.UsageCount), bars);
+        }
+
+        [Fact]
+        public void NotificationsAskForLoginThenListTheEventsNotifications()
+        {
+            OpenDetails(1);
+            Tap(Resource.Id.eventViewNotificationsButton);
+            Assert.Equal(new[] { Str(Resource.String.notifications_user_needs_to_login_error) }, Texts(Resource.Id.error_text));
+
+            app.LogIn();
+            StandIn.Back();
+            Pump();
+            Tap(Resource.Id.eventViewNotificationsButton);
+            Assert.Equal(new[] { "Bienvenida", "Cambio de sala" }, Texts(Resource.Id.notification_title_label));
+        }
+
+        [Fact]
+        public void ASurveyIsForFollowersAndItsLastQuestionLeadsBackToTheEvent()
+        {
+            OpenDetails(1);
+            Item(Resource.Id.eventDetailsList, 2);
+            Assert.Equal(Str(Resource.String.event_details_must_be_subscribed_for_action), StandIn.LastToast);
+
+            app.LogIn();
+            Wait(() => ServiceLocator.Get<IQuestionsProvider>().PostSingleAnswerSelectionAsync(1005, 9));
+            StandIn.Back();
+            OpenDetails(1);
+            Item(Resource.Id.eventDetailsList, 2);
+            Assert.Equal(new[] { "¿Cómo califica la feria?" }, Texts(Resource.Id.qf_title_1));
+            Assert.Equal("Question 1 of 1", StandIn.ForegroundActivity.Title);
+            Tap(Resource.Id.qf_button_next);
+            Assert.Equal(new[] { "Expo Moda Textil" }, Texts(Resource.Id.eventDetailTitle));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void EitherKernelBuildsWhatTheEventScreensInject(bool useFakes)
+        {
+            ServiceLocator.ConfigureKernel(app.Application, useFakes);
+            try
+            {
+                new TalksLoader(app.Application);
+                new QuestionsLoader(app.Application);
+                new NotificationsLoader(app.Application);
+                new ScheduleWorkerFragment();
+                new ScheduleDetailWorkerFragment();
+                new ScheduleDetailFragment();
+                ServiceLocator.Inject(new EventDetailsFragment());
+                ServiceLocator.Inject(new TalkDetailsActivity());
+            }
+            finally
+            {
+                app.Restart();
+            }
+        }
+    }
+}
