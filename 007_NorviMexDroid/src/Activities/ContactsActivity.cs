@@ -91,25 +91,10 @@ namespace NorviMex.Droid.Activities
 
 			if (savedInstanceState == null)
 			{
-				ShowContactsAfterSynchronization();
+				SupportFragmentManager.BeginTransaction()
+					.Add(Resource.Id.FragmentContainer, ContactsFragment.NewInstance(ContactAdditionRequestEventId))
+					.Commit();
 			}
-		}
-
-		/// <summary>
-		/// Brings the manifests and contacts up to date with the server, then shows them; the event of
-		/// a contact addition request may have no manifest on the device before that.
-		/// </summary>
-		private async void ShowContactsAfterSynchronization()
-		{
-			await syncInvoker.InvokeDataSynchronizationAsync();
-			if (IsDestroyed)
-			{
-				return;
-			}
-
-			SupportFragmentManager.BeginTransaction()
-				.Add(Resource.Id.FragmentContainer, ContactsFragment.NewInstance(ContactAdditionRequestEventId))
-				.Commit();
 		}
 
 		/// <summary>
