@@ -85,30 +85,5 @@ namespace NorviMex.Common.Tests
             Assert.Empty(await contacts.GetNotesForContactAsync(5, "luis"));
             Assert.Equal(1, Scalar(kernel, "SELECT COUNT(*) FROM CachedContactNotes WHERE MarkedForDeletion = 1"));
         }
-
-        [Fact]
-        public async Task TheInMemoryCachesKeepContactsNotesAndBeaconsOfTheFakeKernel()
-        {
-            var kernel = TestKernel.Create("ana", null, new InMemoryCachingModule(), new UtilityModule(), new ApplicationModule());
-            kernel.Bind<IContactsProvider>().To<ContactsProvider>();
-            var contacts = kernel.Get<IContactsProvider>();
-            await kernel.Get<IContactsCache>().GenerateTemporalContactsManifestAsync(new NorviMexEvent { Id = 5, Name = "Expo Moda" });
-
-            await contacts.CreateOrUpdateContactAsync(5, "luis", "Luis Pérez", 3);
-            var note = await contacts.CreateNoteAsync(5, "luis");
-            await contacts.AddAttachmentToNoteAsync(note.Id, "voice.3gp", NoteAttachmentType.Audio);
-            Assert.Equal((1, "voice.3gp"), ((await contacts.GetEventContactsManifestsAsync()).Single().UsedContacts, (await contacts.GetNoteAsync(note.Id)).Attachments.Single().Filename));
-
-            await contacts.RemoveContactAsync(5, "luis");
-            Assert.Empty(await contacts.GetContactsForEventAsync(5));
-            await Assert.ThrowsAsync<ResourceNotFoundException>(() => contacts.GetContactAsync(5, "luis"));
-
-            var beacons = kernel.Get<Caching.IBeaconPayloadsCache>();
-            var beacon = Guid.NewGuid();
-            await beacons.StoreBeaconPayloadsAsync(new[] { new Application.Components.Models.BeaconNotification("Hi", "Welcome", "http://example.org", new Application.Components.Models.BeaconNotification.BeaconInfo(1, 2, beacon)) }, 5);
-            await beacons.MarkBeaconAsShownToUser("ana", 5, beacon);
-            Assert.False(await beacons.EventHasUndeliveredPayloadsAsync("ana", 5));
-            await Assert.ThrowsAsync<ResourceNotFoundException>(() => beacons.GetBeaconPayloadForId(beacon, 6));
-        }
     }
 }

@@ -23,8 +23,8 @@ using static NorviMex.Droid.Tests.Support.AppFixture;
 namespace NorviMex.Droid.Tests
 {
     /// <summary>
-    /// An event's details and what they lead to: following it, its schedule and talks, questions and surveys, its
-    /// notifications, and the rules these rest on (login and following first, either kernel builds them).
+    /// An event's details and what they lead to: following it, its map, its schedule and talks, questions and surveys,
+    /// its notifications, and the rules these rest on (login and following first).
     /// </summary>
     [Collection(AppCollection.Name)]
     public class EventDetailsTests
@@ -84,6 +84,16 @@ namespace NorviMex.Droid.Tests
             {
                 Wait(() => events.UnsubscribeFromEventAsync(3));
             }
+        }
+
+        [Fact]
+        public void TheEventsMapShowsItsPlace()
+        {
+            OpenDetails(1);
+            Tap(Resource.Id.action_event_map);
+
+            Assert.Equal(Str(Resource.String.screen_map), StandIn.ForegroundActivity.Title);
+            Assert.Contains("Av. Fundidora 501 (25.6785, -100.2857)", Visible().OfType<TextView>().Select(v => v.Text));
         }
 
         [Fact]
@@ -161,29 +171,6 @@ namespace NorviMex.Droid.Tests
             Assert.Equal("Question 1 of 1", StandIn.ForegroundActivity.Title);
             Tap(Resource.Id.qf_button_next);
             Assert.Equal(new[] { "Expo Moda Textil" }, Texts(Resource.Id.eventDetailTitle));
-        }
-
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void EitherKernelBuildsWhatTheEventScreensInject(bool useFakes)
-        {
-            ServiceLocator.ConfigureKernel(app.Application, useFakes);
-            try
-            {
-                new TalksLoader(app.Application);
-                new QuestionsLoader(app.Application);
-                new NotificationsLoader(app.Application);
-                new ScheduleWorkerFragment();
-                new ScheduleDetailWorkerFragment();
-                new ScheduleDetailFragment();
-                ServiceLocator.Inject(new EventDetailsFragment());
-                ServiceLocator.Inject(new TalkDetailsActivity());
-            }
-            finally
-            {
-                app.Restart();
-            }
         }
     }
 }

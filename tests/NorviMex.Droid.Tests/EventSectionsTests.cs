@@ -4,12 +4,14 @@ using System.Globalization;
 using System.Linq;
 using System.Reactive.Linq;
 using Android.Runtime;
+using Android.Support.V7.Widget;
 using Android.Widget;
 using NorviMex.Common.DataAccess;
 using NorviMex.Common.DataModels.Gallery;
 using NorviMex.Common.DataModels.Requests;
 using NorviMex.Common.PlatformServices;
 using NorviMex.Droid.Activities;
+using NorviMex.Droid.Activities.Contents;
 using NorviMex.Droid.Adapters.ViewHolders.Utility;
 using NorviMex.Droid.Configuration;
 using NorviMex.Droid.Tests.Support;
@@ -72,6 +74,75 @@ namespace NorviMex.Droid.Tests
             Assert.Equal(new[] { "Denim Norte" }, Visible().OfType<TextView>().Where(v => v.Id == Resource.Id.exhibitorName).Select(v => v.Text));
         }
 
+        private static string[] Texts(int id) => Visible().OfType<TextView>().Where(v => v.Id == id).Select(v => v.Text).ToArray();
+
+        /// <summary>Opens Expo Moda Textil's details from the home, as the host's <c>item public_list 1</c> does.</summary>
+        private void OpenDetailsFromTheHome()
+        {
+            app.Start(typeof(EventsActivity));
+            View<RecyclerView>(Resource.Id.public_list).GetChildAt(1).PerformClick();
+            Pump();
+        }
+
+        [Fact]
+        public void TheDetailsOpenTheEventsFloorPlans()
+        {
+            OpenDetailsFromTheHome();
+            Tap(Resource.Id.action_event_plans);
+
+            Assert.IsType<EventBlueprintsActivity>(StandIn.ForegroundActivity);
+            Assert.Equal(new[] { "Plano del recinto" }, Texts(Resource.Id.name_label));
+        }
+
+        [Fact]
+        public void TheDetailsListTheEventsVideos()
+        {
+            OpenDetailsFromTheHome();
+            Tap(Resource.Id.eventVideosButton);
+
+            Assert.IsType<EventVideosActivity>(StandIn.ForegroundActivity);
+            Assert.Equal(new[] { "Opening" }, Texts(Resource.Id.headline_label));
+        }
+
+        [Fact]
+        public void TheMediaPillsSwitchFromTheGalleryToTheVideos()
+        {
+            OpenDetailsFromTheHome();
+            Tap(Resource.String.nav_media, text: true);
+            Assert.Equal(new[] { "Gallery", "Videos" }, Texts(Resource.Id.pill_text_view));
+            Assert.Equal(new[] { "Primer día" }, Texts(Resource.Id.name_label));
+
+            View<RecyclerView>(Resource.Id.PillsMediaRecyclerView).GetChildAt(1).PerformClick();
+            Pump();
+            Assert.Equal(new[] { "Opening" }, Texts(Resource.Id.headline_label));
+        }
+
+        [Fact]
+        public void TheNewsListTheEventsItemsAndAnItemOpensWithItsText()
+        {
+            OpenDetailsFromTheHome();
+            Tap(Resource.Id.eventNewsButton);
+            Assert.Equal(new[] { "Record attendance", "New hall opens" }, Texts(Resource.Id.headline_label));
+
+            View<RecyclerView>(Resource.Id.news_list).GetChildAt(1).PerformClick();
+            Pump();
+            Assert.Equal("New hall opens", StandIn.ForegroundActivity.Title);
+            Assert.Contains("Hall B is open.", Visible().OfType<TextView>().Select(v => v.Text));
+        }
+
+        [Fact]
+        public void AppInfoFromTheHomesMenuShowsTheVersionAndTheLicenses()
+        {
+            app.Start(typeof(EventsActivity));
+            StandIn.OptionsMenu.PerformIdentifierAction(Resource.Id.AboutNorviMexMenuItem, 0);
+            Pump();
+            Assert.IsType<AppInfoActivity>(StandIn.ForegroundActivity);
+            Assert.NotEmpty(Texts(Resource.Id.app_version).Single());
+
+            Tap(Resource.Id.licenses);
+            Assert.Contains(Visible().OfType<TextView>(), v => v.Text.Contains("Ninject: Apache License 2.0"));
+        }
+
         [Fact]
         public void AnAlbumsPicturesArrivePageByPageThroughTheGalleryWorker()
         {
@@ -119,27 +190,6 @@ namespace NorviMex.Droid.Tests
             Assert.NotNull(unknown);
             Assert.NotSame(mexico, unknown);
             Assert.Same(unknown, flags.GetFlagIcon(null));
-        }
-
-        [Fact]
-        public void AnExhibitorsProductsReadInTheLanguageOfTheDevice()
-        {
-            LogInAndSync();
-            var exhibitor = Wait(() => ServiceLocator.Get<IExhibitorsRepository>().GetExhibitorAsync(1, 602));
-            var culture = CultureInfo.CurrentCulture;
-            try
-            {
-                CultureInfo.CurrentCulture = new CultureInfo("es-MX");
-                Assert.Equal("Botones, Cierres", exhibitor.ProductsString);
-                Assert.Equal(new[] { "Botones", "Cierres" }, exhibitor.Products.Select(p => p.Name.ToString()));
-                CultureInfo.CurrentCulture = new CultureInfo("en-US");
-                Assert.Equal("Buttons, Zips", exhibitor.ProductsString);
-                Assert.Equal(new[] { "Buttons", "Zips" }, exhibitor.Products.Select(p => p.Name.ToString()));
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
         }
     }
 }

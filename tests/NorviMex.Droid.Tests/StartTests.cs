@@ -11,6 +11,7 @@ using NorviMex.Common.DataModels;
 using NorviMex.Droid.Activities;
 using NorviMex.Droid.Configuration;
 using NorviMex.Droid.Fragments;
+using NorviMex.Droid.Fragments.Schedule;
 using NorviMex.Droid.Loaders;
 using NorviMex.Droid.Services;
 using NorviMex.Droid.Tests.Support;
@@ -64,6 +65,14 @@ namespace NorviMex.Droid.Tests
                 new EventListsWorkerFragment();
                 ServiceLocator.Inject(new UserEventsFragment());
                 new ParcelableNorviMexEvent(new NorviMexEvent());
+                new TalksLoader(app.Application);
+                new QuestionsLoader(app.Application);
+                new NotificationsLoader(app.Application);
+                new ScheduleWorkerFragment();
+                new ScheduleDetailWorkerFragment();
+                new ScheduleDetailFragment();
+                ServiceLocator.Inject(new EventDetailsFragment());
+                ServiceLocator.Inject(new TalkDetailsActivity());
             }
             finally
             {

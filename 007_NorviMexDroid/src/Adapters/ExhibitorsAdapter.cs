@@ -46,7 +46,7 @@ namespace NorviMex.Droid.Adapters
         private readonly AdvertisingStrategy adStrategy;
         /// <summary>
         /// This stays null until SetAdvertisements is called. Until then RefreshList builds no
-        /// rows.
+        /// rows, unless the strategy is None.
         /// </summary>
         private IEnumerable<Advertisement> advertisements;
 
@@ -202,7 +202,7 @@ namespace NorviMex.Droid.Adapters
 
         /// <summary>
         /// Rebuilds every row from scratch and redraws the whole list. It does nothing until both
-        /// exhibitors and advertisements have been set.
+        /// exhibitors and advertisements have been set (only the exhibitors under the None strategy).
         /// </summary>
         private void RefreshList()
         {

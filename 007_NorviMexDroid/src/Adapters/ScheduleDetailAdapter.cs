@@ -95,7 +95,9 @@ namespace NorviMex.Droid.Adapters
                     var headerTalk = talks[position];
                     var dateHeaderViewHolder = (DateHeaderViewHolder)holder;
                     dateHeaderViewHolder.HeaderTitle.Text = headerTalk.Title;
-                    dateHeaderViewHolder.HeaderTitle.SetBackgroundColor(GUIUtility.GetColor(owner, Resource.Color.base3));
+                    // The colour resource is read as a string and then parsed, so it must hold a
+                    // literal colour like "#RRGGBB".
+                    dateHeaderViewHolder.HeaderTitle.SetBackgroundColor(Color.ParseColor(owner.GetString(Resource.Color.base3)));
                     break;
 
                 case (int)ViewTypes.TalkRow:

@@ -984,7 +984,7 @@ namespace NorviMex.Droid.Fragments
                             var surveyHead = (HeadTitleViewHolder)holder;
 
                             surveyHead.headerTitle.Text = owner.GetString(Resource.String.event_detail_relevance_sondage);
-                            surveyHead.headerTitle.SetBackgroundColor(GUIUtility.GetColor(owner, Resource.Color.sondage_color));
+                            surveyHead.headerTitle.SetBackgroundColor(Color.ParseColor(owner.GetString(Resource.Color.sondage_color)));
                         }
                         break;
                     case ViewTypes.SurveyDateHeaderRow:
@@ -993,7 +993,7 @@ namespace NorviMex.Droid.Fragments
                             var dateMarkerObject = EventViewModel.Surveys.ElementAt<SatisfactionSurveyOverview>(position - 2);
                             var surveyDateHeader = (DateHeaderViewHolder)holder;
                             surveyDateHeader.HeaderTitle.Text = dateMarkerObject.Title;
-                            surveyDateHeader.HeaderTitle.SetBackgroundColor(GUIUtility.GetColor(owner, Resource.Color.sondage_color));
+                            surveyDateHeader.HeaderTitle.SetBackgroundColor(Color.ParseColor(owner.GetString(Resource.Color.sondage_color)));
                             break;
                         }
                     case ViewTypes.SurveyRow:

@@ -200,7 +200,8 @@ namespace Android.Runtime
             return sb.ToString();
         }
 
-        internal static string String(int id) => Resolve(Text(Element(id, "string")));
+        /// <summary>A string; a colour reads as its literal "#aarrggbb", as Android coerces it.</summary>
+        internal static string String(int id) => Name(id).Kind == "color" ? $"#{ParseColor(Value(id, "color")):x8}" : Resolve(Text(Element(id, "string")));
         internal static string[] Array(int id) => Element(id, "array").Elements("item").Select(i => Resolve(Text(i))).ToArray();
         internal static string Plural(int id, int quantity)
         {
