@@ -1,10 +1,11 @@
 // The host: does Android's part for the app on this machine, and no more. It loads the app
 // assembly, creates its [Application] class and runs OnCreate, launches the activity marked
 // MainLauncher, and after each step prints the screen. Commands, one a line on standard input:
-//   tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | back | screen | quit
-// where ID is a view's id name (tap also takes the text of a button, tab or dialog button), and open
+//   tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | pick FILE | back | screen | quit
+// where ID is a view's id name (tap also takes the text of a button, tab or dialog button), open
 // starts one of the app's activities with an intent carrying the extras (numbers as long, true/false
-// as bool, else text), as another app or a notification would.
+// as bool, else text), as another app or a notification would, and pick answers the app's request to
+// another app (camera, picture chooser, barcode scanner) with a file, as that app would.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,6 +26,7 @@ namespace NorviMexHost
         static Dictionary<int, string> idNames;
         static Assembly appAssembly;
         static string shownToast;
+        static int shownIntents;
 
         public static int Main(string[] args)
         {
@@ -99,13 +101,30 @@ namespace NorviMexHost
                     }
                     context.StartActivity(intent);
                     return true;
+                case "pick":
+                    var request = StandIn.PendingRequest ?? throw new ArgumentException("no other app was asked for a file");
+                    var file = Path.GetFullPath(Arg(1));
+                    if (!File.Exists(file)) throw new ArgumentException($"no file '{words[1]}'");
+                    if (request.Action == "com.google.zxing.client.android.SCAN")
+                    {
+                        var code = ZXing.Mobile.ScannerStandIn.Decode(file) ?? throw new ArgumentException($"no barcode in '{words[1]}'");
+                        StandIn.AnswerRequest(Result.Ok, new Intent().PutExtra("SCAN_RESULT", code));
+                    }
+                    else if (request.GetParcelableExtra(Android.Provider.MediaStore.ExtraOutput) is Android.Net.Uri output)
+                    {
+                        using (var source = File.OpenRead(file))
+                        using (var written = Application.Context.ContentResolver.OpenOutputStream(output)) source.CopyTo(written);
+                        StandIn.AnswerRequest(Result.Ok, null);
+                    }
+                    else StandIn.AnswerRequest(Result.Ok, new Intent().SetData(Android.Net.Uri.Parse(new Uri(file).AbsoluteUri)));
+                    return true;
                 case "menu":
                     var id = idNames.FirstOrDefault(p => p.Value == Arg(1)).Key;
                     if (StandIn.OptionsMenu?.FindItem(id) == null) throw new ArgumentException($"no menu item '{words[1]}'");
                     StandIn.OptionsMenu.PerformIdentifierAction(id, 0);
                     return true;
                 default:
-                    Console.WriteLine("? commands: tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | back | screen | quit");
+                    Console.WriteLine("? commands: tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | pick FILE | back | screen | quit");
                     return false;
             }
         }
@@ -143,6 +162,9 @@ namespace NorviMexHost
                 var items = Enumerable.Range(0, menu.Size()).Select(menu.GetItem).Where(i => i.IsVisible);
                 Console.WriteLine("-- menu: " + string.Join(", ", items.Select(i => $"{Name(i.ItemId)} \"{i.TitleFormatted}\"")));
             }
+            var intents = StandIn.IntentsToOtherApps;
+            foreach (var intent in intents.Skip(shownIntents)) Console.WriteLine($"-- to another app: {intent.Action} {intent.Data}".TrimEnd());
+            shownIntents = intents.Count;
             if (StandIn.LastToast != null && StandIn.LastToast != shownToast)
             {
                 shownToast = StandIn.LastToast;

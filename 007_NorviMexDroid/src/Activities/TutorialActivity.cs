@@ -12,6 +12,8 @@ namespace NorviMex.Droid.Activities
 	/// tutorial has been seen it goes straight on, unless TutorialOverrideArgKey asks for it again.
 	/// </summary>
 	[Activity(Label = "@string/ApplicationName", MainLauncher = true)]
+	// The app's own link scheme, which a notification without a usable link opens.
+	[IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "vikyapp")]
 	public class TutorialActivity : AppCompatActivity
 	{
 		public const string TutorialOverrideArgKey = "TutorialOverrideArgKey";

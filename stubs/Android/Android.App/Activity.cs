@@ -1,6 +1,7 @@
 // Stand-in for the Android platform (Mono.Android) for running on desktop .NET: Application, Activity and the
 // activity back stack. StartActivity posts the launch to the main queue; the new activity runs OnCreate, OnStart
-// and OnResume and the one below is paused and stopped; Finish runs the teardown and resumes the one below.
+// and OnResume and the one below is paused and stopped; Finish runs the teardown and resumes the one below. An implicit
+// intent that no activity of the app declares goes to another app, which the host plays.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -120,8 +121,14 @@ namespace Android.App
         internal void DeliverResult(Activity to)
         {
             if (RequestCode < 0 || to == null || to.IsDestroyed) return;
-            if (ResultFragment != null) ResultFragment.ActivityResult(RequestCode, (int)resultCode, resultData);
-            else to.OnActivityResult(RequestCode, resultCode, resultData);
+            to.ReceiveResult(RequestCode, resultCode, resultData, ResultFragment);
+        }
+
+        /// <summary>A result for this activity, or for its fragment that asked for it.</summary>
+        internal void ReceiveResult(int requestCode, Result result, Intent data, IFragmentPeer fragment)
+        {
+            if (fragment != null) fragment.ActivityResult(requestCode, (int)result, data);
+            else OnActivityResult(requestCode, result, data);
         }
 
         internal void BuildMenu()
@@ -179,10 +186,12 @@ namespace Android.App
 
         internal static void Launch(Context from, Intent intent, int requestCode, IFragmentPeer resultFragment)
         {
-            var type = intent.ComponentType;
+            if (intent.Action == Intent.ActionChooser && intent.GetParcelableExtra(Intent.ExtraIntent) is Intent target) intent = target;
+            var type = intent.ComponentType ?? OtherApps.AppActivity(intent);
+            var caller = from as Activity;
+            if (type == null && intent.Action != null) { OtherApps.Hand(intent, caller, requestCode, resultFragment); return; }
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
                 throw new ActivityNotFoundException("No Activity found to handle " + (intent.Action ?? "intent"));
-            var caller = from as Activity;
             MainLoop.Post(() => Start(type, new Intent(intent), caller, requestCode, resultFragment));
         }
 
@@ -228,6 +237,32 @@ namespace Android.App
             else activity.DeliverResult(activity.Caller);
             if (activity.LifeState == 2) activity.PerformStop();
             activity.PerformDestroy();
+        }
+    }
+
+    /// <summary>Implicit intents. One that an activity of the app declares in an [IntentFilter] (action, the default
+    /// category, data scheme) starts that activity; any other goes to another app: it is recorded, and a request for
+    /// a result waits until the host answers it as that app would.</summary>
+    internal static class OtherApps
+    {
+        internal static readonly List<Intent> Sent = new List<Intent>();
+        internal static (Intent Intent, Activity Caller, int RequestCode, IFragmentPeer Fragment)? Pending;
+
+        internal static Type AppActivity(Intent intent) => intent.Action == null ? null : ResourceStore.AppAssembly?.GetTypes()
+            .FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && t.GetCustomAttributes(typeof(IntentFilterAttribute), false).Cast<IntentFilterAttribute>().Any(f => f.Matches(intent)));
+
+        internal static void Hand(Intent intent, Activity caller, int requestCode, IFragmentPeer fragment)
+        {
+            intent = new Intent(intent);
+            lock (Sent) Sent.Add(intent);
+            if (requestCode >= 0) Pending = (intent, caller, requestCode, fragment);
+        }
+
+        internal static void Answer(Result result, Intent data)
+        {
+            var request = Pending ?? throw new InvalidOperationException("No other app was asked for a result");
+            Pending = null;
+            MainLoop.Post(() => { if (!request.Caller.IsDestroyed) request.Caller.ReceiveResult(request.RequestCode, result, data, request.Fragment); });
         }
     }
 
@@ -289,6 +324,16 @@ namespace Android.App
         public IntentFilterAttribute(string[] actions) { Actions = actions; }
         public string[] Actions { get; }
         public string[] Categories { get; set; }
+        public string DataScheme { get; set; }
+        public string[] DataSchemes { get; set; }
+
+        /// <summary>Android's test for an activity: the action, the default category and the data's scheme (none without data).</summary>
+        internal bool Matches(Intent intent)
+        {
+            var schemes = DataSchemes ?? (DataScheme == null ? new string[0] : new[] { DataScheme });
+            return Actions.Contains(intent.Action) && Categories?.Contains(Intent.CategoryDefault) == true
+                && (intent.Data == null ? schemes.Length == 0 : schemes.Contains(intent.Data.Scheme));
+        }
     }
 
     [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class, AllowMultiple = true)]

@@ -60,6 +60,8 @@ namespace Android.Content
     public class Intent : Java.Lang.Object, IParcelable
     {
         public const string ActionView = "android.intent.action.VIEW";
+        public const string CategoryBrowsable = "android.intent.category.BROWSABLE", CategoryDefault = "android.intent.category.DEFAULT";
+        internal const string ActionChooser = "android.intent.action.CHOOSER", ExtraIntent = "android.intent.extra.INTENT";
         Bundle extras;
 
         public Intent() { }
@@ -78,8 +80,11 @@ namespace Android.Content
 
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
-        public static Intent CreateChooser(Intent target, string title) => new Intent("android.intent.action.CHOOSER").PutExtra("android.intent.extra.INTENT", target);
-        public ComponentName ResolveActivity(PackageManager pm) => ComponentType != null ? Component : null;
+        public static Intent CreateChooser(Intent target, string title) => new Intent(ActionChooser).PutExtra(ExtraIntent, target);
+        /// <summary>The app's activity for an explicit intent or one its intent filters take; any other implicit intent
+        /// goes to another app.</summary>
+        public ComponentName ResolveActivity(PackageManager pm) =>
+            ComponentType != null ? Component : OtherApps.AppActivity(this) is Type t ? new ComponentName(Platform.PackageName, t.FullName) : Action != null ? new ComponentName("another.app", Action) : null;
 
         public bool HasExtra(string name) => extras != null && extras.ContainsKey(name);
         public bool GetBooleanExtra(string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
@@ -244,8 +249,12 @@ namespace Android.Content
         internal static readonly ContentResolver Instance = new ContentResolver();
         public static bool MasterSyncAutomatically { get; set; } = true;
         internal static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> SharedFiles = new System.Collections.Concurrent.ConcurrentDictionary<string, string>();
-        public Stream OpenInputStream(Android.Net.Uri uri) =>
-            File.OpenRead(SharedFiles.TryGetValue(uri.ToString(), out var path) ? path : uri.Scheme == "file" ? uri.Path : uri.ToString());
+        public Stream OpenInputStream(Android.Net.Uri uri) => File.OpenRead(PathOf(uri));
+        /// <summary>Android takes no lock on a file, but .NET does where the app still holds it open (File.Create): the
+        /// old file is unlinked and a new one takes its place.</summary>
+        public Stream OpenOutputStream(Android.Net.Uri uri) => Create(PathOf(uri));
+        internal static FileStream Create(string path) { File.Delete(path); return new FileStream(path, FileMode.CreateNew, FileAccess.ReadWrite, FileShare.ReadWrite); }
+        static string PathOf(Android.Net.Uri uri) => SharedFiles.TryGetValue(uri.ToString(), out var path) ? path : uri.Scheme == "file" ? uri.Path : uri.ToString();
         public static void AddPeriodicSync(Android.Accounts.Account account, string authority, Bundle extras, long pollFrequency) { }
         public static void SetIsSyncable(Android.Accounts.Account account, string authority, int syncable) { }
         /// <summary>Android's sync manager syncs an account once it is set to sync automatically (with master sync on):

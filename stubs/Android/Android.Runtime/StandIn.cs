@@ -69,6 +69,15 @@ namespace Android.Runtime
 
         /// <summary>Text of the last Toast or Snackbar shown.</summary>
         public static string LastToast { get; internal set; }
+
+        /// <summary>The implicit intents the app handed to other apps, oldest first.</summary>
+        public static IReadOnlyList<Android.Content.Intent> IntentsToOtherApps { get { lock (OtherApps.Sent) return OtherApps.Sent.ToList(); } }
+
+        /// <summary>The intent of the request for a result that another app has not answered yet, if any.</summary>
+        public static Android.Content.Intent PendingRequest => OtherApps.Pending?.Intent;
+
+        /// <summary>Answers that request as the other app would: OnActivityResult of the activity or fragment that asked.</summary>
+        public static void AnswerRequest(Result result, Android.Content.Intent data) => OtherApps.Answer(result, data);
     }
 
     /// <summary>The main thread's queue.</summary>

@@ -1,6 +1,8 @@
 // Stand-in for ZXing.Net.Mobile (ZXing.Mobile for Xamarin.Android) for running on desktop .NET: BarcodeWriter
 // encodes with the served ZXing.Net and renders the matrix into a Bitmap's pixels (black modules on white); the
-// resource ids the app's designer assigns.
+// scanner's camera is an image file that the host names, decoded with ZXing.Net; the resource ids the app's designer
+// assigns.
+using System.IO;
 using Android.Graphics;
 using ZXing.Common;
 using ZXing.Rendering;
@@ -27,6 +29,19 @@ namespace ZXing.Mobile
             var bitmap = Bitmap.CreateBitmap(w, h, Bitmap.Config.Argb8888);
             bitmap.SetPixels(pixels, 0, w, 0, 0, w, h);
             return bitmap;
+        }
+    }
+
+    /// <summary>The scanner's camera, for the host: it sees the image in a file. Not ZXing.Mobile API.</summary>
+    public static class ScannerStandIn
+    {
+        /// <summary>The text of the barcode in the image file (PNG, JPEG, BMP, ...); null when none is found.</summary>
+        public static string Decode(string imageFile)
+        {
+            StbImageSharp.ImageResult image;
+            using (var stream = File.OpenRead(imageFile)) image = StbImageSharp.ImageResult.FromStream(stream, StbImageSharp.ColorComponents.RedGreenBlueAlpha);
+            var source = new RGBLuminanceSource(image.Data, image.Width, image.Height, RGBLuminanceSource.BitmapFormat.RGBA32);
+            return new BarcodeReaderGeneric().Decode(source)?.Text;
         }
     }
 
