@@ -70,7 +70,8 @@ namespace Android.Content.PM
         internal static readonly PackageManager Instance = new PackageManager();
         public const string FeatureBluetoothLe = "android.hardware.bluetooth_le";
         public const string FeatureMicrophone = "android.hardware.microphone";
-        public bool HasSystemFeature(string name) => false;
+        /// <summary>The device has a microphone, a camera and Bluetooth LE.</summary>
+        public bool HasSystemFeature(string name) => name == FeatureMicrophone || name == FeatureBluetoothLe || name == "android.hardware.camera";
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
             var v = ResourceStore.AppAssembly?.GetName().Version;
