@@ -147,18 +147,26 @@ namespace Android.App
                 var which = kv.Key;
                 var (text, handler, listener) = kv.Value;
                 var b = new Button(c) { Id = which == -1 ? Android.Resource.Id.Button1 : which == -2 ? Android.Resource.Id.Button2 : Android.Resource.Id.Button3, Text = text };
-                b.Click += (s, e) =>
+                // The dialog's own click listener: one the app sets on the button replaces it, as on Android.
+                b.SetOnClickListener(new ButtonClick(() =>
                 {
                     handler?.Invoke(dialog, new DialogClickEventArgs(which));
                     listener?.OnClick(dialog, which);
                     dialog.Dismiss();
-                };
+                }));
                 buttons[which] = b;
                 root.AddView(b);
             }
             dialog.Cancelable = p.Cancelable;
             if (p.OnDismiss != null) dialog.SetOnDismissListener(p.OnDismiss);
             dialog.SetContentView(root);
+        }
+
+        sealed class ButtonClick : Java.Lang.Object, View.IOnClickListener
+        {
+            readonly Action action;
+            internal ButtonClick(Action action) { this.action = action; }
+            public void OnClick(View v) => action();
         }
     }
 
