@@ -64,7 +64,7 @@ namespace NorviMex.Droid.Tests
             var listener = new HideListener();
 
             builder.SetTarget(new View(activity));
-            builder.SetPrimaryText(1);
+            builder.SetPrimaryText("Follow the event");
             builder.SetOnHidePromptListener(listener);
             builder.Show();
             CallFromJava(typeof(MaterialTapTargetPrompt.IOnHidePromptListener), "OnHidePromptComplete", listener.Handle);

@@ -290,7 +290,9 @@ namespace Android.App
 
         public virtual void OnAttach(Context context) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
-        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+        /// <summary>None, unless the fragment is of a Java class written here (JavaSide): then that class's view.</summary>
+        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) =>
+            JavaSide.Of(Handle)?.Call("onCreateView", new object[] { inflater, container, savedInstanceState }) as View;
         public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
         public virtual void OnActivityCreated(Bundle savedInstanceState) { }
         public virtual void OnStart() { }

@@ -1,6 +1,8 @@
 // Stand-in for the Android platform (Mono.Android) for running on desktop .NET: the JNI plumbing of the
-// generated bindings. No Java is reached: calls return defaults, object creation and object-returning calls return a fresh handle so a
-// managed peer exists, and strings, arrays, collections and fields written through JNI are kept so they read back.
+// generated bindings. No Java is reached, except the Java classes written here in C# (JavaSide): their constructors, static
+// and instance methods answer the bindings' calls. Other calls return defaults, object creation and object-returning calls
+// return a fresh handle so a managed peer exists, and strings, arrays, collections and fields written through JNI are kept
+// so they read back.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -28,6 +30,9 @@ namespace Android.Runtime
         public JValue(double value) : this() { d = value; }
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
+
+        /// <summary>The value as the JNI type letter of a signature names it (an object or array as its handle).</summary>
+        internal object Get(char type) => type switch { 'Z' => (object)z, 'I' => i, 'J' => j, 'F' => f, 'D' => d, _ => l };
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
@@ -60,12 +65,13 @@ namespace Android.Runtime
         static readonly ConcurrentDictionary<IntPtr, object> values = new ConcurrentDictionary<IntPtr, object>();
         static readonly ConcurrentDictionary<(IntPtr, IntPtr), object> fields = new ConcurrentDictionary<(IntPtr, IntPtr), object>();
         static readonly ConcurrentDictionary<string, IntPtr> ids = new ConcurrentDictionary<string, IntPtr>();
+        static readonly ConcurrentDictionary<IntPtr, (string Name, string Signature)> members = new ConcurrentDictionary<IntPtr, (string, string)>();
 
         internal static IntPtr NewHandle() => (IntPtr)Interlocked.Add(ref next, 8);
         static IntPtr Id(string key) => ids.GetOrAdd(key, _ => NewHandle());
         static T Field<T>(IntPtr h, IntPtr f) => fields.TryGetValue((h, f), out var v) ? (T)v : default(T);
 
-        public static IntPtr FindClass(string name) => Id("class:" + name);
+        public static IntPtr FindClass(string name) => Member(Id("class:" + name), name, null);
         public static IntPtr FindClass(string name, ref IntPtr cached) { if (cached == IntPtr.Zero) cached = FindClass(name); return cached; }
         public static IntPtr GetObjectClass(IntPtr handle) => FindClass(GetClassNameFromInstance(handle));
         public static string GetClassNameFromInstance(IntPtr handle)
@@ -74,8 +80,8 @@ namespace Android.Runtime
             return peer == null ? "java/lang/Object" : peer.GetType().FullName.Replace('.', '/');
         }
         public static bool IsInstanceOf(IntPtr handle, IntPtr klass) => handle != IntPtr.Zero && GetObjectClass(handle) == klass;
-        public static IntPtr GetMethodID(IntPtr klass, string name, string signature) => Id("m:" + klass + ":" + name + signature);
-        public static IntPtr GetStaticMethodID(IntPtr klass, string name, string signature) => Id("s:" + klass + ":" + name + signature);
+        public static IntPtr GetMethodID(IntPtr klass, string name, string signature) => Member(Id("m:" + klass + ":" + name + signature), name, signature);
+        public static IntPtr GetStaticMethodID(IntPtr klass, string name, string signature) => Member(Id("s:" + klass + ":" + name + signature), name, signature);
         public static IntPtr GetFieldID(IntPtr klass, string name, string signature) => Id("f:" + klass + ":" + name + signature);
 
         public static IntPtr NewGlobalRef(IntPtr handle) => handle;
@@ -85,30 +91,30 @@ namespace Android.Runtime
         public static IntPtr StartCreateInstance(Type type, string signature, params JValue[] args) => NewHandle();
         public static unsafe IntPtr StartCreateInstance(Type type, string signature, JValue* args) => NewHandle();
         public static IntPtr StartCreateInstance(string className, string signature, params JValue[] args) => NewHandle();
-        public static IntPtr StartCreateInstance(IntPtr klass, IntPtr ctor, params JValue[] args) => NewHandle();
-        public static unsafe IntPtr StartCreateInstance(IntPtr klass, IntPtr ctor, JValue* args) => NewHandle();
+        public static IntPtr StartCreateInstance(IntPtr klass, IntPtr ctor, params JValue[] args) => JavaSide.Class(Name(klass)) is JavaSide.Statics c ? Handle(c("<init>", Args(ctor, args))) : NewHandle();
+        public static unsafe IntPtr StartCreateInstance(IntPtr klass, IntPtr ctor, JValue* args) => JavaSide.Class(Name(klass)) is JavaSide.Statics c ? Handle(c("<init>", Args(ctor, args))) : NewHandle();
         public static void FinishCreateInstance(IntPtr handle, string signature, params JValue[] args) { }
         public static unsafe void FinishCreateInstance(IntPtr handle, string signature, JValue* args) { }
         public static void FinishCreateInstance(IntPtr handle, IntPtr klass, IntPtr ctor, params JValue[] args) { }
         public static unsafe void FinishCreateInstance(IntPtr handle, IntPtr klass, IntPtr ctor, JValue* args) { }
 
-        public static void CallVoidMethod(IntPtr handle, IntPtr method) { }
-        public static void CallVoidMethod(IntPtr handle, IntPtr method, params JValue[] args) { }
-        public static unsafe void CallVoidMethod(IntPtr handle, IntPtr method, JValue* args) { }
+        public static void CallVoidMethod(IntPtr handle, IntPtr method) => JavaSide.Of(handle)?.Call(Name(method), new object[0]);
+        public static void CallVoidMethod(IntPtr handle, IntPtr method, params JValue[] args) => JavaSide.Of(handle)?.Call(Name(method), Args(method, args));
+        public static unsafe void CallVoidMethod(IntPtr handle, IntPtr method, JValue* args) => JavaSide.Of(handle)?.Call(Name(method), Args(method, args));
         public static void CallNonvirtualVoidMethod(IntPtr handle, IntPtr klass, IntPtr method) { }
         public static void CallNonvirtualVoidMethod(IntPtr handle, IntPtr klass, IntPtr method, params JValue[] args) { }
         public static unsafe void CallNonvirtualVoidMethod(IntPtr handle, IntPtr klass, IntPtr method, JValue* args) { }
         public static void CallStaticVoidMethod(IntPtr klass, IntPtr method, params JValue[] args) { }
         public static unsafe void CallStaticVoidMethod(IntPtr klass, IntPtr method, JValue* args) { }
 
-        public static IntPtr CallObjectMethod(IntPtr handle, IntPtr method) => NewHandle();
-        public static IntPtr CallObjectMethod(IntPtr handle, IntPtr method, params JValue[] args) => NewHandle();
-        public static unsafe IntPtr CallObjectMethod(IntPtr handle, IntPtr method, JValue* args) => NewHandle();
+        public static IntPtr CallObjectMethod(IntPtr handle, IntPtr method) => JavaSide.Of(handle) is JavaSide o ? Handle(o.Call(Name(method), new object[0])) : NewHandle();
+        public static IntPtr CallObjectMethod(IntPtr handle, IntPtr method, params JValue[] args) => JavaSide.Of(handle) is JavaSide o ? Handle(o.Call(Name(method), Args(method, args))) : NewHandle();
+        public static unsafe IntPtr CallObjectMethod(IntPtr handle, IntPtr method, JValue* args) => JavaSide.Of(handle) is JavaSide o ? Handle(o.Call(Name(method), Args(method, args))) : NewHandle();
         public static IntPtr CallNonvirtualObjectMethod(IntPtr handle, IntPtr klass, IntPtr method) => NewHandle();
         public static IntPtr CallNonvirtualObjectMethod(IntPtr handle, IntPtr klass, IntPtr method, params JValue[] args) => NewHandle();
         public static unsafe IntPtr CallNonvirtualObjectMethod(IntPtr handle, IntPtr klass, IntPtr method, JValue* args) => NewHandle();
-        public static IntPtr CallStaticObjectMethod(IntPtr klass, IntPtr method, params JValue[] args) => NewHandle();
-        public static unsafe IntPtr CallStaticObjectMethod(IntPtr klass, IntPtr method, JValue* args) => NewHandle();
+        public static IntPtr CallStaticObjectMethod(IntPtr klass, IntPtr method, params JValue[] args) => JavaSide.Class(Name(klass)) is JavaSide.Statics c ? Handle(c(Name(method), Args(method, args))) : NewHandle();
+        public static unsafe IntPtr CallStaticObjectMethod(IntPtr klass, IntPtr method, JValue* args) => JavaSide.Class(Name(klass)) is JavaSide.Statics c ? Handle(c(Name(method), Args(method, args))) : NewHandle();
 
         public static bool CallBooleanMethod(IntPtr handle, IntPtr method) => false;
         public static bool CallBooleanMethod(IntPtr handle, IntPtr method, params JValue[] args) => false;
@@ -185,6 +191,27 @@ namespace Android.Runtime
         }
 
         public static IntPtr ToLocalJniHandle(IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
+
+        static IntPtr Member(IntPtr id, string name, string signature) { members[id] = (name, signature); return id; }
+        static string Name(IntPtr id) => members.TryGetValue(id, out var m) ? m.Name : null;
+
+        /// <summary>A Java side's answer as a handle: a Java side object's, a peer's, or a new string's.</summary>
+        static IntPtr Handle(object value) => value is JavaSide o ? o.Handle : value is IJavaObject j ? j.Handle : value is string s ? NewString(s) : IntPtr.Zero;
+
+        /// <summary>The arguments of a call to a Java side, one a parameter of the method's signature.</summary>
+        static unsafe object[] Args(IntPtr method, JValue* args)
+        {
+            var signature = members[method].Signature;
+            var values = new List<object>();
+            for (int i = 1; signature[i] != ')'; i++)
+            {
+                values.Add(args[values.Count].Get(signature[i]));
+                while (signature[i] == '[') i++;
+                if (signature[i] == 'L') i = signature.IndexOf(';', i);
+            }
+            return values.ToArray();
+        }
+        static unsafe object[] Args(IntPtr method, JValue[] args) { fixed (JValue* p = args) return Args(method, p); }
     }
 
     /// <summary>java.util collections passed through JNI: a copy is kept under a fresh handle, as Java would hold its own.</summary>
