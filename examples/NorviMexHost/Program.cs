@@ -1,10 +1,12 @@
 // The host: does Android's part for the app on this machine, and no more. It loads the app
 // assembly, creates its [Application] class and runs OnCreate, launches the activity marked
 // MainLauncher, and after each step prints the screen. Commands, one a line on standard input:
-//   tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | back | screen | quit
-// where ID is a view's id name (tap also takes the text of a button, tab or dialog button), and open
-// starts one of the app's activities with an intent carrying the extras (numbers as long, true/false
-// as bool, else text), as another app or a notification would.
+//   tap ID [N] | type ID TEXT | item ID N | menu ID | swipe ID top|bottom | open ACTIVITY [KEY=VALUE ...] | back | screen | quit
+// where ID is a view's id name (tap also takes the text of a button, tab or dialog button, and N picks
+// the Nth visible view with that id, from 0). type sets a text field, submits a search box's query (also
+// the search box of a menu item, which it expands first) or sets a rating bar. swipe pulls a refresh
+// layout from the top or the bottom. open starts one of the app's activities with an intent carrying the
+// extras (numbers as long, true/false as bool, else text), as another app or a notification would.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,8 +15,11 @@ using System.Reflection;
 using Android.App;
 using Android.Content;
 using Android.Runtime;
+using Android.Support.Design.Widget;
+using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
+using OrangeGangsters.Swipy;
 
 namespace NorviMexHost
 {
@@ -24,7 +29,7 @@ namespace NorviMexHost
         static readonly TimeSpan SettleTime = TimeSpan.FromSeconds(2);
         static Dictionary<int, string> idNames;
         static Assembly appAssembly;
-        static string shownToast;
+        static int shownToasts;
 
         public static int Main(string[] args)
         {
@@ -74,12 +79,22 @@ namespace NorviMexHost
                 case "tap":
                     var target = string.Join(" ", words.Skip(1));
                     var view = Find(target) ?? Visible().FirstOrDefault(v => v is TextView t && t.Text == target && (v.Clickable || v is Button))
+                        ?? (words.Length == 3 && int.TryParse(words[2], out var nth) ? Visible().Where(v => Name(v.Id) == words[1]).ElementAtOrDefault(nth) : null)
                         ?? throw new ArgumentException($"nothing to tap named '{target}'");
                     view.PerformClick();
                     return true;
                 case "type":
-                    var field = Find(Arg(1)) as TextView ?? throw new ArgumentException($"no text field '{words[1]}'");
-                    field.Text = Arg(2);
+                    var menuItem = Find(Arg(1)) == null ? StandIn.OptionsMenu?.FindItem(IdOf(words[1])) : null;
+                    menuItem?.ExpandActionView();
+                    var field = Find(words[1]) ?? menuItem?.ActionView;
+                    if (field is SearchView search) search.SetQuery(Arg(2), true);
+                    else if (field is RatingBar rating) rating.Rating = float.Parse(Arg(2));
+                    else (field as TextView ?? throw new ArgumentException($"no text field '{words[1]}'")).Text = Arg(2);
+                    return true;
+                case "swipe":
+                    var layout = Find(Arg(1)) as SwipyRefreshLayout ?? throw new ArgumentException($"no refresh layout '{words[1]}'");
+                    SwipyStandIn.Swipe(layout, Arg(2) == "top" ? SwipyRefreshLayoutDirection.Top
+                        : Arg(2) == "bottom" ? SwipyRefreshLayoutDirection.Bottom : throw new ArgumentException("swipe top or bottom"));
                     return true;
                 case "item":
                     var list = Find(Arg(1)) as ViewGroup ?? throw new ArgumentException($"no list '{words[1]}'");
@@ -100,12 +115,12 @@ namespace NorviMexHost
                     context.StartActivity(intent);
                     return true;
                 case "menu":
-                    var id = idNames.FirstOrDefault(p => p.Value == Arg(1)).Key;
+                    var id = IdOf(Arg(1));
                     if (StandIn.OptionsMenu?.FindItem(id) == null) throw new ArgumentException($"no menu item '{words[1]}'");
                     StandIn.OptionsMenu.PerformIdentifierAction(id, 0);
                     return true;
                 default:
-                    Console.WriteLine("? commands: tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | back | screen | quit");
+                    Console.WriteLine("? commands: tap ID [N] | type ID TEXT | item ID N | menu ID | swipe ID top|bottom | open ACTIVITY [KEY=VALUE ...] | back | screen | quit");
                     return false;
             }
         }
@@ -143,19 +158,18 @@ namespace NorviMexHost
                 var items = Enumerable.Range(0, menu.Size()).Select(menu.GetItem).Where(i => i.IsVisible);
                 Console.WriteLine("-- menu: " + string.Join(", ", items.Select(i => $"{Name(i.ItemId)} \"{i.TitleFormatted}\"")));
             }
-            if (StandIn.LastToast != null && StandIn.LastToast != shownToast)
-            {
-                shownToast = StandIn.LastToast;
-                Console.WriteLine($"-- toast: {shownToast}");
-            }
+            for (; shownToasts < StandIn.Toasts.Count; shownToasts++) Console.WriteLine($"-- toast: {StandIn.Toasts[shownToasts]}");
         }
 
-        /// <summary>A visible view: its id name, type and text (a bar chart its bars), then its children indented.</summary>
+        /// <summary>A visible view: its id name, type and text (a rating bar its rating, a text input layout its error, a bar chart
+        /// its bars), then its children indented.</summary>
         static void Print(View view, int depth)
         {
             if (view == null || view.Visibility != ViewStates.Visible) return;
             var text = view is TextView t ? $" \"{t.Text}\"" : "";
             var checkedState = view is CompoundButton c ? (c.Checked ? " [x]" : " [ ]") : "";
+            var rating = view is RatingBar r ? $" rating={r.Rating}" : "";
+            var error = view is TextInputLayout til && !string.IsNullOrEmpty(til.Error) ? $" error \"{til.Error}\"" : "";
             var source = view is ImageView ? Square.Picasso.PicassoStandIn.SourceOf(view) : null;
             var image = source != null ? $" <{source}>" : "";
             var chart = view as MikePhil.Charting.Charts.BarChart;
@@ -163,7 +177,7 @@ namespace NorviMexHost
                 .Select(e => $"{chart.XAxis.ValueFormatter?.GetFormattedValue(e.X, chart.XAxis) ?? e.X.ToString()}={e.Y}"));
             if (view.Id != -1 || text.Length > 0 || image.Length > 0 || view is ViewGroup == false)
             {
-                Console.WriteLine($"{new string(' ', depth * 2)}{Name(view.Id)} {view.GetType().Name}{text}{checkedState}{image}{bars}");
+                Console.WriteLine($"{new string(' ', depth * 2)}{Name(view.Id)} {view.GetType().Name}{text}{checkedState}{rating}{error}{image}{bars}");
             }
             if (view is ViewGroup group)
             {
@@ -171,7 +185,7 @@ namespace NorviMexHost
             }
         }
 
-        static string Fingerprint() => StandIn.ForegroundActivity?.Title + StandIn.LastToast
+        static string Fingerprint() => StandIn.ForegroundActivity?.Title + StandIn.Toasts.Count
             + string.Concat(Visible().Select(v => $"|{v.Id} {v.GetType().Name} {(v as TextView)?.Text}"));
 
         static IEnumerable<View> Visible()
@@ -191,6 +205,8 @@ namespace NorviMexHost
         }
 
         static View Find(string idName) => Visible().FirstOrDefault(v => v.Id != -1 && Name(v.Id) == idName);
+
+        static int IdOf(string idName) => idNames.FirstOrDefault(p => p.Value == idName).Key;
 
         static string Name(int id) => id == -1 ? "-" : idNames.TryGetValue(id, out var name) ? name : id.ToString();
 

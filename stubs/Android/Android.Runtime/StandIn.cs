@@ -67,8 +67,15 @@ namespace Android.Runtime
             else ForegroundActivity?.OnBackPressed();
         }
 
+        static readonly List<string> toasts = new List<string>();
+
+        /// <summary>Texts of the Toasts and Snackbars shown, in order.</summary>
+        public static IReadOnlyList<string> Toasts => toasts;
+
         /// <summary>Text of the last Toast or Snackbar shown.</summary>
-        public static string LastToast { get; internal set; }
+        public static string LastToast => toasts.LastOrDefault();
+
+        internal static void ShowToast(string text) => toasts.Add(text);
     }
 
     /// <summary>The main thread's queue.</summary>

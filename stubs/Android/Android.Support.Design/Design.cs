@@ -13,7 +13,7 @@ namespace Android.Support.Design.Widget
     public abstract class BaseTransientBottomBar : Java.Lang.Object
     {
         internal string Text;
-        public void Show() { StandIn.LastToast = Text; }
+        public void Show() { StandIn.ShowToast(Text); }
         public void Dismiss() { }
     }
 

@@ -219,7 +219,7 @@ namespace Android.Widget
         Toast(string text) { this.text = text; }
         public static Toast MakeText(Context context, string text, [GeneratedEnum] ToastLength duration) => new Toast(text);
         public static Toast MakeText(Context context, int resId, [GeneratedEnum] ToastLength duration) => new Toast(context.GetString(resId));
-        public void Show() { StandIn.LastToast = text; }
+        public void Show() { StandIn.ShowToast(text); }
     }
 
     public class HorizontalScrollView : FrameLayout

@@ -10,6 +10,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using NorviMex.Common.DataAccess;
+using NorviMex.Droid.Activities;
 using NorviMex.Droid.Configuration;
 using NorviMex.Droid.Services;
 using Xunit;
@@ -74,11 +75,13 @@ namespace NorviMex.Droid.Tests.Support
             Pump();
         }
 
-        /// <summary>Before each test: no screen open, nobody logged in, the service's address set.</summary>
+        /// <summary>Before each test: no screen open, nobody logged in, no follow tour pending (its prompt would cover the first
+        /// event opened), the service's address set.</summary>
         public void Reset()
         {
             Environment.SetEnvironmentVariable(BaseVariable, ServiceBase);
             for (int i = 0; i < 10 && StandIn.ForegroundActivity != null; i++) { StandIn.Back(); Pump(); }
+            EventsActivity.tutorialFollowing = false;
             var store = ServiceLocator.Get<IAuthenticationStore>();
             if (store.UserIsLoggedIn) Wait(() => store.ClearStoredProfileAsync());
         }
