@@ -74,9 +74,11 @@ namespace NorviMex.Droid.Tests
         [Fact]
         public void StartInitializesTheCachesAndEveryComponent()
         {
+            // The account is kept with the app's data, so the user logs in over the new data before the start.
+            app.Restart(newData: true);
             app.LogIn();
             Pump();
-            app.Restart(newData: true);
+            app.Restart();
 
             // The beacon component, run after the caches are up, keeps the payloads of the events the user follows.
             var cache = ServiceLocator.Get<IBeaconPayloadsCache>();

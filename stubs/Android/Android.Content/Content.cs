@@ -1,10 +1,11 @@
 // Stand-in for the Android platform (Mono.Android) for running on desktop .NET: Android.Content. Context starts
 // activities and services of this process, delivers broadcasts to registered receivers and keeps shared
-// preferences in memory.
+// preferences in files under StandIn.DataDirectory.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using Android.App;
 using Android.Content.PM;
 using Android.Content.Res;
@@ -183,15 +184,46 @@ namespace Android.Content
         ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values);
     }
 
-    /// <summary>Preferences of one name, kept in memory for the process.</summary>
+    /// <summary>Preferences of one name, kept as Android keeps them: in shared_prefs/NAME.xml under the current
+    /// StandIn.DataDirectory, read on each call and written on each commit.</summary>
     internal sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
     {
         static readonly Dictionary<string, SharedPreferences> all = new Dictionary<string, SharedPreferences>();
-        readonly Dictionary<string, object> map = new Dictionary<string, object>();
-        internal static SharedPreferences Get(string name) { lock (all) return all.TryGetValue(name ?? "", out var p) ? p : all[name ?? ""] = new SharedPreferences(); }
+        readonly string name;
+        SharedPreferences(string name) { this.name = name; }
+        internal static SharedPreferences Get(string name) { lock (all) return all.TryGetValue(name ?? "", out var p) ? p : all[name ?? ""] = new SharedPreferences(name ?? ""); }
 
-        T Value<T>(string key, T def) { lock (map) return map.TryGetValue(key, out var v) && v is T t ? t : def; }
-        public bool Contains(string key) { lock (map) return map.ContainsKey(key); }
+        string FilePath => Path.Combine(StandIn.DataDirectory, "shared_prefs", name + ".xml");
+
+        Dictionary<string, object> Load()
+        {
+            var map = new Dictionary<string, object>();
+            if (!File.Exists(FilePath)) return map;
+            foreach (var e in XDocument.Load(FilePath).Root.Elements())
+            {
+                var value = e.Attribute("value");
+                map[(string)e.Attribute("name")] = e.Name.LocalName switch
+                {
+                    "boolean" => (bool)value,
+                    "int" => (int)value,
+                    "long" => (long)value,
+                    "set" => e.Elements().Select(x => x.Value).ToList(),
+                    _ => e.Value,
+                };
+            }
+            return map;
+        }
+
+        void Save(Dictionary<string, object> map)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+            new XElement("map", map.Select(kv => kv.Value is string s ? new XElement("string", new XAttribute("name", kv.Key), s)
+                : kv.Value is List<string> set ? new XElement("set", new XAttribute("name", kv.Key), set.Select(x => new XElement("string", x)))
+                : new XElement(kv.Value is bool ? "boolean" : kv.Value is int ? "int" : "long", new XAttribute("name", kv.Key), new XAttribute("value", kv.Value)))).Save(FilePath);
+        }
+
+        T Value<T>(string key, T def) { lock (all) return Load().TryGetValue(key, out var v) && v is T t ? t : def; }
+        public bool Contains(string key) { lock (all) return Load().ContainsKey(key); }
         public ISharedPreferencesEditor Edit() => new Editor(this);
         public bool GetBoolean(string key, bool defValue) => Value(key, defValue);
         public int GetInt(string key, int defValue) => Value(key, defValue);
@@ -209,10 +241,12 @@ namespace Android.Content
             public void Apply() => Commit();
             public bool Commit()
             {
-                lock (owner.map)
+                lock (all)
                 {
-                    if (clear) owner.map.Clear();
-                    foreach (var kv in changes) if (kv.Value == null) owner.map.Remove(kv.Key); else owner.map[kv.Key] = kv.Value;
+                    var map = owner.Load();
+                    if (clear) map.Clear();
+                    foreach (var kv in changes) if (kv.Value == null) map.Remove(kv.Key); else map[kv.Key] = kv.Value;
+                    owner.Save(map);
                 }
                 changes.Clear(); clear = false;
                 return true;

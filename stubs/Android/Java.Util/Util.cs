@@ -1,4 +1,5 @@
-// Stand-in for the Android platform (Mono.Android) for running on desktop .NET: Calendar and Locale (from the .NET culture).
+// Stand-in for the Android platform (Mono.Android) for running on desktop .NET: Calendar and Locale (the device
+// locale: the .NET culture that LC_ALL or LANG names, else en_US).
 using System;
 using System.Globalization;
 using Android.Runtime;
@@ -16,7 +17,7 @@ namespace Java.Util
     {
         readonly CultureInfo culture;
         Locale(CultureInfo culture) { this.culture = culture; }
-        public static Locale Default => new Locale(CultureInfo.CurrentCulture);
+        public static Locale Default => new Locale(CultureInfo.CurrentCulture.Name == "" ? new CultureInfo("en-US") : CultureInfo.CurrentCulture);
         public string ISO3Language => culture.ThreeLetterISOLanguageName;
         public override string ToString() => culture.Name.Replace('-', '_');
     }
