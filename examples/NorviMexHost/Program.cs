@@ -2,9 +2,13 @@
 // assembly, creates its [Application] class and runs OnCreate, launches the activity marked
 // MainLauncher, and after each step prints the screen. Commands, one a line on standard input:
 //   tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | back | screen | quit
+//   push TITLE|BODY [KEY=VALUE ...] | token TOKEN | broadcast ACTION [KEY=VALUE ...]
+//   geofence enter|exit FENCEID | beacon seen|lost UUID MAJOR MINOR | notification N
 // where ID is a view's id name (tap also takes the text of a button, tab or dialog button), and open
 // starts one of the app's activities with an intent carrying the extras (numbers as long, true/false
-// as bool, else text), as another app or a notification would.
+// as bool, else text; a value runs to the next KEY=), as another app or a notification would. push,
+// token, broadcast, geofence and beacon deliver what comes to the device from outside; the notifications
+// the app posts are printed after each step, and notification N taps the one with id N.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -90,14 +94,30 @@ namespace NorviMexHost
                     var activityType = appAssembly.GetTypes().SingleOrDefault(t => t.Name == Arg(1) && typeof(Activity).IsAssignableFrom(t))
                         ?? throw new ArgumentException($"no activity '{words[1]}'");
                     var context = (Context)StandIn.ForegroundActivity ?? Application.Context;
-                    var intent = new Intent(context, activityType).AddFlags(ActivityFlags.NewTask);
-                    foreach (var extra in words.Skip(2).SelectMany(w => w.Split(' ', StringSplitOptions.RemoveEmptyEntries)).Select(e => e.Split('=', 2)))
-                    {
-                        if (long.TryParse(extra[1], out var number)) intent.PutExtra(extra[0], number);
-                        else if (bool.TryParse(extra[1], out var flag)) intent.PutExtra(extra[0], flag);
-                        else intent.PutExtra(extra[0], extra[1]);
-                    }
-                    context.StartActivity(intent);
+                    context.StartActivity(WithExtras(new Intent(context, activityType).AddFlags(ActivityFlags.NewTask), Extras(words.Skip(2)).Extras));
+                    return true;
+                case "push":
+                    var (message, data) = Extras(words.Skip(1));
+                    var parts = message.Split('|', 2);
+                    Firebase.Iid.FirebaseStandIn.Deliver(parts[0], parts.Length > 1 ? parts[1] : "", data);
+                    return true;
+                case "token":
+                    Firebase.Iid.FirebaseStandIn.RefreshToken(Arg(1));
+                    return true;
+                case "broadcast":
+                    Application.Context.SendBroadcast(WithExtras(new Intent(Arg(1)), Extras(words.Skip(2)).Extras));
+                    return true;
+                case "geofence":
+                    var transition = Arg(1) == "enter" ? Android.Gms.Location.Geofence.GeofenceTransitionEnter : Android.Gms.Location.Geofence.GeofenceTransitionExit;
+                    if (!Android.Gms.Location.GeofencingStandIn.Cross(Arg(2), transition)) throw new ArgumentException($"no geofence '{words[2]}' added for {words[1]}");
+                    return true;
+                case "beacon":
+                    var beacon = Arg(2).Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    if (beacon.Length != 3) throw new ArgumentException("'beacon' needs seen|lost UUID MAJOR MINOR");
+                    if (EstimoteSdk.EstimoteStandIn.Beacon(Arg(1) == "seen", beacon[0], int.Parse(beacon[1]), int.Parse(beacon[2])) == 0) Console.WriteLine($"(no region monitored for {beacon[0]})");
+                    return true;
+                case "notification":
+                    if (!StandIn.TapNotification(int.Parse(Arg(1)))) throw new ArgumentException($"no notification {words[1]}");
                     return true;
                 case "menu":
                     var id = idNames.FirstOrDefault(p => p.Value == Arg(1)).Key;
@@ -105,7 +125,9 @@ namespace NorviMexHost
                     StandIn.OptionsMenu.PerformIdentifierAction(id, 0);
                     return true;
                 default:
-                    Console.WriteLine("? commands: tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | back | screen | quit");
+                    Console.WriteLine("? commands: tap ID | type ID TEXT | item ID N | menu ID | open ACTIVITY [KEY=VALUE ...] | back | screen | quit"
+                        + " | push TITLE|BODY [KEY=VALUE ...] | token TOKEN | broadcast ACTION [KEY=VALUE ...] | geofence enter|exit FENCEID"
+                        + " | beacon seen|lost UUID MAJOR MINOR | notification N");
                     return false;
             }
         }
@@ -148,6 +170,34 @@ namespace NorviMexHost
                 shownToast = StandIn.LastToast;
                 Console.WriteLine($"-- toast: {shownToast}");
             }
+            foreach (var (id, title, text) in StandIn.TakeNotifications()) Console.WriteLine($"-- notification {id}: \"{title}\" \"{text}\"");
+        }
+
+        /// <summary>Leading words up to the first KEY=VALUE, then the KEY=VALUE pairs (a value runs to the next KEY=).</summary>
+        static (string Text, List<KeyValuePair<string, string>> Extras) Extras(IEnumerable<string> words)
+        {
+            var text = new List<string>();
+            var extras = new List<KeyValuePair<string, string>>();
+            foreach (var word in words.SelectMany(w => w.Split(' ', StringSplitOptions.RemoveEmptyEntries)))
+            {
+                var pair = word.Split('=', 2);
+                if (pair.Length == 2) extras.Add(new KeyValuePair<string, string>(pair[0], pair[1]));
+                else if (extras.Count > 0) extras[^1] = new KeyValuePair<string, string>(extras[^1].Key, extras[^1].Value + " " + word);
+                else text.Add(word);
+            }
+            return (string.Join(" ", text), extras);
+        }
+
+        /// <summary>Puts the extras on the intent: numbers as long, true/false as bool, else text.</summary>
+        static Intent WithExtras(Intent intent, IEnumerable<KeyValuePair<string, string>> extras)
+        {
+            foreach (var extra in extras)
+            {
+                if (long.TryParse(extra.Value, out var number)) intent.PutExtra(extra.Key, number);
+                else if (bool.TryParse(extra.Value, out var flag)) intent.PutExtra(extra.Key, flag);
+                else intent.PutExtra(extra.Key, extra.Value);
+            }
+            return intent;
         }
 
         /// <summary>A visible view: its id name, type and text (a bar chart its bars), then its children indented.</summary>

@@ -240,6 +240,9 @@ namespace Android.App
             Directory.CreateDirectory(path);
             return new Java.IO.File(path);
         }
+        /// <summary>The app's classes of kind T whose [IntentFilter] has the action, as its manifest declares them.</summary>
+        internal static IEnumerable<Type> Declared<T>(string action) => action == null ? Type.EmptyTypes : (ResourceStore.AppAssembly?.GetTypes() ?? Type.EmptyTypes)
+            .Where(t => typeof(T).IsAssignableFrom(t) && t.GetCustomAttributes(typeof(IntentFilterAttribute), false).Cast<IntentFilterAttribute>().Any(f => f.Actions.Contains(action)));
         static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
         internal static Java.Lang.Object SystemService(Context context, string name)
         {

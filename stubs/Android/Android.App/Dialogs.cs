@@ -193,7 +193,9 @@ namespace Android.App
             return r;
         }
 
-        static Type Resolve(Intent intent) => intent?.ComponentType != null && typeof(Service).IsAssignableFrom(intent.ComponentType) ? intent.ComponentType : null;
+        /// <summary>The service an intent names, or for an implicit intent the app's service whose intent filter has its action.</summary>
+        static Type Resolve(Intent intent) => intent?.ComponentType != null ? (typeof(Service).IsAssignableFrom(intent.ComponentType) ? intent.ComponentType : null)
+            : Platform.Declared<Service>(intent?.Action).FirstOrDefault();
 
         internal static ComponentName Start(Intent intent)
         {
@@ -256,6 +258,7 @@ namespace Android.App
         public NotificationFlags Flags { get; set; }
         public NotificationDefaults Defaults { get; set; }
         internal string Title, Text;
+        internal PendingIntent ContentIntent;
     }
     [Flags] public enum NotificationFlags { AutoCancel = 16, OngoingEvent = 2 }
     [Flags] public enum NotificationDefaults { Sound = 1, Vibrate = 2, Lights = 4, All = -1 }
@@ -263,19 +266,32 @@ namespace Android.App
     public class NotificationManager : Java.Lang.Object
     {
         internal readonly Dictionary<int, Notification> Shown = new Dictionary<int, Notification>();
+        /// <summary>Ids posted since the host last printed them.</summary>
+        internal readonly List<int> Posted = new List<int>();
         public static NotificationManager FromContext(Context context) => (NotificationManager)context.GetSystemService(Context.NotificationService);
-        public void Notify(int id, Notification notification) { lock (Shown) Shown[id] = notification; }
+        public void Notify(int id, Notification notification) { lock (Shown) { Shown[id] = notification; Posted.Add(id); } }
         public void Cancel(int id) { lock (Shown) Shown.Remove(id); }
     }
 
     [Flags] public enum PendingIntentFlags { OneShot = 0x40000000, NoCreate = 0x20000000, CancelCurrent = 0x10000000, UpdateCurrent = 0x8000000 }
 
+    /// <summary>An intent kept to be started later, on the app's behalf, as its kind says (an activity or a service).</summary>
     public sealed class PendingIntent : Java.Lang.Object
     {
-        PendingIntent(Context context, Intent intent) { Context = context; Intent = intent; }
+        readonly Action<Context, Intent> start;
+        PendingIntent(Context context, Intent intent, Action<Context, Intent> start) { Context = context; Intent = new Intent(intent); this.start = start; }
         internal Context Context { get; }
         internal Intent Intent { get; }
-        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent(context, intent);
-        public static PendingIntent GetService(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent(context, intent);
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) =>
+            new PendingIntent(context, intent, (c, i) => c.StartActivity(i.AddFlags(ActivityFlags.NewTask)));
+        public static PendingIntent GetService(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent(context, intent, (c, i) => c.StartService(i));
+
+        /// <summary>Starts the kept intent from the app that made it, with the extras of intent (if any) filled in.</summary>
+        public void Send(Context context, [GeneratedEnum] Result code, Intent intent)
+        {
+            var filled = new Intent(Intent);
+            foreach (var kv in intent?.Extras?.Map ?? new Dictionary<string, object>()) filled.X.Map[kv.Key] = kv.Value;
+            start(Context.ApplicationContext, filled);
+        }
     }
 }

@@ -75,7 +75,7 @@ namespace Android.Content
         public ComponentName Component { get; private set; }
         public ActivityFlags Flags { get; set; }
         public Bundle Extras => extras == null ? null : new Bundle(extras);
-        Bundle X => extras ?? (extras = new Bundle());
+        internal Bundle X => extras ?? (extras = new Bundle());
 
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
@@ -135,7 +135,8 @@ namespace Android.Content
         public abstract void OnReceive(Context context, Intent intent);
     }
 
-    /// <summary>Receivers registered with their filters; Send posts OnReceive of each matching one to the main queue.</summary>
+    /// <summary>Receivers registered with their filters, and those the app declares; Send posts OnReceive of each matching one
+    /// to the main queue.</summary>
     internal sealed class Broadcasts
     {
         internal static readonly Broadcasts Global = new Broadcasts();
@@ -153,6 +154,10 @@ namespace Android.Content
                     lock (receivers) still = receivers.Any(e => e.Receiver == r);
                     if (still) r.OnReceive(context.ApplicationContext ?? context, new Intent(intent));
                 });
+            // Receivers the app declares ([BroadcastReceiver] with an [IntentFilter] for the action): a new one for each broadcast.
+            if (this == Global)
+                foreach (var type in Platform.Declared<BroadcastReceiver>(intent.Action))
+                    MainLoop.Post(() => ((BroadcastReceiver)Activator.CreateInstance(type, true)).OnReceive(context.ApplicationContext ?? context, new Intent(intent)));
         }
     }
 

@@ -69,6 +69,30 @@ namespace Android.Runtime
 
         /// <summary>Text of the last Toast or Snackbar shown.</summary>
         public static string LastToast { get; internal set; }
+
+        /// <summary>The notifications the app posted since the last call and still shows: id, title and text.</summary>
+        public static IList<(int Id, string Title, string Text)> TakeNotifications()
+        {
+            var shade = NotificationManager.FromContext(Application.Context);
+            lock (shade.Shown)
+            {
+                var posted = shade.Posted.Distinct().Where(shade.Shown.ContainsKey).Select(id => (id, shade.Shown[id].Title, shade.Shown[id].Text)).ToList();
+                shade.Posted.Clear();
+                return posted;
+            }
+        }
+
+        /// <summary>Taps the notification shown with that id: its content intent is sent, and an auto-cancel one goes
+        /// away. False when none is shown with that id.</summary>
+        public static bool TapNotification(int id)
+        {
+            var shade = NotificationManager.FromContext(Application.Context);
+            Notification notification;
+            lock (shade.Shown) if (!shade.Shown.TryGetValue(id, out notification)) return false;
+            if ((notification.Flags & NotificationFlags.AutoCancel) != 0) shade.Cancel(id);
+            notification.ContentIntent?.Send(Application.Context, Result.Ok, null);
+            return true;
+        }
     }
 
     /// <summary>The main thread's queue.</summary>

@@ -229,7 +229,7 @@ namespace Android.Support.V4.App
             public Builder(Context context) { }
             public Notification Build() => n;
             public Builder SetAutoCancel(bool autoCancel) { if (autoCancel) n.Flags |= NotificationFlags.AutoCancel; return this; }
-            public Builder SetContentIntent(PendingIntent intent) => this;
+            public Builder SetContentIntent(PendingIntent intent) { n.ContentIntent = intent; return this; }
             public Builder SetContentText(string text) { n.Text = text; return this; }
             public Builder SetContentTitle(string title) { n.Title = title; return this; }
             public Builder SetDefaults(int defaults) { n.Defaults = (NotificationDefaults)defaults; return this; }

@@ -1,8 +1,10 @@
 // Stand-in for Firebase Cloud Messaging (Xamarin.Firebase.Iid and Xamarin.Firebase.Messaging) for running on desktop
 // .NET. Nothing is sent anywhere: the instance token is made on this device; the services turn the intents they are
 // started with into their callbacks (INSTANCE_ID_EVENT -> OnTokenRefresh; any other -> OnMessageReceived, with the
-// message read from the intent's extras, "gcm.notification.body" being the notification body).
+// message read from the intent's extras, "gcm.notification.body" being the notification body). FirebaseStandIn
+// delivers what Firebase would send: a message or a new token, to the app's service declared for it.
 using System;
+using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -18,7 +20,26 @@ namespace Firebase.Iid
         public static FirebaseInstanceId Instance => instance.Value;
 
         /// <summary>The registration token, made once per process.</summary>
-        public string Token { get; } = Guid.NewGuid().ToString("N") + ":" + Guid.NewGuid().ToString("N");
+        public string Token { get; internal set; } = Guid.NewGuid().ToString("N") + ":" + Guid.NewGuid().ToString("N");
+    }
+
+    /// <summary>Not library API: Firebase's side, for a host program.</summary>
+    public static class FirebaseStandIn
+    {
+        /// <summary>Rotates the token to token and tells the app's service declared for INSTANCE_ID_EVENT.</summary>
+        public static void RefreshToken(string token)
+        {
+            FirebaseInstanceId.Instance.Token = token;
+            Application.Context.StartService(new Intent("com.google.firebase.INSTANCE_ID_EVENT"));
+        }
+
+        /// <summary>Delivers a message (its notification's title and body, and its data) to the app's service declared for MESSAGING_EVENT.</summary>
+        public static void Deliver(string title, string body, IEnumerable<KeyValuePair<string, string>> data)
+        {
+            var intent = new Intent("com.google.firebase.MESSAGING_EVENT").PutExtra("gcm.notification.title", title).PutExtra("gcm.notification.body", body);
+            foreach (var kv in data) intent.PutExtra(kv.Key, kv.Value);
+            Application.Context.StartService(intent);
+        }
     }
 
     /// <summary>A service told when the token is created or rotated.</summary>

@@ -1,7 +1,8 @@
 // Stand-in for Google Play Services base and location (Xamarin.GooglePlayServices.Base / .Location) for running on
 // desktop .NET. Play Services count as available; a GoogleApiClient connects at once and tells its callbacks from the
-// main queue; the geofencing API keeps the geofences added (no device, so none is ever crossed); GeofencingEvent.FromIntent
-// reads the extras of the intent a crossing would start the service with (transition, comma-separated request ids, error code).
+// main queue; the geofencing API keeps the geofences added with their pending intents, and GeofencingStandIn crosses one
+// (as the device's location would), sending its intent; GeofencingEvent.FromIntent reads the extras of that intent
+// (transition, comma-separated request ids, error code).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -167,7 +168,7 @@ namespace Android.Gms.Location
     /// <summary>Keeps the added geofences with the intent each would start.</summary>
     sealed class GeofencingApi : Java.Lang.Object, IGeofencingApi
     {
-        readonly Dictionary<string, (IGeofence Fence, PendingIntent Intent)> fences = new Dictionary<string, (IGeofence, PendingIntent)>();
+        internal readonly Dictionary<string, (IGeofence Fence, PendingIntent Intent)> fences = new Dictionary<string, (IGeofence, PendingIntent)>();
 
         static void Check(GoogleApiClient client)
         {
@@ -193,6 +194,21 @@ namespace Android.Gms.Location
     {
         public static Api API { get; } = new Api();
         public static IGeofencingApi GeofencingApi { get; } = new GeofencingApi();
+    }
+
+    /// <summary>Not library API: the device's location, for a host program.</summary>
+    public static class GeofencingStandIn
+    {
+        /// <summary>The device crosses the added geofence with that request id (transition: Geofence.GeofenceTransitionEnter or
+        /// Exit): its pending intent is sent with the event's extras. False when no added geofence has that id and transition.</summary>
+        public static bool Cross(string requestId, int transition)
+        {
+            var api = (GeofencingApi)LocationServices.GeofencingApi;
+            (IGeofence Fence, PendingIntent Intent) added;
+            lock (api.fences) if (!api.fences.TryGetValue(requestId, out added) || (((CircularGeofence)added.Fence).Transitions & transition) == 0) return false;
+            added.Intent.Send(Application.Context, Result.Ok, new Intent().PutExtra(GeofencingEvent.TransitionExtra, transition).PutExtra(GeofencingEvent.GeofencesExtra, requestId));
+            return true;
+        }
     }
 
     public class GeofencingEvent : Java.Lang.Object
