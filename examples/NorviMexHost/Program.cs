@@ -150,6 +150,7 @@ namespace NorviMexHost
             if (activity == null)
             {
                 Console.WriteLine("(no activity on screen)");
+                PrintNotifications();
                 return;
             }
             Console.WriteLine($"[{activity.GetType().Name}] {activity.Title}");
@@ -170,6 +171,12 @@ namespace NorviMexHost
                 shownToast = StandIn.LastToast;
                 Console.WriteLine($"-- toast: {shownToast}");
             }
+            PrintNotifications();
+        }
+
+        /// <summary>The notifications the app posted since the last step, with their ids.</summary>
+        static void PrintNotifications()
+        {
             foreach (var (id, title, text) in StandIn.TakeNotifications()) Console.WriteLine($"-- notification {id}: \"{title}\" \"{text}\"");
         }
 

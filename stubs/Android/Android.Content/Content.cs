@@ -154,7 +154,7 @@ namespace Android.Content
                     lock (receivers) still = receivers.Any(e => e.Receiver == r);
                     if (still) r.OnReceive(context.ApplicationContext ?? context, new Intent(intent));
                 });
-            // Receivers the app declares ([BroadcastReceiver] with an [IntentFilter] for the action): a new one for each broadcast.
+            // Receivers the app declares with an [IntentFilter] for the action: a new one for each broadcast.
             if (this == Global)
                 foreach (var type in Platform.Declared<BroadcastReceiver>(intent.Action))
                     MainLoop.Post(() => ((BroadcastReceiver)Activator.CreateInstance(type, true)).OnReceive(context.ApplicationContext ?? context, new Intent(intent)));
