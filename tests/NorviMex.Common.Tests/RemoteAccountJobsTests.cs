@@ -125,6 +125,21 @@ namespace NorviMex.Common.Tests
             await registrar.Registered.Task.WaitAsync(TimeSpan.FromSeconds(10));
         }
 
+        [Fact]
+        public async Task SignUpRegistersTheDeviceForPushMessages()
+        {
+            // As in a process where nobody has logged in yet.
+            PushMessagingRegistrationController.authWorker = null;
+            PushMessagingRegistrationController.requestProcessor = null;
+            var kernel = await RemoteKernel.CreateAsync();
+            var registrar = new WatchedRegistrar(kernel.Get<IPushMessagingRegistrar>());
+            kernel.Rebind<IPushMessagingRegistrar>().ToConstant(registrar);
+
+            await kernel.Get<IAuthenticationWorker>().RegisterAsync(new NorviMexRegistrationRequest("Luis Prado", RemoteKernel.NewEmail(), Gender.Male, RemoteKernel.Password));
+
+            await registrar.Registered.Task.WaitAsync(TimeSpan.FromSeconds(10));
+        }
+
         /// <summary>
         /// The live registrar, telling when its first registration has been answered.
         /// </summary>

@@ -15,8 +15,9 @@ namespace NorviMex.Common.PushMessaging
     public class PushMessagingRegistrationController : IAuthStateListener, IPushMessagingRegistrationEventsListener
     {
         /// <summary>
-        /// Static and never set here; SendPushTokenToServer passes whatever values they hold at
-        /// call time through to the registrar.
+        /// Static and never set here: each AuthenticationWorker sets them when it is made.
+        /// SendPushTokenToServer takes its own worker first, so requestProcessor is set by the
+        /// time it is read.
         /// </summary>
         public static IAuthenticationWorker authWorker;
         public static IHttpRequestProcessor requestProcessor;
@@ -130,7 +131,7 @@ namespace NorviMex.Common.PushMessaging
                 hardwareId,
                 timeOffset,
                 os,
-                authWorker,
+                authenticationWorker.Value,
                 requestProcessor);
         }
 

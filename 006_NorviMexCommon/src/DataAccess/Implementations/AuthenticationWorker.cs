@@ -74,6 +74,10 @@ namespace NorviMex.Common.DataAccess.Implementations
             this.configurationProvider = configurationProvider;
             this.authenticationStore = authenticationStore;
             this.authStateListeners = authStateListeners;
+
+            // set up the push-registration controller
+            PushMessagingRegistrationController.authWorker = this;
+            PushMessagingRegistrationController.requestProcessor = requestProcessor;
         }
         #endregion
 
@@ -160,10 +164,6 @@ namespace NorviMex.Common.DataAccess.Implementations
         {
             var registerUrl = string.Concat(configurationProvider.WebServiceBase,
                 "/api/login");
-
-            // set up the push-registration controller
-            PushMessagingRegistrationController.authWorker = this;
-            PushMessagingRegistrationController.requestProcessor = requestProcessor;
 
             var registrationRequest = new LoginRequest(username, password);
 
