@@ -4,6 +4,8 @@ using NorviMex.Common.Application;
 using NorviMex.Common.Application.Components;
 using NorviMex.Common.Application.Components.Providers;
 using NorviMex.Common.Caching.Synchronization.Listeners;
+using NorviMex.Common.DataAccess;
+using NorviMex.Common.DataAccess.Implementations;
 using NorviMex.Common.DataListeners;
 using NorviMex.Common.PlatformServices;
 
@@ -16,12 +18,14 @@ namespace NorviMex.Common.Configuration
     {
         public override void Load()
         {
-            // One singleton serves all four interfaces, so geofence, beacon and auth events reach
-            // the same instance.
-            Bind<IApplicationComponent, IGeofenceListener, IBeaconsListener, IAuthStateListener>().To<BeaconNotificationsComponent>().InSingletonScope();
-            // A separate binding with its own singleton scope, so the sync-completed listener may
-            // be a second instance, not the one bound above.
-            Bind<ICacheSyncCompletedListener>().To<BeaconNotificationsComponent>().InSingletonScope();
+            // One singleton serves all its interfaces, so geofence, beacon, auth, sync and
+            // subscription events reach the same instance.
+            Bind(typeof(IApplicationComponent), typeof(IGeofenceListener), typeof(IBeaconsListener), typeof(IAuthStateListener),
+                typeof(ICacheSyncCompletedListener), typeof(IEventSubscriptionsChangeListener)).To<BeaconNotificationsComponent>().InSingletonScope();
+            // The component only reads events; its provider tells no subscription listener, since
+            // the component itself is one and would otherwise be needed to build its own provider.
+            Bind<IEventsProvider>().To<EventsProvider>().WhenInjectedInto<BeaconNotificationsComponent>()
+                .WithConstructorArgument("subscriptionsListeners", new IEventSubscriptionsChangeListener[0]);
             Bind<IBeaconPayloadsProvider>().To<BeaconPayloadsProvider>();
         }
     }
