@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using Android.Gms.Location;
 using Android.OS;
 using Android.Runtime;
 using Android.Support.V4.App;
@@ -48,6 +51,19 @@ namespace NorviMex.Droid.Tests
             Pump();
         }
 
+        /// <summary>The request ids of the geofences the device monitors (kept by the Play Services stand-in).</summary>
+        private static string[] Fences()
+        {
+            var api = LocationServices.GeofencingApi;
+            return ((IDictionary)api.GetType().GetField("fences", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(api)).Keys.Cast<string>().ToArray();
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 50 && !done(); i++) Pump();
+            Assert.True(done());
+        }
+
         private void OpenDetails(long eventId) => app.Start(typeof(EventDetailsActivity), i => i.PutExtra(EventDetailsFragment.EventIdArgument, eventId));
 
         /// <summary>Collects what a questions loader delivers.</summary>
@@ -83,6 +99,33 @@ namespace NorviMex.Droid.Tests
             finally
             {
                 Wait(() => events.UnsubscribeFromEventAsync(3));
+            }
+        }
+
+        [Fact]
+        public void UnfollowingAnEventRemovesItsFenceAndLoggingOutRemovesTheFences()
+        {
+            app.LogIn();
+            var events = ServiceLocator.Get<IEventsProvider>();
+            try
+            {
+                // The sync after login fences the followed events that have beacons: event 1.
+                WaitFor(() => Fences().Contains("GeofenceForEvent1"));
+                OpenDetails(1);
+                Tap(Resource.Id.subscriptionToggleButton);
+                Assert.DoesNotContain(1L, Wait(() => events.GetUserEventsAsync()).Select(e => e.Id));
+                Assert.DoesNotContain("GeofenceForEvent1", Fences());
+
+                Tap(Resource.Id.subscriptionToggleButton);
+                WaitFor(() => Fences().Contains("GeofenceForEvent1"));
+                Wait(() => ServiceLocator.Get<IAuthenticationWorker>().LogoutAsync());
+                Pump();
+                Assert.DoesNotContain("GeofenceForEvent1", Fences());
+            }
+            finally
+            {
+                app.LogIn();
+                Wait(() => events.SubscribeToEventAsync(1));
             }
         }
 

@@ -138,6 +138,8 @@ namespace NorviMex.Droid.PlatformServices
 
 			await this.EnsureGoogleAPIClientIsAvailable();
 			await LocationServices.GeofencingApi.RemoveGeofencesAsync(this.googleApiClient, this.addedFenceIds);
+			this.addedFenceIds.Clear();
+			this.UpdateCachedFenceIds();
 		}
 
 		public async void StartMonitoringGeofence(double latitude, double longitude, double radiusInMeters, string fenceId)
@@ -181,6 +183,8 @@ namespace NorviMex.Droid.PlatformServices
 			var pendingIntent = PendingIntent.GetService(context, 0, intent, PendingIntentFlags.UpdateCurrent);
 
 			await LocationServices.GeofencingApi.AddGeofencesAsync(this.googleApiClient, geofencingRequest, pendingIntent);
+			this.addedFenceIds.Add(fenceId);
+			this.UpdateCachedFenceIds();
 		}
 
 		public async void StopMonitoringGeofence(string fenceId)
@@ -194,6 +198,8 @@ namespace NorviMex.Droid.PlatformServices
 
 			//remove the geofence
 			await LocationServices.GeofencingApi.RemoveGeofencesAsync(this.googleApiClient, new[] { fenceId });
+			this.addedFenceIds.Remove(fenceId);
+			this.UpdateCachedFenceIds();
 		}
 
 		private void LoadFenceIdsFromCache()
