@@ -58,7 +58,8 @@ namespace NorviMex.Droid.Tests
             try
             {
                 ServiceLocator.Inject(new ApplicationService());
-                Assert.Equal(3, ServiceLocator.Get<IApplicationComponent[]>().Length);
+                // The fake kernel has no beacon component.
+                Assert.Equal(useFakes ? 2 : 3, ServiceLocator.Get<IApplicationComponent[]>().Length);
                 new AuthLoader(app.Application);
                 new EventsLoader(app.Application);
                 new EventListsWorkerFragment();
@@ -67,6 +68,30 @@ namespace NorviMex.Droid.Tests
             }
             finally
             {
+                app.Restart();
+            }
+        }
+
+        [Fact]
+        public void TheFakeKernelListsItsEventsAndLogsItsUserIn()
+        {
+            ServiceLocator.ConfigureKernel(app.Application, useFakes: true);
+            try
+            {
+                app.Start(typeof(EventsActivity));
+                Assert.Equal(new[] { "Sample Expo", "Sample Fair", "Sample Forum" }, Titles());
+
+                Tap(Resource.String.events_tab_mine, text: true);
+                Tap(Resource.Id.error_view_action);
+                Tap(Resource.String.yes_text, text: true);
+                Type(Resource.Id.UsernameText, "a");
+                Type(Resource.Id.PasswordText, "a");
+                Tap(Resource.Id.LoginButton);
+                Assert.Equal(new[] { "Sample Fair" }, Titles());
+            }
+            finally
+            {
+                app.Reset();
                 app.Restart();
             }
         }

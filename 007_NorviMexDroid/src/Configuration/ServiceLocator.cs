@@ -27,14 +27,12 @@ namespace NorviMex.Droid.Configuration
 		{
 			if (useFakes) {
 				// The fake set swaps auth, configuration, data providers, caching and push
-				// messaging, while the business, utility and platform modules stay shared.
+				// messaging, while the business, utility and platform modules stay shared. The
+				// last module binds the services that have no fake; under the fake configuration
+				// each fails at once where it would go online.
 				injectionKernel = new StandardKernel (
 				                       new FakeAndroidAuthModule (context),
 				                       new FakeConfigurationModule (),
-				                       new DataProvidersModule (),
-				                       new SQLiteCachingModule (),
-				                       new BeaconNotificationsModule (),
-				                       new FakeKernelOverridesModule (),
 				                       new FakeDataProvidersModule (),
 				                       new BusinessLogicModule (),
 				                       new UtilityModule (),
@@ -43,7 +41,8 @@ namespace NorviMex.Droid.Configuration
 				                       new AndroidPlatformServicesModule (),
 									   new AndroidUtilityModule (context),
 									   new SegmentInstrumentationModule (),
-				                       new FakePushMessagingModule ()
+				                       new FakePushMessagingModule (),
+				                       new UnfakedServicesModule ()
 				                   );
 			} else {
 				// Module order differs between the two branches; Ninject does not rely on order to

@@ -16,7 +16,15 @@ namespace NorviMex.Common.DataAccess.Fakes
         /// entry.
         /// </summary>
         readonly HashSet<NorviMexEvent> userEvents;
-        IEnumerable<NorviMexEvent> fakeEvents = new NorviMexEvent[] { };
+        /// <summary>
+        /// Three events running from today on; the fake user follows the first.
+        /// </summary>
+        IEnumerable<NorviMexEvent> fakeEvents = new NorviMexEvent[]
+        {
+            new NorviMexEvent { Id = 1, Name = "Sample Fair", StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(2), UserIsFollowing = true },
+            new NorviMexEvent { Id = 2, Name = "Sample Expo", StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(1) },
+            new NorviMexEvent { Id = 3, Name = "Sample Forum", StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(3) }
+        };
 
         /// <summary>
         /// The single sample talk is only returned for event id 1, in GetEventTalksAsync.
@@ -33,7 +41,7 @@ namespace NorviMex.Common.DataAccess.Fakes
 
         public FakeEventsProvider()
         {
-            this.userEvents = new HashSet<NorviMexEvent>(new NorviMexEventComparer());
+            this.userEvents = new HashSet<NorviMexEvent>(this.fakeEvents.Where(x => x.UserIsFollowing), new NorviMexEventComparer());
         }
 
         public async System.Threading.Tasks.Task<IEnumerable<NorviMexEvent>> GetPublicEventsAsync()
@@ -141,34 +149,38 @@ namespace NorviMex.Common.DataAccess.Fakes
             return targetEvent;
         }
 
+        /// <summary>
+        /// Today's, future, past, featured and searched events are all the fake events.
+        /// </summary>
         public Task<IEnumerable<NorviMexEvent>> GetTodaysPublicEventsAsync()
         {
-            throw new NotImplementedException();
+            return GetPublicEventsAsync();
         }
 
         public Task<IEnumerable<NorviMexEvent>> GetFuturePublicEventsAsync(int eventsCount)
         {
-            throw new NotImplementedException();
+            return GetPublicEventsAsync();
         }
 
         public Task<IEnumerable<NorviMexEvent>> GetPastPublicEventsAsync(int eventsCount)
         {
-            throw new NotImplementedException();
+            return GetPublicEventsAsync();
         }
 
         public Task<IEnumerable<NorviMexEvent>> GetFeaturedEventsAsync()
         {
-            throw new NotImplementedException();
+            return GetPublicEventsAsync();
         }
 
-        public Task<IEnumerable<TalkOverview>> GetTalksOverviewForEventAsync(long eventId)
+        public async Task<IEnumerable<TalkOverview>> GetTalksOverviewForEventAsync(long eventId)
         {
-            throw new NotImplementedException();
+            var talks = await GetEventTalksAsync(eventId);
+            return talks.Select(t => new TalkOverview { Id = t.Id, Title = t.Title, Description = t.Description, Location = t.Location, StartDate = t.StartDate, EndDate = t.EndDate, SpeakerName = t.SpeakerName });
         }
 
         public Task<IEnumerable<NorviMexEvent>> GetEventNameAsyinc(string name)
         {
-            throw new NotImplementedException();
+            return GetPublicEventsAsync();
         }
     }
 
