@@ -106,7 +106,6 @@ namespace Android.App
         public View FindViewById(int id) => ContentRoot?.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
 
-        public void RunOnUiThread(Action action) { if (MainLoop.IsMainThread && MainLoop.Thread != null) action(); else MainLoop.Post(action); }
         public void SetResult([GeneratedEnum] Result resultCode) => SetResult(resultCode, null);
         public void SetResult([GeneratedEnum] Result resultCode, Intent data) { this.resultCode = resultCode; resultData = data; }
         public virtual void StartActivityForResult(Intent intent, int requestCode) => ActivityStack.Launch(this, intent, requestCode, null);

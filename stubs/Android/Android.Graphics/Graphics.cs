@@ -39,8 +39,6 @@ namespace Android.Graphics
         public Bitmap Copy(Config config, bool isMutable) => new Bitmap(Width, Height, config);
         public void Recycle() { }
         int[] pixels;
-        /// <summary>The colour at (x, y); 0 (transparent) where nothing was set.</summary>
-        public int GetPixel(int x, int y) => pixels == null ? 0 : pixels[y * Width + x];
         /// <summary>Copies colours from <paramref name="source"/> (rows <paramref name="stride"/> apart) into the rectangle at (x, y).</summary>
         public void SetPixels(int[] source, int offset, int stride, int x, int y, int width, int height)
         {

@@ -64,7 +64,6 @@ namespace Android.Support.V4.App
             engine.Enqueue(tx);
             return 0;
         }
-        public int CommitAllowingStateLoss() => Commit();
         public void CommitNow() { Commit(); engine.ExecutePending(); }
     }
 
@@ -281,10 +280,8 @@ namespace Android.Support.V4.Content
         internal bool HasData;
 
         public void StartLoading() => OnStartLoading();
-        public void ForceLoad() => OnForceLoad();
         public void Reset() => OnReset();
         protected virtual void OnStartLoading() { }
-        protected virtual void OnForceLoad() { }
         protected virtual void OnReset() { }
 
         /// <summary>Hands the result to the callbacks' OnLoadFinished on the main thread.</summary>

@@ -200,7 +200,6 @@ namespace Android.Support.V7.Widget
         public RecyclerView(Context context) : base(context) { }
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public Adapter GetAdapter() => adapter;
         public void SetAdapter(Adapter adapter)
         {
             if (this.adapter != null) this.adapter.Views.Remove(this);

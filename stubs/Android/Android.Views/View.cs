@@ -62,12 +62,6 @@ namespace Android.Views
             return handled;
         }
         internal virtual bool OnPerformClick() => false;
-        public bool PerformLongClick()
-        {
-            if (!Enabled) return false;
-            if (LongClick != null) { var e = new LongClickEventArgs(true); LongClick(this, e); return e.Handled; }
-            return false;
-        }
 
         public View FindViewById(int id) => id == -1 ? null : FindViewTraversal(id);
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;

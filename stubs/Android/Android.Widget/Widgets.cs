@@ -45,12 +45,6 @@ namespace Android.Widget
         public void SetTextAppearance(Context context, int resId) { }
         public void SetTextColor(Color color) { CurrentTextColor = color.ToArgb(); }
         public void SetTextColor(Android.Content.Res.ColorStateList colors) { CurrentTextColor = colors.DefaultColor; }
-        public bool OnEditorAction(Android.Views.InputMethods.ImeAction actionCode)
-        {
-            var e = new EditorActionEventArgs(false, actionCode, null);
-            EditorAction?.Invoke(this, e);
-            return e.Handled;
-        }
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;

@@ -9,6 +9,8 @@ using Android.Content;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using NorviMex.Common.Application.Components.Providers;
+using NorviMex.Common.Caching;
 using NorviMex.Common.DataAccess;
 using NorviMex.Droid.Activities;
 using NorviMex.Droid.Configuration;
@@ -64,9 +66,34 @@ namespace NorviMex.Droid.Tests.Support
             Pump();
         }
 
-        /// <summary>Stops ApplicationService and starts the application again (with newData, over a new data folder).</summary>
+        /// <summary>
+        /// Waits until the app's start and syncs have finished, so that stopping it cuts no geofence call short: the
+        /// fences of the logged-in user's events with a beacon not yet shown registered, as the geofence delegate records
+        /// them, and the main queue idle (a sync runs from it).
+        /// </summary>
+        public void Settle()
+        {
+            var expected = new List<string>();
+            var store = ServiceLocator.Get<IAuthenticationStore>();
+            if (store.UserIsLoggedIn)
+            {
+                var shown = ServiceLocator.Get<IBeaconPayloadsCache>();
+                foreach (var e in Wait(() => ServiceLocator.Get<IBeaconPayloadsProvider>().GetBeaconsConfigurationForCurrentUserAsync()))
+                {
+                    if (e.AssociatedNotifications.Any(n => !Wait(() => shown.HasBeaconPaylodBeenShownToUser(store.CachedProfile.Username, e.EventId, n.AssociatedBeacon.Guid))))
+                        expected.Add("GeofenceForEvent" + e.EventId);
+                }
+            }
+            var fences = Application.GetSharedPreferences("GeofencesCache", FileCreationMode.Private);
+            for (int i = 0; i < 50 && expected.Except(fences.GetStringSet("addedFenceIds", new List<string>())).Any(); i++) Pump();
+            Pump();
+        }
+
+        /// <summary>Stops ApplicationService once the start has settled, and starts the application again (with newData,
+        /// over a new data folder).</summary>
         public void Restart(bool newData = false)
         {
+            Settle();
             Application.StopService(new Intent(Application, typeof(ApplicationService)));
             Pump();
             failures.Clear();
@@ -84,6 +111,7 @@ namespace NorviMex.Droid.Tests.Support
             EventsActivity.tutorialFollowing = false;
             var store = ServiceLocator.Get<IAuthenticationStore>();
             if (store.UserIsLoggedIn) Wait(() => store.ClearStoredProfileAsync());
+            Settle();
         }
 
         /// <summary>Logs the seed user in without a screen.</summary>
@@ -93,10 +121,20 @@ namespace NorviMex.Droid.Tests.Support
             Wait(() => ServiceLocator.Get<IAuthenticationStore>().ReplaceStoredProfileAsync(profile));
         }
 
-        /// <summary>Waits for work run off the main thread (so that it never posts to it).</summary>
-        public static T Wait<T>(Func<Task<T>> work) => Task.Run(work).GetAwaiter().GetResult();
+        /// <summary>Waits for work run off the main thread, running the main queue meanwhile as Android's main thread goes on.</summary>
+        public static T Wait<T>(Func<Task<T>> work)
+        {
+            var task = Task.Run(work);
+            Wait((Func<Task>)(() => task));
+            return task.Result;
+        }
 
-        public static void Wait(Func<Task> work) => Task.Run(work).GetAwaiter().GetResult();
+        public static void Wait(Func<Task> work)
+        {
+            var task = Task.Run(work);
+            while (!task.IsCompleted) StandIn.Pump(TimeSpan.FromMilliseconds(50));
+            task.GetAwaiter().GetResult();
+        }
 
         /// <summary>Starts an activity as another app would, then pumps.</summary>
         public void Start(Type activity, Func<Intent, Intent> extras = null)
@@ -142,6 +180,7 @@ namespace NorviMex.Droid.Tests.Support
 
         protected override void Dispose(bool disposing)
         {
+            Settle();
             Trace.Listeners.Remove(this);
             Environment.SetEnvironmentVariable(BaseVariable, null);
             service.Kill(true);
