@@ -213,6 +213,7 @@ IResult SetActive(HttpContext ctx, long id, bool active)
     if (!IsSpeaker(U(ctx))) return Results.StatusCode(StatusCodes.Status403Forbidden);
     if (Question(id) is not JsonObject q) return Results.NotFound();
     q["active"] = active;
+    if (active) q["startDate"] = Now();
     return Results.Ok();
 }
 app.MapPost("/speaker/api/question/{id:long}/enabled", (HttpContext ctx, long id) => SetActive(ctx, id, true));

@@ -10,6 +10,8 @@ using MikePhil.Charting.Charts;
 using MikePhil.Charting.Data;
 using NorviMex.Common.DataAccess;
 using NorviMex.Common.DataModels;
+using NorviMex.Common.DataModels.Enumerations;
+using NorviMex.Common.DataModels.Requests;
 using NorviMex.Droid.Activities;
 using NorviMex.Droid.Configuration;
 using NorviMex.Droid.Fragments;
@@ -109,7 +111,7 @@ namespace NorviMex.Droid.Tests
             app.LogIn();
             app.Start(typeof(TalkDetailsActivity), i => i.PutExtra(TalkDetailsActivity.TalkIdArgument, 101L));
             var questions = View<LinearLayout>(Resource.Id.TalkQuestionsList);
-            Assert.Equal(new[] { "¿Qué tejido prefiere?", "¿Qué colores usará?", "¿Qué le gustaría ver el próximo año?" },
+            Assert.Equal(new[] { "¿Qué tejido prefiere?", "¿Qué colores usará?", "¿Qué le gustaría ver el próximo año?", "¿Asistirá al taller?" },
                 Enumerable.Range(0, questions.ChildCount).Select(i => ((TextView)questions.GetChildAt(i)).Text));
 
             var results = new LoaderResults();
@@ -129,6 +131,48 @@ namespace NorviMex.Droid.Tests
             Pump();
             var bars = ((DataSet)View<BarChart>(Resource.Id.qf_bar_chart).Data.DataSets.Single()).Values.Select(e => (long)e.Y);
             Assert.Equal(after.PossibleAnswers.Select(a => a.UsageCount), bars);
+        }
+
+        [Fact]
+        public void ASpeakerStartsAnInactiveQuestionOfHerTalk()
+        {
+            app.LogIn();
+            var provider = ServiceLocator.Get<IQuestionsProvider>();
+            try
+            {
+                app.Start(typeof(TalkDetailsActivity), i => i.PutExtra(TalkDetailsActivity.TalkIdArgument, 101L));
+                var inactive = (TextView)View<LinearLayout>(Resource.Id.TalkQuestionsList).GetChildAt(3);
+                Assert.Equal("¿Asistirá al taller?", inactive.Text);
+                inactive.PerformClick();
+                Pump();
+                Tap(Resource.Id.qf_admin_toggle_status);
+
+                Assert.Null(StandIn.OpenDialog);
+                var started = Wait(() => provider.GetQuestionAsync(1004));
+                Assert.True(started.IsActive && started.StartDate.HasValue);
+            }
+            finally
+            {
+                Wait(() => provider.DisableQuestionAsync(1004));
+            }
+        }
+
+        [Fact]
+        public void TheCountdownOfAQuestionOpenForMoreThanADayShowsAllItsHours()
+        {
+            var visitor = Wait(() => ServiceLocator.Get<IAuthenticationWorker>().RegisterAsync(
+                new NorviMexRegistrationRequest("Luis Pérez", $"luis.{Guid.NewGuid():N}@example.com", Gender.Male, "Visitor2025!")));
+            Wait(() => ServiceLocator.Get<IAuthenticationStore>().ReplaceStoredProfileAsync(visitor));
+            app.Start(typeof(TalkDetailsActivity), i => i.PutExtra(TalkDetailsActivity.TalkIdArgument, 104L));
+            View<LinearLayout>(Resource.Id.TalkQuestionsList).GetChildAt(0).PerformClick();
+            // The countdown never lets the app idle: run it briefly.
+            StandIn.Pump(TimeSpan.FromSeconds(3));
+
+            var question = Wait(() => ServiceLocator.Get<IQuestionsProvider>().GetQuestionAsync(1005));
+            var left = question.StartDate.Value.AddMilliseconds(question.DurationInMilliseconds) - DateTime.Now;
+            var shown = Texts(Resource.Id.qf_expiration_time_display).Single().Split(':').Select(int.Parse).ToArray();
+            Assert.True(left > TimeSpan.FromDays(1));
+            Assert.InRange((left - new TimeSpan(shown[0], shown[1], shown[2])).TotalSeconds, -5, 10);
         }
 
         [Fact]

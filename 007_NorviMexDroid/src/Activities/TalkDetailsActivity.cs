@@ -11,6 +11,7 @@ using Com.Lilarcor.Cheeseknife;
 using Ninject;
 using NorviMex.Common.DataAccess;
 using NorviMex.Common.DataModels;
+using NorviMex.Common.DataModels.Enumerations;
 using NorviMex.Droid.Configuration;
 using NorviMex.Droid.Fragments;
 using NorviMex.Droid.Loaders;
@@ -100,10 +101,10 @@ namespace NorviMex.Droid.Activities
 			var talksLoader = (TalksLoader)SupportLoaderManager.InitLoader(TalksLoaderId, null, this);
 			var questionsLoader = (QuestionsLoader)SupportLoaderManager.InitLoader(QuestionsLoaderId, null, this);
 			talksLoader.FetchTalk(talkId);
-			// Questions are answered by users known to the service only.
+			// Questions are answered by users known to the service only; a speaker gets them all, to start them.
 			if (authStore.UserIsLoggedIn)
 			{
-				questionsLoader.FetchQuestionsForTalk(talkId);
+				questionsLoader.FetchQuestionsForTalk(talkId, authStore.CachedProfile.Roles.HasFlag(NorviMexRoles.Speaker));
 			}
 		}
 

@@ -930,7 +930,7 @@ namespace NorviMex.Droid.Fragments
 				var remaining = TimeSpan.FromSeconds(secondsToExpiration);
 
 				var displayText =
-					$"{remaining.Hours.ToString("00")}:" +
+					$"{((int)remaining.TotalHours).ToString("00")}:" +
 					$"{remaining.Minutes.ToString("00")}:" +
 					$"{remaining.Seconds.ToString("00")}";
 

@@ -77,12 +77,12 @@ namespace NorviMex.Droid.Loaders
             }
         }
 
-        public async void FetchQuestionsForTalk(long talkiId)
+        public async void FetchQuestionsForTalk(long talkiId, bool forSpeaker = false)
         {
             Response<IEnumerable<Question>> response;
             try
             {
-                var questions = await this.questionsProvider.GetQuestionsForTalkAsync(talkiId);
+                var questions = await (forSpeaker ? this.questionsProvider.GetQuestionsForSpeakerTalkAsync(talkiId) : this.questionsProvider.GetQuestionsForTalkAsync(talkiId));
 
                 response = new Response<IEnumerable<Question>>(ResultType.Questions, questions);
             }
