@@ -89,6 +89,29 @@ namespace NorviMex.Droid.Tests
         }
 
         [Fact]
+        public void AFollowerWhoLogsInFromTheDetailsExhibitorsPromptGetsTheExhibitors()
+        {
+            app.Start(typeof(EventsActivity));
+            Item(Resource.Id.public_list, 1);
+            Assert.Equal(new[] { "Expo Moda Textil" }, Texts(Resource.Id.eventDetailTitle));
+            Tap(Resource.Id.exhibitorsFABButton);
+            Tap(Resource.String.yes_text, text: true);
+            Type(Resource.Id.UsernameText, "ana.lopez");
+            Type(Resource.Id.PasswordText, "Visitor2024!");
+            Tap(Resource.Id.LoginButton);
+
+            Assert.IsType<EventExhibitorsActivity>(StandIn.ForegroundActivity);
+        }
+
+        [Fact]
+        public void TheFloorPlansOfAnEventOpenedByIntentAreItsOwn()
+        {
+            OpenDetails(1);
+            Tap(Resource.Id.action_event_plans);
+            Assert.Equal(new[] { "Plano del recinto" }, Texts(Resource.Id.name_label));
+        }
+
+        [Fact]
         public void AnAgendasTalksComeGroupedByDayAndATalkOpensItsDetails()
         {
             app.Start(typeof(EventScheduleActivity), i => i.PutExtra(EventScheduleActivity.EventIdArgument, 1L));

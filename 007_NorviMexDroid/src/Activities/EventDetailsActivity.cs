@@ -9,7 +9,6 @@ using NorviMex.Common.DataModels;
 using NorviMex.Common.Utility.Models;
 using NorviMex.Droid.Fragments;
 using NorviMex.Droid.Fragments.Specialized;
-using NorviMex.Droid.ViewModels;
 using Fragment = Android.Support.V4.App.Fragment;
 
 namespace NorviMex.Droid.Activities
@@ -27,14 +26,13 @@ namespace NorviMex.Droid.Activities
 		private long eventId;
 
 		/// <summary>
-		/// Builds the intent that opens the details of an event; the event itself spares the
-		/// screen fetching it again.
+		/// Builds the intent that opens the details of an event; the screen fetches the event, so
+		/// its follow state is the one of the user logged in then.
 		/// </summary>
 		public static Intent NewIntent(Context caller, NorviMexEvent selectedEvent)
 		{
 			return new Intent(caller, typeof(EventDetailsActivity))
-				.PutExtra(EventDetailsFragment.EventIdArgument, selectedEvent.Id)
-				.PutExtra(EventDetailsFragment.ParceledEventArgument, new ParcelableNorviMexEvent(selectedEvent));
+				.PutExtra(EventDetailsFragment.EventIdArgument, selectedEvent.Id);
 		}
 
 		protected override void OnCreate(Bundle savedInstanceState)

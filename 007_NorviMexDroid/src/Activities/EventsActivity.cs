@@ -31,11 +31,6 @@ namespace NorviMex.Droid.Activities
 		private const int PublicEventsTabPosition = 1;
 
 		/// <summary>
-		/// The event whose details are shown.
-		/// </summary>
-		public static NorviMexEvent EventActivity { get; set; }
-
-		/// <summary>
 		/// Set when the tutorial has just been left: the event details screen then shows how to
 		/// follow an event, once.
 		/// </summary>
@@ -121,8 +116,6 @@ namespace NorviMex.Droid.Activities
 
 		public void ShowEventDetails(NorviMexEvent selectedEvent)
 		{
-			// The event details screen also reads the selected event from here (its floor plans).
-			EventActivity = selectedEvent;
 			StartActivity(EventDetailsActivity.NewIntent(this, selectedEvent));
 		}
 

@@ -257,6 +257,7 @@ namespace NorviMex.Droid.Fragments
 
                         if (result)
                         {
+                            await Task.WhenAny(viewModelReadyTCS.Task);
                             if (Activity == null)
                             {
                                 return;
@@ -405,6 +406,8 @@ namespace NorviMex.Droid.Fragments
 
                 if (result)
                 {
+                    // The event loaded again when the login screen closed holds the user's follow state.
+                    await Task.WhenAny(viewModelReadyTCS.Task);
                     if (Activity == null)
                     {
                         return;
@@ -458,6 +461,9 @@ namespace NorviMex.Droid.Fragments
 
             loaderContainer.Visibility = ViewStates.Visible;
             loadingMessageLabel.SetTextColor(ContextCompat.GetColorStateList(Activity, Android.Resource.Color.Black));
+            // A later load (after a login) is awaited afresh by the handlers that retry after the login.
+            if (viewModelReadyTCS.Task.IsCompleted)
+                viewModelReadyTCS = new TaskCompletionSource<int>();
 
             // With a parceled event only its talks are fetched. Otherwise the event and its talks
             // are fetched by id.
@@ -682,6 +688,7 @@ namespace NorviMex.Droid.Fragments
 
                 if (result)
                 {
+                    await Task.WhenAny(viewModelReadyTCS.Task);
                     if (this.Activity == null)
                     {
                         return;
@@ -1087,7 +1094,7 @@ namespace NorviMex.Droid.Fragments
 
             private void PlaneClicked(object sender, EventArgs args)
             {
-                var blueprintsIntent = EventBlueprintsActivity.NewIntent(this.owner, EventsActivity.EventActivity.Id);
+                var blueprintsIntent = EventBlueprintsActivity.NewIntent(this.owner, EventViewModel.Event.Id);
                 owner.StartActivity(blueprintsIntent);
             }
 
