@@ -76,7 +76,7 @@ namespace NorviMex.Droid.Activities
 			pillsView.SetLayoutManager(new LinearLayoutManager(this, LinearLayoutManager.Horizontal, false));
 			pillsView.SetAdapter(pillsAdapter);
 
-			agendasSubscription = WorkerFragment.GetEventSchedule(eventId).Subscribe(OnAgendaArrived, OnAgendasError);
+			agendasSubscription = WorkerFragment.GetEventSchedule(eventId).Subscribe(OnAgendaArrived, OnAgendasError, OnAgendasCompleted);
 		}
 
 		protected override void OnDestroy()
@@ -110,6 +110,15 @@ namespace NorviMex.Droid.Activities
 		private void OnAgendasError(Exception error)
 		{
 			Toast.MakeText(this, Resource.String.error_generic_api_service, ToastLength.Long).Show();
+		}
+
+		private void OnAgendasCompleted()
+		{
+			// An event without agendas has no schedule.
+			if (!agendaShown)
+			{
+				Toast.MakeText(this, Resource.String.no_schedule_available, ToastLength.Long).Show();
+			}
 		}
 
 		private void ShowAgenda(Agenda agenda)
