@@ -149,7 +149,7 @@ app.MapGet("/public/api/mobile/events/today", (HttpContext ctx) =>
     return store.EventsView(store.Events.Where(e => Id(e, "startDate") < dayEnd && Id(e, "endDate") >= dayStart), U(ctx));
 });
 app.MapGet("/public/api/events/future", (HttpContext ctx, int? count) =>
-    store.EventsView(store.Events.Where(e => Id(e, "startDate") > Now()).OrderBy(e => Id(e, "startDate")).Take(count ?? 10), U(ctx)));
+    store.EventsView(store.Events.Where(e => Id(e, "endDate") > Now()).OrderBy(e => Id(e, "startDate")).Take(count ?? 10), U(ctx)));
 app.MapGet("/public/api/events/past", (HttpContext ctx, int? count) =>
     store.EventsView(store.Events.Where(e => Id(e, "endDate") < Now()).OrderByDescending(e => Id(e, "endDate")).Take(count ?? 10), U(ctx)));
 app.MapGet("/public/api/mobile/events/featured", (HttpContext ctx) => store.EventsView(store.Events.Where(e => (bool?)e["featured"] == true), U(ctx)));

@@ -29,7 +29,7 @@ namespace NorviMex.Common.Tests
             var events = (await RemoteKernel.CreateAsync()).Get<IEventsProvider>();
 
             Assert.Equal(new long[] { 1, 2 }, Ids(await events.GetTodaysPublicEventsAsync()));
-            Assert.Equal(new long[] { 3 }, Ids(await events.GetFuturePublicEventsAsync(1)));
+            Assert.Equal(new long[] { 1, 2, 3 }, Ids(await events.GetFuturePublicEventsAsync(3)));
             Assert.Equal(new long[] { 5, 6 }, Ids(await events.GetPastPublicEventsAsync(10)));
             Assert.Equal(new long[] { 1, 3, 6 }, Ids(await events.GetFeaturedEventsAsync()));
             Assert.Equal(new long[] { 1, 6 }, Ids(await events.GetEventNameAsyinc("EXPO")));

@@ -155,6 +155,21 @@ namespace NorviMex.Droid.Tests
         }
 
         [Fact]
+        public void TheCountryFilterAfterASearchOffersEachCountryOfItsResults()
+        {
+            app.Start(typeof(EventsActivity));
+            StandIn.OptionsMenu.PerformIdentifierAction(Resource.Id.search, 0);
+            Pump();
+            View<Android.Support.V7.Widget.SearchView>(Resource.Id.search_public_events).SetQuery("Expo", true);
+            Pump();
+            StandIn.OptionsMenu.PerformIdentifierAction(Resource.Id.filter, 0);
+            Pump();
+
+            var countries = StandIn.RootView(StandIn.OpenDialog).FindViewById<LinearLayout>(Android.Resource.Id.List);
+            Assert.Equal(new[] { "México", "Perú" }, Enumerable.Range(0, countries.ChildCount).Select(i => ((TextView)countries.GetChildAt(i)).Text));
+        }
+
+        [Fact]
         public void FeaturedEventsShowTheLoadErrorWhoseActionRetries()
         {
             Environment.SetEnvironmentVariable("NORVIMEX_WEB_SERVICE_BASE", "http://127.0.0.1:9/");

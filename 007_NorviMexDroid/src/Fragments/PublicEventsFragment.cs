@@ -295,10 +295,8 @@ namespace NorviMex.Droid.Fragments
 					var alert = new AlertDialog.Builder (Activity);
 					alert.SetTitle (Resource.String.title_popup_country);
 					var listPublics = eventsAdapter.eventsPublics;
-					// Skip(1) drops the first distinct country in list order, which is the null
-					// CountryName of the leading month header row when the list starts with a
-					// header.
-					var countryNames = listPublics.Select (x => x.CountryName).Distinct ().ToArray ().Skip (1).ToArray ();
+					// Month header rows (which a search result lacks) have no country.
+					var countryNames = listPublics.Where (x => x.OrganizerName != MonthHeaderRowName).Select (x => x.CountryName).Distinct ().ToArray ();
 					// e.Which indexes countryNames, so the array must not change between building
 					// the dialog and the tap.
 					alert.SetItems (countryNames, (sender, e) => { // When select one country, show all the events that have the same country name in the list view.
