@@ -149,7 +149,7 @@ app.MapGet("/public/api/mobile/events/today", (HttpContext ctx) =>
     return store.EventsView(store.Events.Where(e => Id(e, "startDate") < dayEnd && Id(e, "endDate") >= dayStart), U(ctx));
 });
 app.MapGet("/public/api/events/future", (HttpContext ctx, int? count) =>
-    store.EventsView(store.Events.Where(e => Id(e, "startDate") > Now()).OrderBy(e => Id(e, "startDate")).Take(count ?? 10), U(ctx)));
+    store.EventsView(store.Events.Where(e => Id(e, "endDate") > Now()).OrderBy(e => Id(e, "startDate")).Take(count ?? 10), U(ctx)));
 app.MapGet("/public/api/events/past", (HttpContext ctx, int? count) =>
     store.EventsView(store.Events.Where(e => Id(e, "endDate") < Now()).OrderByDescending(e => Id(e, "endDate")).Take(count ?? 10), U(ctx)));
 app.MapGet("/public/api/mobile/events/featured", (HttpContext ctx) => store.EventsView(store.Events.Where(e => (bool?)e["featured"] == true), U(ctx)));
@@ -213,6 +213,7 @@ IResult SetActive(HttpContext ctx, long id, bool active)
     if (!IsSpeaker(U(ctx))) return Results.StatusCode(StatusCodes.Status403Forbidden);
     if (Question(id) is not JsonObject q) return Results.NotFound();
     q["active"] = active;
+    if (active) q["startDate"] = Now();
     return Results.Ok();
 }
 app.MapPost("/speaker/api/question/{id:long}/enabled", (HttpContext ctx, long id) => SetActive(ctx, id, true));

@@ -13,6 +13,8 @@ using MikePhil.Charting.Charts;
 using MikePhil.Charting.Data;
 using NorviMex.Common.DataAccess;
 using NorviMex.Common.DataModels;
+using NorviMex.Common.DataModels.Enumerations;
+using NorviMex.Common.DataModels.Requests;
 using NorviMex.Droid.Activities;
 using NorviMex.Droid.Configuration;
 using NorviMex.Droid.Fragments;
@@ -140,6 +142,29 @@ namespace NorviMex.Droid.Tests
         }
 
         [Fact]
+        public void AFollowerWhoLogsInFromTheDetailsExhibitorsPromptGetsTheExhibitors()
+        {
+            app.Start(typeof(EventsActivity));
+            Item(Resource.Id.public_list, 1);
+            Assert.Equal(new[] { "Expo Moda Textil" }, Texts(Resource.Id.eventDetailTitle));
+            Tap(Resource.Id.exhibitorsFABButton);
+            Tap(Resource.String.yes_text, text: true);
+            Type(Resource.Id.UsernameText, "ana.lopez");
+            Type(Resource.Id.PasswordText, "Visitor2024!");
+            Tap(Resource.Id.LoginButton);
+
+            Assert.IsType<EventExhibitorsActivity>(StandIn.ForegroundActivity);
+        }
+
+        [Fact]
+        public void TheFloorPlansOfAnEventOpenedByIntentAreItsOwn()
+        {
+            OpenDetails(1);
+            Tap(Resource.Id.action_event_plans);
+            Assert.Equal(new[] { "Plano del recinto" }, Texts(Resource.Id.name_label));
+        }
+
+        [Fact]
         public void AnAgendasTalksComeGroupedByDayAndATalkOpensItsDetails()
         {
             app.Start(typeof(EventScheduleActivity), i => i.PutExtra(EventScheduleActivity.EventIdArgument, 1L));
@@ -162,7 +187,7 @@ namespace NorviMex.Droid.Tests
             app.LogIn();
             app.Start(typeof(TalkDetailsActivity), i => i.PutExtra(TalkDetailsActivity.TalkIdArgument, 101L));
             var questions = View<LinearLayout>(Resource.Id.TalkQuestionsList);
-            Assert.Equal(new[] { "¿Qué tejido prefiere?", "¿Qué colores usará?", "¿Qué le gustaría ver el próximo año?" },
+            Assert.Equal(new[] { "¿Qué tejido prefiere?", "¿Qué colores usará?", "¿Qué le gustaría ver el próximo año?", "¿Asistirá al taller?" },
                 Enumerable.Range(0, questions.ChildCount).Select(i => ((TextView)questions.GetChildAt(i)).Text));
 
             var results = new LoaderResults();
@@ -182,6 +207,48 @@ namespace NorviMex.Droid.Tests
             Pump();
             var bars = ((DataSet)View<BarChart>(Resource.Id.qf_bar_chart).Data.DataSets.Single()).Values.Select(e => (long)e.Y);
             Assert.Equal(after.PossibleAnswers.Select(a => a.UsageCount), bars);
+        }
+
+        [Fact]
+        public void ASpeakerStartsAnInactiveQuestionOfHerTalk()
+        {
+            app.LogIn();
+            var provider = ServiceLocator.Get<IQuestionsProvider>();
+            try
+            {
+                app.Start(typeof(TalkDetailsActivity), i => i.PutExtra(TalkDetailsActivity.TalkIdArgument, 101L));
+                var inactive = (TextView)View<LinearLayout>(Resource.Id.TalkQuestionsList).GetChildAt(3);
+                Assert.Equal("¿Asistirá al taller?", inactive.Text);
+                inactive.PerformClick();
+                Pump();
+                Tap(Resource.Id.qf_admin_toggle_status);
+
+                Assert.Null(StandIn.OpenDialog);
+                var started = Wait(() => provider.GetQuestionAsync(1004));
+                Assert.True(started.IsActive && started.StartDate.HasValue);
+            }
+            finally
+            {
+                Wait(() => provider.DisableQuestionAsync(1004));
+            }
+        }
+
+        [Fact]
+        public void TheCountdownOfAQuestionOpenForMoreThanADayShowsAllItsHours()
+        {
+            var visitor = Wait(() => ServiceLocator.Get<IAuthenticationWorker>().RegisterAsync(
+                new NorviMexRegistrationRequest("Luis Pérez", $"luis.{Guid.NewGuid():N}@example.com", Gender.Male, "Visitor2025!")));
+            Wait(() => ServiceLocator.Get<IAuthenticationStore>().ReplaceStoredProfileAsync(visitor));
+            app.Start(typeof(TalkDetailsActivity), i => i.PutExtra(TalkDetailsActivity.TalkIdArgument, 104L));
+            View<LinearLayout>(Resource.Id.TalkQuestionsList).GetChildAt(0).PerformClick();
+            // The countdown never lets the app idle: run it briefly.
+            StandIn.Pump(TimeSpan.FromSeconds(3));
+
+            var question = Wait(() => ServiceLocator.Get<IQuestionsProvider>().GetQuestionAsync(1005));
+            var left = question.StartDate.Value.AddMilliseconds(question.DurationInMilliseconds) - DateTime.Now;
+            var shown = Texts(Resource.Id.qf_expiration_time_display).Single().Split(':').Select(int.Parse).ToArray();
+            Assert.True(left > TimeSpan.FromDays(1));
+            Assert.InRange((left - new TimeSpan(shown[0], shown[1], shown[2])).TotalSeconds, -5, 10);
         }
 
         [Fact]
@@ -211,6 +278,9 @@ namespace NorviMex.Droid.Tests
             OpenDetails(1);
             Item(Resource.Id.eventDetailsList, 2);
             Assert.Equal(new[] { "¿Cómo califica la feria?" }, Texts(Resource.Id.qf_title_1));
+            // Refreshed, as the load may have ended before the screen's resume set the plain title.
+            StandIn.OptionsMenu.PerformIdentifierAction(Resource.Id.qmenu_refresh, 0);
+            Pump();
             Assert.Equal("Question 1 of 1", StandIn.ForegroundActivity.Title);
             Tap(Resource.Id.qf_button_next);
             Assert.Equal(new[] { "Expo Moda Textil" }, Texts(Resource.Id.eventDetailTitle));

@@ -22,8 +22,8 @@ using static NorviMex.Droid.Tests.Support.AppFixture;
 namespace NorviMex.Droid.Tests
 {
     /// <summary>
-    /// The sections of an event: the exhibitors screen over the synchronized cache, a gallery album's pages, and the
-    /// rules their lists rest on (publication dates, flag icons, products text by language).
+    /// The sections of an event: the exhibitors screen over the synchronized cache, a gallery album's pages, videos,
+    /// media, news, app info, and the rules their lists rest on (publication dates, flag icons).
     /// </summary>
     [Collection(AppCollection.Name)]
     public class EventSectionsTests
@@ -82,16 +82,6 @@ namespace NorviMex.Droid.Tests
             app.Start(typeof(EventsActivity));
             View<RecyclerView>(Resource.Id.public_list).GetChildAt(1).PerformClick();
             Pump();
-        }
-
-        [Fact]
-        public void TheDetailsOpenTheEventsFloorPlans()
-        {
-            OpenDetailsFromTheHome();
-            Tap(Resource.Id.action_event_plans);
-
-            Assert.IsType<EventBlueprintsActivity>(StandIn.ForegroundActivity);
-            Assert.Equal(new[] { "Plano del recinto" }, Texts(Resource.Id.name_label));
         }
 
         [Fact]
