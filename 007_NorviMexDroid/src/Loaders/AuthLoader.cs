@@ -139,7 +139,7 @@ namespace NorviMex.Droid.Loaders
 			try
 			{
 				Stream fileStream = Context.ContentResolver.OpenInputStream(uri);
-				FileUploadResponse responseUpload = await fileProvider.UploadFileAsync(fileStream, filename: fileStream + ".jpg", container: FileContainer.ProfileImages);
+				FileUploadResponse responseUpload = await fileProvider.UploadFileAsync(fileStream, filename: Guid.NewGuid() + ".jpg", container: FileContainer.ProfileImages);
 
                 // The cached profile gets the uploaded photo URL and is saved again, so the stored
                 // profile points at the new image.

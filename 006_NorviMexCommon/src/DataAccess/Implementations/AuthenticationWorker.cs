@@ -255,8 +255,8 @@ namespace NorviMex.Common.DataAccess.Implementations
         }
 
         /// <summary>
-        /// The profile returned by the server keeps the caller's AuthToken. The store is not
-        /// updated with the new profile.
+        /// The profile returned by the server keeps the caller's AuthToken, RefreshToken and token
+        /// expiry. The store is not updated with the new profile.
         /// </summary>
         public async Task<NorviMexProfile> UpdateProfileAsync(NorviMexProfile updatedProfile)
         {
@@ -280,6 +280,8 @@ namespace NorviMex.Common.DataAccess.Implementations
             var responseContent = await response.Content.ReadAsStringAsync();
             var serverResponseProfile = jsonCodec.DeserializeObject<NorviMexProfile>(responseContent);
             serverResponseProfile.AuthToken = updatedProfile.AuthToken;
+            serverResponseProfile.RefreshToken = updatedProfile.RefreshToken;
+            serverResponseProfile.TokenExpirationDate = updatedProfile.TokenExpirationDate;
             return serverResponseProfile;
         }
 
