@@ -93,9 +93,10 @@ sealed class Store
         }
     }
 
+    /// <summary>The user with that user name or email, or with that id (the code of a shared profile gives it).</summary>
     public User FindUser(string nameOrEmail) => Users.FirstOrDefault(u =>
         string.Equals(u.Name, nameOrEmail, StringComparison.OrdinalIgnoreCase)
-        || string.Equals((string)u.Profile["email"], nameOrEmail, StringComparison.OrdinalIgnoreCase));
+        || string.Equals((string)u.Profile["email"], nameOrEmail, StringComparison.OrdinalIgnoreCase) || Id(u.Profile).ToString() == nameOrEmail);
 
     public User UserForToken(string token) =>
         token != null && Sessions.TryGetValue(token, out var s) && s.ExpiresUtc > DateTime.UtcNow ? s.User : null;
