@@ -2285,6 +2285,8 @@ namespace NorviMex.Droid {
 			
 			public const int TalkQuestionsList = 2131493772;
 			
+			public const int ShareProfileMenuItem = 2131493773;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -9,8 +9,13 @@ using Android.Support.V4.Content;
 using Android.Support.V4.View;
 using Android.Support.V7.App;
 using Android.Views;
+using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
+using Ninject;
+using NorviMex.Common.DataAccess;
 using NorviMex.Common.DataModels;
+using NorviMex.Droid.Activities.Handlers;
+using NorviMex.Droid.Configuration;
 using NorviMex.Droid.Fragments;
 using NorviMex.Droid.Loaders;
 using NorviMex.Droid.Utility;
@@ -54,6 +59,8 @@ namespace NorviMex.Droid.Activities
 		private EventsLoader eventsLoader;
 		private DotNetBroadcastReceiver userEventsChangedReceiver;
 		private readonly List<NorviMexEvent> userEventChanges = new List<NorviMexEvent>();
+		private IAuthenticationStore authStore;
+		private IAuthenticationWorker authWorker;
 
 		public EventListsWorkerFragment WorkerFragment { get; private set; }
 
@@ -61,9 +68,26 @@ namespace NorviMex.Droid.Activities
 
 		public event EventHandler<NorviMexEvent> UserEventsChanged;
 
+		[Inject]
+		public void ProvideDependencies(IAuthenticationStore authStore, IAuthenticationWorker authWorker)
+		{
+			if (authStore == null)
+			{
+				throw new ArgumentNullException(nameof(authStore));
+			}
+			if (authWorker == null)
+			{
+				throw new ArgumentNullException(nameof(authWorker));
+			}
+
+			this.authStore = authStore;
+			this.authWorker = authWorker;
+		}
+
 		protected override void OnCreate(Bundle savedInstanceState)
 		{
 			base.OnCreate(savedInstanceState);
+			ServiceLocator.Inject(this);
 
 			SetContentView(Resource.Layout.Home);
 			Cheeseknife.Inject(this);
@@ -106,17 +130,57 @@ namespace NorviMex.Droid.Activities
 		}
 
 		/// <summary>
-		/// The menu's "about" item opens the app info.
+		/// Your profile and Log out are there for a logged-in user.
+		/// </summary>
+		public override bool OnPrepareOptionsMenu(IMenu menu)
+		{
+			menu.FindItem(Resource.Id.ProfileMenuItem).SetVisible(this.authStore.UserIsLoggedIn);
+			menu.FindItem(Resource.Id.LogOutMenuItem).SetVisible(this.authStore.UserIsLoggedIn);
+			return base.OnPrepareOptionsMenu(menu);
+		}
+
+		/// <summary>
+		/// The menu's "about" item opens the app info, "your profile" the profile, and "log out" asks first.
 		/// </summary>
 		public override bool OnOptionsItemSelected(IMenuItem item)
 		{
-			if (item.ItemId == Resource.Id.AboutNorviMexMenuItem)
+			switch (item.ItemId)
 			{
-				StartActivity(new Intent(this, typeof(AppInfoActivity)));
-				return true;
+				case Resource.Id.AboutNorviMexMenuItem:
+					StartActivity(new Intent(this, typeof(AppInfoActivity)));
+					return true;
+				case Resource.Id.ProfileMenuItem:
+					StartActivity(new Intent(this, typeof(ProfileActivity)));
+					return true;
+				case Resource.Id.LogOutMenuItem:
+					new Android.Support.V7.App.AlertDialog.Builder(this)
+						.SetMessage(Resource.String.LogOutMessage)
+						.SetPositiveButton(Resource.String.LogOut, (sender, e) => LogOut())
+						.SetNegativeButton(Resource.String.action_cancel, (sender, e) => { })
+						.Show();
+					return true;
 			}
 
 			return base.OnOptionsItemSelected(item);
+		}
+
+		/// <summary>
+		/// Ends the session, then tells the screens that listen for LogoutCompletedAction.
+		/// </summary>
+		private async void LogOut()
+		{
+			try
+			{
+				await this.authWorker.LogoutAsync();
+			}
+			catch (Exception)
+			{
+				Toast.MakeText(this, Resource.String.error_generic_api_service, ToastLength.Long).Show();
+				return;
+			}
+
+			LocalBroadcastManager.GetInstance(this).SendBroadcast(new Intent(AuthEventsHandler.LogoutCompletedAction));
+			InvalidateOptionsMenu();
 		}
 
 		public void ShowEventDetails(NorviMexEvent selectedEvent)

@@ -76,7 +76,8 @@ namespace NorviMex.Droid.Fragments
 			eventsList.SetAdapter (eventsAdapter);
 			errorActionText.Click += OnErrorActionClicked;
 
-			if (events != null) {
+			// Events are restored only while they may still be loaded (not, say, after a logout).
+			if (events != null && OnPreLoadEventsHook ()) {
 				events = EventRestorationFilter (events);
 				ShowEvents (events);
 			} else {

@@ -59,7 +59,7 @@ namespace Android.Content
 
     public class Intent : Java.Lang.Object, IParcelable
     {
-        public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionView = "android.intent.action.VIEW", ActionGetContent = "android.intent.action.GET_CONTENT";
         public const string CategoryBrowsable = "android.intent.category.BROWSABLE", CategoryDefault = "android.intent.category.DEFAULT";
         internal const string ActionChooser = "android.intent.action.CHOOSER", ExtraIntent = "android.intent.extra.INTENT";
         Bundle extras;
@@ -68,18 +68,20 @@ namespace Android.Content
         public Intent(string action) { Action = action; }
         public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
         public Intent(Context packageContext, Type type) { ComponentType = type; Component = new ComponentName(packageContext, type); }
-        public Intent(Intent o) { Action = o.Action; Data = o.Data; ComponentType = o.ComponentType; Component = o.Component; Flags = o.Flags; if (o.extras != null) extras = new Bundle(o.extras); }
+        public Intent(Intent o) { Action = o.Action; Data = o.Data; ComponentType = o.ComponentType; Component = o.Component; Type = o.Type; Flags = o.Flags; if (o.extras != null) extras = new Bundle(o.extras); }
 
         internal Type ComponentType { get; private set; }
         public string Action { get; set; }
         public Android.Net.Uri Data { get; set; }
         public ComponentName Component { get; private set; }
         public ActivityFlags Flags { get; set; }
+        public string Type { get; private set; }
         public Bundle Extras => extras == null ? null : new Bundle(extras);
         Bundle X => extras ?? (extras = new Bundle());
 
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
+        public Intent SetType(string type) { Type = type; return this; }
         public static Intent CreateChooser(Intent target, string title) => new Intent(ActionChooser).PutExtra(ExtraIntent, target);
         /// <summary>The app's activity for an explicit intent or one its intent filters take; any other implicit intent
         /// goes to another app.</summary>
