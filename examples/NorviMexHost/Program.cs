@@ -250,7 +250,7 @@ namespace NorviMexHost
             var checkedState = view is CompoundButton c ? (c.Checked ? " [x]" : " [ ]") : "";
             var rating = view is RatingBar r ? $" rating={r.Rating}" : "";
             var error = view is TextInputLayout til && !string.IsNullOrEmpty(til.Error) ? $" error \"{til.Error}\"" : "";
-            var source = view is ImageView ? Square.Picasso.PicassoStandIn.SourceOf(view) : null;
+            var source = view is ImageView ? Square.Picasso.PicassoStandIn.SourceOf(view) ?? Saved((view as ImageView).Drawable as Android.Graphics.Drawables.BitmapDrawable, view.Id) : null;
             var image = source != null ? $" <{source}>" : "";
             var chart = view as MikePhil.Charting.Charts.BarChart;
             var bars = chart?.Data == null ? "" : " " + string.Join(" ", chart.Data.DataSets.OfType<MikePhil.Charting.Data.DataSet>().SelectMany(s => s.Values)
@@ -263,6 +263,25 @@ namespace NorviMexHost
             {
                 for (int i = 0; i < group.ChildCount; i++) Print(group.GetChildAt(i), depth + 1);
             }
+        }
+
+        /// <summary>A bitmap the app drew (such as a shared profile's QR code), saved as a BMP file so that another
+        /// device's camera can be shown it with pick; null for none.</summary>
+        static string Saved(Android.Graphics.Drawables.BitmapDrawable drawable, int id)
+        {
+            var bitmap = drawable?.Bitmap;
+            if (bitmap == null) return null;
+            int w = bitmap.Width, h = bitmap.Height, row = (w * 3 + 3) / 4 * 4;
+            var file = new byte[54 + row * h];
+            void Int(int at, int value) => BitConverter.GetBytes(value).CopyTo(file, at);
+            file[0] = (byte)'B'; file[1] = (byte)'M';
+            Int(2, file.Length); Int(10, 54); Int(14, 40); Int(18, w); Int(22, h); Int(26, 1 | 24 << 16);
+            for (int y = 0; y < h; y++)
+                for (int x = 0; x < w; x++)
+                    BitConverter.GetBytes(bitmap.GetPixel(x, h - 1 - y)).AsSpan(0, 3).CopyTo(file.AsSpan(54 + y * row + x * 3));
+            var path = Path.Combine(Path.GetTempPath(), $"norvimex-{Name(id)}.bmp");
+            File.WriteAllBytes(path, file);
+            return path;
         }
 
         static string Fingerprint() => StandIn.ForegroundActivity?.Title + StandIn.Toasts.Count

@@ -41,8 +41,7 @@ namespace NorviMex.Droid.Tests
         {
             app.LogIn();
             var sync = ServiceLocator.Get<ICacheSynchronizationInvoker>().InvokeDataSynchronizationAsync();
-            Pump();
-            Assert.True(sync.IsCompleted);
+            Wait(() => sync);
         }
 
         [Fact]
