@@ -21,6 +21,7 @@ using NorviMex.Droid.Fragments;
 using NorviMex.Droid.Fragments.Schedule;
 using NorviMex.Droid.Loaders;
 using NorviMex.Droid.Tests.Support;
+using NorviMex.Droid.TutorialControllers;
 using NorviMex.Droid.WorkerFragments;
 using Xunit;
 using static NorviMex.Droid.Tests.Support.AppFixture;
@@ -28,7 +29,7 @@ using static NorviMex.Droid.Tests.Support.AppFixture;
 namespace NorviMex.Droid.Tests
 {
     /// <summary>
-    /// An event's details and what they lead to: following it, its map, its schedule and talks, questions and surveys,
+    /// An event's details and what they lead to: its tip, following it, its map, its schedule and talks, questions and surveys,
     /// its notifications, and the rules these rest on (login and following first).
     /// </summary>
     [Collection(AppCollection.Name)]
@@ -101,6 +102,26 @@ namespace NorviMex.Droid.Tests
             finally
             {
                 Wait(() => events.UnsubscribeFromEventAsync(3));
+            }
+        }
+
+        [Fact]
+        public void TheEventTipShowsItsTwoStepsUntilTheyHaveBeenSeenTwice()
+        {
+            TutorialPreferencesStore.Reset(app.Application);
+            for (int visit = 0; visit < 3; visit++)
+            {
+                OpenDetails(1);
+                var shown = Visible().OfType<TextView>().Any(v => v.Text == Str(Resource.String.directory_details_fab_tutorial_title));
+                Assert.Equal(visit < 2, shown);
+                if (shown)
+                {
+                    Tap(Resource.String.btn_ok, text: true);
+                    Assert.Contains(Str(Resource.String.event_details_follow_tutorial_title), Visible().OfType<TextView>().Select(v => v.Text));
+                    Tap(Resource.String.btn_got_it, text: true);
+                }
+                StandIn.Back();
+                Pump();
             }
         }
 

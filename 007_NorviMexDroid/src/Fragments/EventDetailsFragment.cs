@@ -26,6 +26,7 @@ using NorviMex.Droid.Activities;
 using NorviMex.Droid.Activities.Contents;
 using NorviMex.Droid.Configuration;
 using NorviMex.Droid.Loaders;
+using NorviMex.Droid.TutorialControllers;
 using NorviMex.Droid.Utility;
 using Ninject;
 using Square.Picasso;
@@ -592,6 +593,7 @@ namespace NorviMex.Droid.Fragments
             layoutDoneListener = (e, q) =>
             {
                 eventInfoActionMenu.ViewTreeObserver.GlobalLayout -= layoutDoneListener;
+                new EventDetailsTutorialController(this).OnEventInfoShown();
             };
 
             eventInfoActionMenu.ViewTreeObserver.GlobalLayout += layoutDoneListener;
