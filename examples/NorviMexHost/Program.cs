@@ -250,7 +250,8 @@ namespace NorviMexHost
             var checkedState = view is CompoundButton c ? (c.Checked ? " [x]" : " [ ]") : "";
             var rating = view is RatingBar r ? $" rating={r.Rating}" : "";
             var error = view is TextInputLayout til && !string.IsNullOrEmpty(til.Error) ? $" error \"{til.Error}\"" : "";
-            var source = view is ImageView ? Square.Picasso.PicassoStandIn.SourceOf(view) ?? Saved((view as ImageView).Drawable as Android.Graphics.Drawables.BitmapDrawable, view.Id) : null;
+            var source = view is ImageView ? Square.Picasso.PicassoStandIn.SourceOf(view) ?? Saved((view as ImageView).Drawable as Android.Graphics.Drawables.BitmapDrawable, view.Id)
+                ?? StandIn.SourceOf((view as ImageView).Drawable) : null;
             var image = source != null ? $" <{source}>" : "";
             var chart = view as MikePhil.Charting.Charts.BarChart;
             var bars = chart?.Data == null ? "" : " " + string.Join(" ", chart.Data.DataSets.OfType<MikePhil.Charting.Data.DataSet>().SelectMany(s => s.Values)

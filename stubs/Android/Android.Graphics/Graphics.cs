@@ -136,11 +136,12 @@ namespace Android.Graphics.Drawables
     public class Drawable : Java.Lang.Object
     {
         internal int ResourceId;
+        internal string SourceName;
         public static Drawable CreateFromStream(Stream @is, string srcName)
         {
             if (@is == null) return null;
             using (var m = new MemoryStream()) { @is.CopyTo(m); }
-            return new Drawable();
+            return new Drawable { SourceName = srcName };
         }
     }
 
