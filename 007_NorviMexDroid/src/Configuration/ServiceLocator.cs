@@ -28,8 +28,9 @@ namespace NorviMex.Droid.Configuration
 			if (useFakes) {
 				// The fake set swaps auth, configuration, data providers, caching and push
 				// messaging, while the business, utility and platform modules stay shared. The
-				// last module binds the services that have no fake; under the fake configuration
-				// each fails at once where it would go online.
+				// last module binds fakes of what the others lack (talks, event contents,
+				// exhibitors, the cache sync) and the contacts provider over the in-memory cache,
+				// so nothing goes online.
 				injectionKernel = new StandardKernel (
 				                       new FakeAndroidAuthModule (context),
 				                       new FakeConfigurationModule (),
@@ -42,7 +43,7 @@ namespace NorviMex.Droid.Configuration
 									   new AndroidUtilityModule (context),
 									   new SegmentInstrumentationModule (),
 				                       new FakePushMessagingModule (),
-				                       new UnfakedServicesModule ()
+				                       new FakeContentsAndSyncModule ()
 				                   );
 			} else {
 				// Module order differs between the two branches; Ninject does not rely on order to
