@@ -1,14 +1,14 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
+using Android.Content;
 using Android.Gms.Location;
 using Android.OS;
 using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Support.V7.Widget;
 using Android.Widget;
+using EstimoteSdk;
 using MikePhil.Charting.Charts;
 using MikePhil.Charting.Data;
 using NorviMex.Common.DataAccess;
@@ -51,12 +51,8 @@ namespace NorviMex.Droid.Tests
             Pump();
         }
 
-        /// <summary>The request ids of the geofences the device monitors (kept by the Play Services stand-in).</summary>
-        private static string[] Fences()
-        {
-            var api = LocationServices.GeofencingApi;
-            return ((IDictionary)api.GetType().GetField("fences", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(api)).Keys.Cast<string>().ToArray();
-        }
+        /// <summary>The request ids of the geofences the app has added, as it records them in its preferences.</summary>
+        private string[] Fences() => app.Application.GetSharedPreferences("GeofencesCache", FileCreationMode.Private).GetStringSet("addedFenceIds", new string[0]).ToArray();
 
         private static void WaitFor(Func<bool> done)
         {
@@ -136,6 +132,34 @@ namespace NorviMex.Droid.Tests
             {
                 app.LogIn();
                 Wait(() => events.SubscribeToEventAsync(1));
+            }
+        }
+
+        [Fact]
+        public void ABeaconSeenPostsItsPayloadOnce()
+        {
+            app.LogIn();
+            try
+            {
+                // The sync after login fences event 1; the device enters the fence, then sees each of its beacons, the
+                // first one twice.
+                WaitFor(() => Fences().Contains("GeofenceForEvent1"));
+                StandIn.TakeNotifications();
+                Assert.True(GeofencingStandIn.Cross("GeofenceForEvent1", Geofence.GeofenceTransitionEnter));
+                Pump();
+                const string first = "f7826da6-4fa2-4e98-8024-bc5b71e0893e";
+                foreach (var (uuid, minor) in new[] { (first, 1), ("3c1d6a2e-8b4f-4c7a-9e15-5d2b7f0a6c41", 2), (first, 1) })
+                {
+                    EstimoteStandIn.Beacon(true, uuid, 1, minor);
+                    Pump();
+                }
+
+                Assert.Equal(new[] { "Visite a los expositores de hilos.", "El desfile empieza en 10 minutos." }, StandIn.TakeNotifications().Select(n => n.Text));
+            }
+            finally
+            {
+                // Shown payloads stay shown: start over with new data.
+                app.Restart(newData: true);
             }
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Android.Runtime;
 using Android.Widget;
+using Firebase.Iid;
 using NorviMex.Common.Application;
 using NorviMex.Common.Caching;
 using NorviMex.Common.DataAccess;
@@ -97,6 +98,8 @@ namespace NorviMex.Droid.Tests
                 Type(Resource.Id.PasswordText, "a");
                 Tap(Resource.Id.LoginButton);
                 Assert.Equal(new[] { "Sample Fair" }, Titles());
+                // The sync after the login has nothing to fetch, and completes without failure.
+                Wait(async () => { var sync = ServiceLocator.Get<ICacheSyncController>(); await sync.SynchronizeDataAsync(); await sync.SynchronizeFilesAsync(); });
             }
             finally
             {
@@ -137,6 +140,21 @@ namespace NorviMex.Droid.Tests
             Assert.IsType<EventsActivity>(StandIn.ForegroundActivity);
             app.Start(typeof(TutorialActivity), i => i.PutExtra(TutorialActivity.TutorialOverrideArgKey, true));
             Assert.IsType<TutorialActivity>(StandIn.ForegroundActivity);
+        }
+
+        [Fact]
+        public void APushMessagePostsItsNotificationWhoseTapOpensTheApp()
+        {
+            StandIn.TakeNotifications();
+            FirebaseStandIn.Deliver("Aviso", "Hoy hay desfile", new Dictionary<string, string>());
+            Pump();
+            var posted = Assert.Single(StandIn.TakeNotifications());
+            Assert.Equal(("Nuevo mensaje", "Hoy hay desfile"), (posted.Title, posted.Text));
+
+            Assert.True(StandIn.TapNotification(posted.Id));
+            Pump();
+            // The launcher opens (and goes on to the home once the tutorial was seen).
+            Assert.NotNull(StandIn.ForegroundActivity);
         }
 
         [Fact]
