@@ -1,5 +1,7 @@
+using System.IO;
 using System.Threading.Tasks;
 using Android.App;
+using Android.Runtime;
 using NorviMex.Common.DataModels;
 using NorviMex.Common.Exceptions;
 using NorviMex.Common.Utility;
@@ -24,6 +26,8 @@ namespace NorviMex.Droid.Tests
         [Fact]
         public async Task StoreKeepsReturnsAndClearsTheProfileAndAsksForLoginWithoutOne()
         {
+            // Accounts are kept with the app's data: a folder of its own, with no account left by another run.
+            StandIn.DataDirectory = Directory.CreateTempSubdirectory("norvimex-accounts").FullName;
             var context = Application.Context ?? new Application();
             var store = new AndroidAccountAuthStore(new ContextDelegate(context), new AccountManagerDelegate(context), new JsonCodec());
 

@@ -69,7 +69,8 @@ namespace NorviMex.Droid.Tests.Support
         /// <summary>
         /// Waits until the app's start and syncs have finished, so that stopping it cuts no geofence call short: the
         /// fences of the logged-in user's events with a beacon not yet shown registered, as the geofence delegate records
-        /// them, and the main queue idle (a sync runs from it).
+        /// them, and the main queue idle: no sync running (the sync service runs from it), as a sync cut short by the stop
+        /// would never end.
         /// </summary>
         public void Settle()
         {
@@ -86,7 +87,7 @@ namespace NorviMex.Droid.Tests.Support
             }
             var fences = Application.GetSharedPreferences("GeofencesCache", FileCreationMode.Private);
             for (int i = 0; i < 50 && expected.Except(fences.GetStringSet("addedFenceIds", new List<string>())).Any(); i++) Pump();
-            Pump();
+            for (int i = 0; i < 15 && !StandIn.Pump(TimeSpan.FromSeconds(2)); i++) { }
         }
 
         /// <summary>Stops ApplicationService once the start has settled, and starts the application again (with newData,
