@@ -4554,8 +4554,6 @@ namespace NorviMex.Droid {
 			public const int yes_text = 2131231402;
 
 			public const int registration_email_used = 2131231403;
-
-			public const int ContactsReportUnavailable = 2131231404;
 			
 			static String()
 			{

@@ -1,10 +1,12 @@
 using System;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Support.V7.App;
 using Android.Widget;
 using Ninject;
+using NorviMex.Common.DataAccess;
 using NorviMex.Common.DataModels.Contacts;
 using NorviMex.Common.PlatformServices;
 using NorviMex.Common.Utility;
@@ -42,7 +44,7 @@ namespace NorviMex.Droid.Activities
 		private ICacheSynchronizationInvoker syncInvoker;
 		private IDateTimeZoneConverter dateTimeConverter;
 
-		private long newContactEventId;
+		private long contactEventId;
 		private string newContactName;
 
 		/// <summary>
@@ -92,7 +94,7 @@ namespace NorviMex.Droid.Activities
 			if (savedInstanceState == null)
 			{
 				SupportFragmentManager.BeginTransaction()
-					.Add(Resource.Id.FragmentContainer, ContactsFragment.NewInstance(ContactAdditionRequestEventId))
+					.Add(Resource.Id.FragmentContainer, ContactsFragment.NewInstance(ContactAdditionRequestEventId), nameof(ContactsFragment))
 					.Commit();
 			}
 		}
@@ -145,7 +147,7 @@ namespace NorviMex.Droid.Activities
 
 		private void AddContact(long eventId, string defaultName, NewContactIdStrategy idStrategy)
 		{
-			newContactEventId = eventId;
+			contactEventId = eventId;
 			newContactName = defaultName;
 
 			switch (idStrategy)
@@ -209,7 +211,7 @@ namespace NorviMex.Droid.Activities
 
 		private void ShowNewContact(string contactUsername)
 		{
-			ShowFragment(ContactDetailFragment.NewInstance(newContactEventId, contactUsername, true, newContactName ?? contactUsername));
+			ShowFragment(ContactDetailFragment.NewInstance(contactEventId, contactUsername, true, newContactName ?? contactUsername));
 		}
 
 		#endregion
@@ -218,6 +220,7 @@ namespace NorviMex.Droid.Activities
 
 		public void ShowContactDetails(Contact selectedContact, long eventId)
 		{
+			contactEventId = eventId;
 			ShowFragment(ContactDetailFragment.NewInstance(eventId, selectedContact.Username, false));
 		}
 
@@ -227,10 +230,18 @@ namespace NorviMex.Droid.Activities
 			StartActivity(new Intent(this, typeof(LoginActivity)));
 		}
 
+		/// <summary>
+		/// Explains the contacts report; its button opens the event's unlock page in the browser.
+		/// </summary>
 		public void ShowDownloadReportView(long eventId)
 		{
-			// No report of an event's contacts can be had in the app.
-			Toast.MakeText(this, Resource.String.ContactsReportUnavailable, ToastLength.Long).Show();
+			var reportView = LayoutInflater.Inflate(Resource.Layout.TutorialContactsReport, null);
+			reportView.FindViewById(Resource.Id.UnlockContactsButton).Click += delegate
+			{
+				var unlockUrl = string.Format(GetString(Resource.String.ContactsUnlockUrlFormat), eventId);
+				StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(unlockUrl)));
+			};
+			new Android.Support.V7.App.AlertDialog.Builder(this).SetTitle(Resource.String.DownloadContactsReport).SetView(reportView).Show();
 		}
 
 		public void ShowManifestDetails(EventContactsManifest selectedManifest)
@@ -270,6 +281,7 @@ namespace NorviMex.Droid.Activities
 		public void OnContactAdditionSuccess(Contact newContact)
 		{
 			ContactChangeBroadcasts.IssueContactChangedBroadcast(this, newContact, DataChangeType.Addition, dateTimeConverter);
+			UpdateContactsManifest();
 		}
 
 		public void OnContactUpdateSuccess(Contact updatedContact)
@@ -280,6 +292,16 @@ namespace NorviMex.Droid.Activities
 		public void OnContactRemovalSuccess(Contact removedContact)
 		{
 			ContactChangeBroadcasts.IssueContactChangedBroadcast(this, removedContact, DataChangeType.Removal, dateTimeConverter);
+			UpdateContactsManifest();
+		}
+
+		/// <summary>
+		/// Hands the contacts list the manifest of the contact's event, with the contact counted or no longer counted.
+		/// </summary>
+		private async void UpdateContactsManifest()
+		{
+			var manifests = await ServiceLocator.Get<IContactsProvider>().GetEventContactsManifestsAsync();
+			(SupportFragmentManager.FindFragmentByTag(nameof(ContactsFragment)) as ContactsFragment)?.UpdateManifest(manifests.First(manifest => manifest.EventId == contactEventId));
 		}
 
 		public void ShowNoteDetails(NoteDetailsFragment.NoteDisplayAction action, bool createNote, long eventId, string contactUsername,
