@@ -239,7 +239,8 @@ namespace Android.App
         internal IFragmentPeer FindByTag(string tag)
         {
             ExecutePending();
-            return Added.LastOrDefault(f => f.S.Tag == tag) ?? pending.SelectMany(t => t.Ops).Where(o => o.Tag == tag).Select(o => o.Fragment).LastOrDefault();
+            return Added.LastOrDefault(f => f.S.Tag == tag) ?? pending.SelectMany(t => t.Ops).Where(o => o.Tag == tag).Select(o => o.Fragment).LastOrDefault()
+                ?? backStack.SelectMany(t => t.Ops).SelectMany(o => o.Kind == 'd' ? new List<IFragmentPeer> { o.Fragment } : o.Removed).LastOrDefault(f => f.S.Tag == tag);
         }
 
         internal IFragmentPeer FindById(int id) => Added.LastOrDefault(f => f.S.ContainerId == id);
