@@ -137,6 +137,9 @@ namespace NorviMexHost
                 case "notification":
                     if (!StandIn.TapNotification(int.Parse(Arg(1)))) throw new ArgumentException($"no notification {words[1]}");
                     return true;
+                case "sync":
+                    StandIn.Sync();
+                    return true;
                 case "pick":
                     var request = StandIn.PendingRequest ?? throw new ArgumentException("no other app was asked for a file");
                     var file = Path.GetFullPath(Arg(1));
@@ -162,7 +165,7 @@ namespace NorviMexHost
                 default:
                     Console.WriteLine("? commands: tap ID [N] | type ID TEXT | item ID N | menu ID | swipe ID top|bottom | open ACTIVITY [KEY=VALUE ...] | pick FILE | back | screen | quit"
                         + " | push TITLE|BODY [KEY=VALUE ...] | token TOKEN | broadcast ACTION [KEY=VALUE ...] | geofence enter|exit FENCEID"
-                        + " | beacon seen|lost UUID MAJOR MINOR | notification N");
+                        + " | beacon seen|lost UUID MAJOR MINOR | notification N | sync");
                     return false;
             }
         }

@@ -1394,9 +1394,8 @@ namespace NorviMex.Droid.Fragments
 
             // Generate a file name for the story the photo
             uiState.PhotoTargetPath = Path.Combine(this.fileRepository.BasePath, DateTime.UtcNow.ToString("yyyyMMdd_HHmmss") + ".jpg");
-            // An empty file is created so the camera app has a target; the returned stream is not
-            // closed here.
-            File.Create(this.uiState.PhotoTargetPath);
+            // An empty file is created so the camera app has a target.
+            File.Create(this.uiState.PhotoTargetPath).Dispose();
 
             Java.IO.File photoFile = new Java.IO.File(uiState.PhotoTargetPath);
             // A content URI from a FileProvider is required to hand a file to another app on

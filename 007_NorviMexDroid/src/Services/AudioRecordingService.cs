@@ -200,7 +200,7 @@ namespace NorviMex.Droid.Services {
             this.targetFilePath = targetFilePath;
 
             //Make sure the path exists before activating the recorder
-            File.Create(targetFilePath);
+            File.Create(targetFilePath).Dispose();
 
             mediaRecorder = new MediaRecorder();
             mediaRecorder.SetAudioSource(AudioSource.Mic);

@@ -301,9 +301,22 @@ namespace Android.Content
         public static void SetSyncAutomatically(Android.Accounts.Account account, string authority, bool sync)
         {
             if (!sync || !MasterSyncAutomatically) return;
-            var service = ResourceStore.AppAssembly?.GetTypes().FirstOrDefault(t => t.GetCustomAttributes(typeof(IntentFilterAttribute), false)
-                .Cast<IntentFilterAttribute>().Any(f => f.Actions.Contains("android.content.SyncAdapter")));
-            if (service != null) Application.Context.BindService(new Intent(Application.Context, service), new SyncConnection(account, authority), Bind.AutoCreate);
+            if (SyncAdapterService != null) Application.Context.BindService(new Intent(Application.Context, SyncAdapterService), new SyncConnection(account, authority), Bind.AutoCreate);
+        }
+
+        static Type SyncAdapterService => ResourceStore.AppAssembly?.GetTypes().FirstOrDefault(t => t.GetCustomAttributes(typeof(IntentFilterAttribute), false)
+            .Cast<IntentFilterAttribute>().Any(f => f.Actions.Contains("android.content.SyncAdapter")));
+
+        /// <summary>A sync now, as when a periodic sync is due: the sync adapter service syncs each account of the type its
+        /// android.content.SyncAdapter meta-data (@xml/...) names, for the authority it names.</summary>
+        internal static void SyncAccounts()
+        {
+            var meta = SyncAdapterService?.GetCustomAttributes(typeof(MetaDataAttribute), false).Cast<MetaDataAttribute>().FirstOrDefault(m => m.Name == "android.content.SyncAdapter");
+            if (meta == null) return;
+            var adapter = XElement.Load(ResourceStore.FindFile("xml", meta.Resource.Substring("@xml/".Length)));
+            foreach (var account in Android.Accounts.AccountManager.Get(Application.Context).GetAccountsByType((string)adapter.Attribute(ResourceStore.AndroidNs + "accountType")))
+                Application.Context.BindService(new Intent(Application.Context, SyncAdapterService),
+                    new SyncConnection(account, (string)adapter.Attribute(ResourceStore.AndroidNs + "contentAuthority")), Bind.AutoCreate);
         }
 
         sealed class SyncConnection : Java.Lang.Object, IServiceConnection

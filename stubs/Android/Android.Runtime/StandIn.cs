@@ -86,6 +86,9 @@ namespace Android.Runtime
         /// <summary>Answers that request as the other app would: OnActivityResult of the activity or fragment that asked.</summary>
         public static void AnswerRequest(Result result, Android.Content.Intent data) => OtherApps.Answer(result, data);
 
+        /// <summary>Android syncs the device's accounts now, as when their periodic sync is due (through the app's sync adapter).</summary>
+        public static void Sync() => Android.Content.ContentResolver.SyncAccounts();
+
         /// <summary>The notifications the app posted since the last call and still shows: id, title and text.</summary>
         public static IList<(int Id, string Title, string Text)> TakeNotifications()
         {
