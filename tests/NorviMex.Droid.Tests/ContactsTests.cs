@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using Android.Content;
 using Android.OS;
+using Android.Provider;
 using Android.Runtime;
 using Android.Support.V4.App;
+using Android.Views;
 using Android.Widget;
 using NorviMex.Common.DataAccess;
 using NorviMex.Common.DataModels.Contacts;
+using NorviMex.Common.DataModels.Enumerations;
 using NorviMex.Common.Exceptions;
 using NorviMex.Common.PlatformServices;
 using NorviMex.Common.Utility;
@@ -50,6 +55,21 @@ namespace NorviMex.Droid.Tests
             return Assert.IsType<ContactsActivity>(StandIn.ForegroundActivity);
         }
 
+        /// <summary>Opens the contacts of event 2 as its "Contacts" button does: its list, with the add menu open.</summary>
+        private static void OpenEventContacts(AppFixture app)
+        {
+            app.LogIn();
+            app.Start(typeof(ContactsActivity), intent => intent.PutExtra(ContactsActivity.ContactAdditionRequestEventIdExtra, 2L));
+        }
+
+        /// <summary>Adds a contact with an automatic id and opens a new note of it.</summary>
+        private static void WriteNoteOfNewContact(AppFixture app)
+        {
+            OpenEventContacts(app);
+            Tap(Resource.Id.ContactsFragment_AddContactsMenu_FastButton);
+            Tap(Resource.Id.write_note_button);
+        }
+
         /// <summary>Collects what a contacts loader delivers.</summary>
         private class LoaderResults : Java.Lang.Object, LoaderManager.ILoaderCallbacks
         {
@@ -84,6 +104,85 @@ namespace NorviMex.Droid.Tests
                 "SELECT COUNT(*) FROM CachedNorviMexContacts WHERE OwnerUsername = ? AND EventId = 2 AND ContactUsername = ? AND UploadedToServer = 0",
                 "ana.lopez", "marta.ruiz");
             Assert.Equal(1, stored);
+        }
+
+        [Fact]
+        public void ContactAddedFromTheEventsListIsCountedInItsHeader()
+        {
+            OpenEventContacts(app);
+            var used = int.Parse(Texts(Resource.Id.UsageRatingLabel).Single().Split(' ')[0]);
+            Tap(Resource.Id.ContactsFragment_AddContactsMenu_FastButton);
+            StandIn.Back();
+            Pump();
+            Assert.Equal($"{used + 1} of 50 contacts", Texts(Resource.Id.UsageRatingLabel).Single());
+        }
+
+        [Fact]
+        public void UnlockShowsTheContactsReportWhoseButtonHandsTheEventsUnlockPageToTheBrowser()
+        {
+            OpenEventContacts(app);
+            Tap(Resource.Id.ChangeEventButton);
+            Tap(Resource.Id.UnlockContactsButton);
+            var page = StandIn.IntentsToOtherApps.Last();
+            Assert.Equal((Intent.ActionView, "https://eventcontacts.example/events/2/contacts/unlock"), (page.Action, page.Data.ToString()));
+            Assert.EndsWith(" of 50 contacts", Texts(Resource.Id.UsageRatingLabel).Single());
+        }
+
+        [Fact]
+        public void VoiceNoteRecordedIsAttachedWithItsLengthAndUploadedAtTheNextSync()
+        {
+            WriteNoteOfNewContact(app);
+            View<View>(Resource.Id.AddRecordingBu).PerformClick();
+            StandIn.Pump(TimeSpan.FromSeconds(2));
+            Tap(Resource.String.finish, text: true);
+            Assert.True(TimeSpan.ParseExact(View<TextView>(Resource.Id.AttachmentFileLengthLabel).Text, @"mm\:ss", null) >= TimeSpan.FromSeconds(1));
+
+            StandIn.Sync();
+            Pump();
+            var recording = ServiceLocator.Get<ISQLiteConnectionProvider>().GetSQLiteConnection().ExecuteScalar<string>(
+                "SELECT Filename FROM CachedContactNoteAttachments WHERE AttachmentTypeId = ? AND UploadedToServer = 1", (int)NoteAttachmentType.Audio);
+            var uploaded = new MemoryStream();
+            using (var download = Wait(() => ServiceLocator.Get<IFileProvider>().DownloadFileAsStreamAsync(recording, FileContainer.NoteAttachments)))
+                download.CopyTo(uploaded);
+            Assert.Equal(File.ReadAllBytes(ServiceLocator.Get<IFileRepository>().GetCompletePathToFilename(recording)), uploaded.ToArray());
+        }
+
+        [Fact]
+        public void ReminderPickedThroughTheDateAndTimePickersIsSavedOnTheNote()
+        {
+            OpenEventContacts(app);
+            Tap(Resource.Id.ContactsFragment_AddContactsMenu_FastButton);
+            Tap(Resource.Id.add_reminder_button);
+            var reminder = new DateTime(DateTime.Today.Year + 1, 3, 15, 14, 30, 0);
+            Type(Resource.Id.date_picker_year, reminder.Year.ToString());
+            Type(Resource.Id.date_picker_month, "3");
+            Type(Resource.Id.date_picker_day, "15");
+            Tap(Resource.Id.ok);
+            Type(Resource.Id.hours, "14");
+            Type(Resource.Id.minutes, "30");
+            Tap(Resource.Id.ok);
+            Assert.Null(StandIn.OpenDialog);
+            Assert.Equal(reminder.ToString(), View<TextView>(Resource.Id.ReminderDateLabel).Text);
+
+            StandIn.Back();
+            Pump();
+            Assert.Equal(new[] { reminder.ToString() }, Texts(Resource.Id.note_content));
+        }
+
+        [Fact]
+        public void PhotoFromTheCameraIsAttachedToTheNoteAndShownFullScreen()
+        {
+            WriteNoteOfNewContact(app);
+            Tap(Resource.Id.AddPictureBu);
+            var photo = new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 };
+            var output = (Android.Net.Uri)StandIn.PendingRequest.GetParcelableExtra(MediaStore.ExtraOutput);
+            using (var written = Android.App.Application.Context.ContentResolver.OpenOutputStream(output)) written.Write(photo, 0, photo.Length);
+            StandIn.AnswerRequest(Android.App.Result.Ok, null);
+            Pump();
+
+            Tap(Resource.Id.imgAttachment);
+            Assert.IsType<PictureViewActivity>(StandIn.ForegroundActivity);
+            Assert.Equal(photo, File.ReadAllBytes(new Uri(PicassoStandIn.SourceOf(View<ImageView>(Resource.Id.PicturePreviewImageView))).LocalPath));
         }
 
         [Fact]
