@@ -44,8 +44,13 @@ namespace NorviMex.Droid.Activities
 		private ICacheSynchronizationInvoker syncInvoker;
 		private IDateTimeZoneConverter dateTimeConverter;
 
-		private long contactEventId;
+		private long newContactEventId;
 		private string newContactName;
+
+		/// <summary>
+		/// The event of the contact added or shown, whose manifest its addition or removal changes.
+		/// </summary>
+		private long contactEventId;
 
 		/// <summary>
 		/// The retained worker that feeds the contacts list with contact changes.
@@ -147,6 +152,7 @@ namespace NorviMex.Droid.Activities
 
 		private void AddContact(long eventId, string defaultName, NewContactIdStrategy idStrategy)
 		{
+			newContactEventId = eventId;
 			contactEventId = eventId;
 			newContactName = defaultName;
 
@@ -211,7 +217,7 @@ namespace NorviMex.Droid.Activities
 
 		private void ShowNewContact(string contactUsername)
 		{
-			ShowFragment(ContactDetailFragment.NewInstance(contactEventId, contactUsername, true, newContactName ?? contactUsername));
+			ShowFragment(ContactDetailFragment.NewInstance(newContactEventId, contactUsername, true, newContactName ?? contactUsername));
 		}
 
 		#endregion
