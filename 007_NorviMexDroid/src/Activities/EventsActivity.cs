@@ -121,6 +121,9 @@ namespace NorviMex.Droid.Activities
 		public override bool OnCreateOptionsMenu(IMenu menu)
 		{
 			MenuInflater.Inflate(Resource.Menu.HomeNavigationMenu, menu);
+			MenuInflater.Inflate(Resource.Menu.ProfileMenu, menu);
+			menu.FindItem(Resource.Id.UpdateProfileMenuItem).SetVisible(false);
+			menu.FindItem(Resource.Id.ShareProfileMenuItem).SetVisible(false);
 			return true;
 		}
 

@@ -103,11 +103,13 @@ namespace NorviMex.Droid.Activities
 		}
 
 		/// <summary>
-		/// The profile's menu, or while the form is shown the item that saves it.
+		/// The profile's menu (its home items stay on the home), or while the form is shown the item that saves it.
 		/// </summary>
 		public override bool OnCreateOptionsMenu(IMenu menu)
 		{
 			MenuInflater.Inflate(this.editing ? Resource.Menu.ConfirmationMenu : Resource.Menu.ProfileMenu, menu);
+			menu.FindItem(Resource.Id.ProfileMenuItem)?.SetVisible(false);
+			menu.FindItem(Resource.Id.LogOutMenuItem)?.SetVisible(false);
 			return true;
 		}
 
