@@ -1,6 +1,6 @@
 // Stand-in for Google Play Services base and location (Xamarin.GooglePlayServices.Base / .Location) for running on
-// desktop .NET. Play Services count as available; a GoogleApiClient connects at once and tells its callbacks from the
-// main queue; the geofencing API keeps the geofences added with their pending intents, and GeofencingStandIn crosses one
+// desktop .NET. Play Services count as available; a GoogleApiClient connects and tells its callbacks from the main
+// queue a moment later; the geofencing API keeps the geofences added with their pending intents, and GeofencingStandIn crosses one
 // (as the device's location would), sending its intent; GeofencingEvent.FromIntent reads the extras of that intent
 // (transition, comma-separated request ids, error code).
 using System;
@@ -43,14 +43,16 @@ namespace Android.Gms.Common.Apis
 
         internal bool IsConnected { get; private set; }
 
-        /// <summary>Connects at once; OnConnected of each connection callback follows on the main thread, as Play
-        /// Services reports it (never inside Connect).</summary>
+        /// <summary>Connects; OnConnected of each connection callback follows on the main thread a moment later, as Play
+        /// Services reports it once its service is bound (never inside Connect).</summary>
         public void Connect()
         {
             if (IsConnected) return;
             IsConnected = true;
-            new Handler(Looper.MainLooper).Post(() => { foreach (var c in callbacks) c.OnConnected(null); });
+            new Handler(Looper.MainLooper).PostDelayed(() => { foreach (var c in callbacks) c.OnConnected(null); }, ConnectMillis);
         }
+
+        const long ConnectMillis = 100;
 
         public void Disconnect() { IsConnected = false; }
 
