@@ -10,9 +10,10 @@
 // pick answers the app's request to another app (camera, picture chooser, barcode scanner) with a file,
 // as that app would.
 //   push TITLE|BODY [KEY=VALUE ...] | token TOKEN | broadcast ACTION [KEY=VALUE ...]
-//   geofence enter|exit FENCEID | beacon seen|lost UUID MAJOR MINOR | notification N
+//   geofence enter|exit FENCEID | beacon seen|lost UUID MAJOR MINOR | notification N | sync
 // deliver what comes to the device from outside (a KEY=VALUE's value runs to the next KEY=); the
 // notifications the app posts are printed after each step, and notification N taps the one with id N.
+// sync syncs the device's accounts through the app's sync adapter, as Android does when it is due.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -244,14 +245,14 @@ namespace NorviMexHost
             return intent;
         }
 
-        /// <summary>A visible view: its id name, type and text (a rating bar its rating, a text input layout its error, a bar chart
+        /// <summary>A visible view: its id name, type and text (a rating bar its rating, a progress bar its progress, a text input layout its error, a bar chart
         /// its bars), then its children indented.</summary>
         static void Print(View view, int depth)
         {
             if (view == null || view.Visibility != ViewStates.Visible) return;
             var text = view is TextView t ? $" \"{t.Text}\"" : "";
             var checkedState = view is CompoundButton c ? (c.Checked ? " [x]" : " [ ]") : "";
-            var rating = view is RatingBar r ? $" rating={r.Rating}" : "";
+            var rating = view is RatingBar r ? $" rating={r.Rating}" : view is ProgressBar p ? $" progress={p.Progress}" : "";
             var error = view is TextInputLayout til && !string.IsNullOrEmpty(til.Error) ? $" error \"{til.Error}\"" : "";
             var source = view is ImageView ? Square.Picasso.PicassoStandIn.SourceOf(view) ?? Saved((view as ImageView).Drawable as Android.Graphics.Drawables.BitmapDrawable, view.Id)
                 ?? StandIn.SourceOf((view as ImageView).Drawable) : null;

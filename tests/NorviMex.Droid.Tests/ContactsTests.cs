@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Text.Json.Nodes;
 using Android.Content;
 using Android.OS;
 using Android.Provider;
@@ -145,6 +148,37 @@ namespace NorviMex.Droid.Tests
             using (var download = Wait(() => ServiceLocator.Get<IFileProvider>().DownloadFileAsStreamAsync(recording, FileContainer.NoteAttachments)))
                 download.CopyTo(uploaded);
             Assert.Equal(File.ReadAllBytes(ServiceLocator.Get<IFileRepository>().GetCompletePathToFilename(recording)), uploaded.ToArray());
+        }
+
+        [Fact]
+        public void NoteWithAPictureAddedOnAnotherDeviceToAContactThePhoneHasComesDownAtTheNextSync()
+        {
+            OpenEventContacts(app);
+            var username = $"guest.{Guid.NewGuid():N}";
+            Tap(Resource.Id.ContactsFragment_AddContactsMenu_ManualButton);
+            Type(Resource.Id.contact_scan_username_editText, username);
+            Tap(Resource.Id.contact_scan_username_confirmation_img_btn);
+            StandIn.Sync();
+            Pump();
+
+            // Her second device, with her token, adds a note with a picture to that contact.
+            Wait(() => ServiceLocator.Get<IFileProvider>().UploadFileAsync(new MemoryStream(new byte[] { 1, 2, 3 }), username + ".jpg", FileContainer.NoteAttachments));
+            using (var http = new HttpClient())
+            {
+                http.DefaultRequestHeaders.Add("X-NORVIMEX-TOKEN", ServiceLocator.Get<IAuthenticationStore>().CachedProfile.AuthToken);
+                var contact = JsonNode.Parse(Wait(() => http.GetStringAsync(app.ServiceBase + "api/contact/allmycontact"))).AsArray().Single(c => (string)c["scanid"] == username);
+                var attachment = new JsonObject { ["guid"] = Guid.NewGuid().ToString(), ["urlNoteAtachment"] = username + ".jpg", ["dateCreate"] = contact["dateCreate"].DeepClone(), ["noteType"] = (int)NoteAttachmentType.Image };
+                contact["notes"].AsArray().Add(new JsonObject { ["guid"] = Guid.NewGuid().ToString(), ["textNote"] = "Llamar el lunes", ["hasReminder"] = false,
+                    ["dateCreate"] = contact["dateCreate"].DeepClone(), ["atachmentNote"] = new JsonArray(attachment) });
+                Wait(() => http.PostAsync(app.ServiceBase + "api/contact", new StringContent(contact.ToJsonString(), Encoding.UTF8, "application/json"))).EnsureSuccessStatusCode();
+            }
+
+            StandIn.Sync();
+            Pump();
+            var notes = ServiceLocator.Get<ISQLiteConnectionProvider>().GetSQLiteConnection().ExecuteScalar<long>(
+                "SELECT COUNT(*) FROM CachedContactNotes WHERE ContactUsername = ? AND TextContent = ?", username, "Llamar el lunes");
+            Assert.Equal(1, notes);
+            Assert.True(ServiceLocator.Get<IFileRepository>().FileExists(username + ".jpg"));
         }
 
         [Fact]

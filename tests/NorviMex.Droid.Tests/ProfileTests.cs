@@ -44,6 +44,33 @@ namespace NorviMex.Droid.Tests
             Pump();
         }
 
+        /// <summary>Answers the picture chooser with a new picture; returns its file.</summary>
+        private static string AnswerWithAPicture()
+        {
+            var picture = System.IO.Path.Combine(StandIn.DataDirectory, "picked.jpg");
+            File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 7 });
+            StandIn.AnswerRequest(Result.Ok, new Intent().SetData(Android.Net.Uri.Parse(new Uri(picture).AbsoluteUri)));
+            Pump();
+            return picture;
+        }
+
+        [Fact]
+        public void ChangedNameIsKeptInTheAccountStoreThroughAPhotoUpload()
+        {
+            var worker = ServiceLocator.Get<IAuthenticationWorker>();
+            var request = new NorviMexRegistrationRequest("Bruno Díaz", $"bruno.{Guid.NewGuid():N}@example.com", Gender.Male, "Visitor2025!");
+            Wait(() => worker.RegisterAsync(request));
+            app.Start(typeof(ProfileActivity));
+            Menu(Resource.Id.UpdateProfileMenuItem);
+            Type(Resource.Id.NameText, "Bruno Díaz Ruiz");
+            Menu(Resource.Id.ConfirmAction);
+            Tap(Resource.Id.ProfileEditButom);
+            AnswerWithAPicture();
+
+            Assert.Equal("Bruno Díaz Ruiz", Text(Resource.Id.ProfileNameText));
+            Assert.Equal("Bruno Díaz Ruiz", ServiceLocator.Get<IAuthenticationStore>().CachedProfile.Name);
+        }
+
         [Fact]
         public void SavedProfileShowsAsTheServiceSentItBackAndKeepsTheStoredCredentials()
         {
@@ -72,10 +99,7 @@ namespace NorviMex.Droid.Tests
             Tap(Resource.Id.ProfileEditButom);
             Assert.Equal((Intent.ActionGetContent, "image/*"), (StandIn.PendingRequest.Action, StandIn.PendingRequest.Type));
 
-            var picture = System.IO.Path.Combine(StandIn.DataDirectory, "picked.jpg");
-            File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 7 });
-            StandIn.AnswerRequest(Result.Ok, new Intent().SetData(Android.Net.Uri.Parse(new Uri(picture).AbsoluteUri)));
-            Pump();
+            var picture = AnswerWithAPicture();
 
             var photoUrl = ServiceLocator.Get<IAuthenticationStore>().CachedProfile.PhotoUrl;
             Assert.Equal(photoUrl, PicassoStandIn.SourceOf(View<ImageView>(Resource.Id.ProfilePhotoImageView)));

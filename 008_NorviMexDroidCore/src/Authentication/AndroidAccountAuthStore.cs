@@ -151,9 +151,6 @@ namespace NorviMex.Droid.Core.Authentication
                 // The password is empty because credentials live in the auth token.
                 accountManager.AddAccountExplicitly(account, "", null);
             }
-            // Changes only this Account object; the system account keeps the name it was created
-            // with.
-            account.Name = newProfile.Name;
             serializedProfile = this.jsonCodec.SerializeObject(newProfile);
 
             this.accountManager.SetUserData(account, "NorviMexProfile", serializedProfile);

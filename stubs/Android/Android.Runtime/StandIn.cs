@@ -72,8 +72,10 @@ namespace Android.Runtime
         /// <summary>Texts of the Toasts and Snackbars shown, in order.</summary>
         public static IReadOnlyList<string> Toasts => toasts;
 
-        /// <summary>The source name a drawable was read from a stream with (such as a flag icon's country code), if any.</summary>
-        public static string SourceOf(Android.Graphics.Drawables.Drawable drawable) => drawable?.SourceName;
+        /// <summary>The source name a drawable was read from a stream with (such as a flag icon's country code), or the app's
+        /// resource it was set from (such as @drawable/pause_icon), if any.</summary>
+        public static string SourceOf(Android.Graphics.Drawables.Drawable drawable) => drawable?.SourceName
+            ?? (drawable != null && ResourceStore.Name(drawable.ResourceId) is var (kind, name) && name != null ? $"@{kind}/{name}" : null);
 
         /// <summary>Text of the last Toast or Snackbar shown.</summary>
         public static string LastToast => toasts.LastOrDefault();

@@ -115,11 +115,14 @@ namespace NorviMex.Droid.Tests.Support
             Settle();
         }
 
-        /// <summary>Logs the seed user in without a screen.</summary>
+        /// <summary>Logs the seed user in without a screen, on the main thread as the login screen does: the sync that her new
+        /// account starts runs after the account is written (from another thread, with the main queue running, it could run before).</summary>
         public void LogIn()
         {
-            var profile = Wait(() => ServiceLocator.Get<IAuthenticationWorker>().LoginAsync("ana.lopez", "Visitor2024!"));
-            Wait(() => ServiceLocator.Get<IAuthenticationStore>().ReplaceStoredProfileAsync(profile));
+            StandIn.Pump(TimeSpan.Zero);
+            var login = ServiceLocator.Get<IAuthenticationWorker>().LoginAsync("ana.lopez", "Visitor2024!");
+            while (!login.IsCompleted) StandIn.Pump(TimeSpan.FromMilliseconds(50));
+            Wait(() => ServiceLocator.Get<IAuthenticationStore>().ReplaceStoredProfileAsync(login.Result));
         }
 
         /// <summary>Waits for work run off the main thread, running the main queue meanwhile as Android's main thread goes on.</summary>

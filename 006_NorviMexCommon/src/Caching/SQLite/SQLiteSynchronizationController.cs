@@ -808,6 +808,9 @@ namespace NorviMex.Common.Caching.SQLite
 					in tempMatchings.DefaultIfEmpty()
 
 					select new { Remote = remoteNote, Local = localNote };
+				// ...and the notes that exist only remotely, paired with null, make it a full outer join.
+				notesJoin = notesJoin.Concat(remoteNotes.Where(remoteNote => localNotes.All(localNote => localNote.Id != remoteNote.Id))
+					.Select(remoteNote => new { Remote = remoteNote, Local = (CachedContactNote)null }));
 
 				foreach (var noteJoin in notesJoin) {
 					var localNote = noteJoin.Local;
@@ -817,9 +820,7 @@ namespace NorviMex.Common.Caching.SQLite
 						throw new InvalidOperationException("Notes merging - Both the remote and local note are null. WTF?");
 					}
 					
-					// A left join never yields a null local side, so this branch is not reached;
-					// notes that exist only remotely are found by InsertRemoteNoteAsync's caller
-					// only through this list.
+					// A note that exists only remotely is inserted with its attachments.
 					if (localNote == null) {
 						notesToInsert.Add(remoteNote);
 					}
@@ -904,6 +905,8 @@ namespace NorviMex.Common.Caching.SQLite
 						in tempMatchings.DefaultIfEmpty()
 
 						select new { Remote = remoteAttachment, Local = localAttachment };
+					attachmentsJoin = attachmentsJoin.Concat(remoteAttachments.Where(remoteAttachment => localAttachments.All(localAttachment => localAttachment.Id != remoteAttachment.Id))
+						.Select(remoteAttachment => new { Remote = remoteAttachment, Local = (CachedContactNoteAttachment)null }));
 
 					foreach (var att in attachmentsJoin) {
 						var localAttachment = att.Local;
@@ -941,6 +944,9 @@ namespace NorviMex.Common.Caching.SQLite
 				var newAttachment = new CachedContactNoteAttachment(
 					attachmentToInsert, remoteNote.Id, dateTimeConverter
 				);
+				// As for a remote contact's notes: the server has the file, which SynchronizeFilesAsync brings if missing.
+				newAttachment.UploadedToServer = true;
+				newAttachment.ExistsOnClient = fileRepository.FileExists(attachmentToInsert.Filename);
 				await workProcessor.PostSQLiteCommand(connection => 
 					connection.Insert(newAttachment)
 				);
