@@ -1751,6 +1751,8 @@ namespace NorviMex.Droid {
 			
 			public const int author_name_label = 2131493504;
 			
+			public const int blueprints_fragment_container = 2131493505;
+			
 			public const int bottomNavigationView = 2131493506;
 			
 			public const int briritro_link = 2131493507;

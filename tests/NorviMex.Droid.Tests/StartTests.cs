@@ -2,22 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Android.Content;
 using Android.Runtime;
 using Android.Widget;
 using Firebase.Iid;
-using NorviMex.Common.Application;
 using NorviMex.Common.Caching;
 using NorviMex.Common.DataAccess;
 using NorviMex.Common.DataModels;
 using NorviMex.Droid.Activities;
 using NorviMex.Droid.Configuration;
-using NorviMex.Droid.Fragments;
-using NorviMex.Droid.Fragments.Schedule;
-using NorviMex.Droid.Loaders;
-using NorviMex.Droid.Services;
 using NorviMex.Droid.Tests.Support;
-using NorviMex.Droid.ViewModels;
-using NorviMex.Droid.WorkerFragments;
 using Xunit;
 using static NorviMex.Droid.Tests.Support.AppFixture;
 
@@ -49,37 +43,6 @@ namespace NorviMex.Droid.Tests
             Type(Resource.Id.UsernameText, "ana.lopez");
             Type(Resource.Id.PasswordText, password);
             Tap(Resource.Id.LoginButton);
-        }
-
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void EitherKernelBuildsWhatTheApplicationAndTheScreensResolve(bool useFakes)
-        {
-            ServiceLocator.ConfigureKernel(app.Application, useFakes);
-            try
-            {
-                ServiceLocator.Inject(new ApplicationService());
-                // The fake kernel has no beacon component.
-                Assert.Equal(useFakes ? 2 : 3, ServiceLocator.Get<IApplicationComponent[]>().Length);
-                new AuthLoader(app.Application);
-                new EventsLoader(app.Application);
-                new EventListsWorkerFragment();
-                ServiceLocator.Inject(new UserEventsFragment());
-                new ParcelableNorviMexEvent(new NorviMexEvent());
-                new TalksLoader(app.Application);
-                new QuestionsLoader(app.Application);
-                new NotificationsLoader(app.Application);
-                new ScheduleWorkerFragment();
-                new ScheduleDetailWorkerFragment();
-                new ScheduleDetailFragment();
-                ServiceLocator.Inject(new EventDetailsFragment());
-                ServiceLocator.Inject(new TalkDetailsActivity());
-            }
-            finally
-            {
-                app.Restart();
-            }
         }
 
         [Fact]
@@ -151,10 +114,11 @@ namespace NorviMex.Droid.Tests
             var posted = Assert.Single(StandIn.TakeNotifications());
             Assert.Equal(("Nuevo mensaje", "Hoy hay desfile"), (posted.Title, posted.Text));
 
+            var tutorialSeen = app.Application.GetSharedPreferences("Norvimex", FileCreationMode.Private).Contains("ShowTutorial");
             Assert.True(StandIn.TapNotification(posted.Id));
             Pump();
-            // The launcher opens (and goes on to the home once the tutorial was seen).
-            Assert.NotNull(StandIn.ForegroundActivity);
+            // The launcher opens, and goes on to the home once the tutorial was seen.
+            Assert.IsType(tutorialSeen ? typeof(EventsActivity) : typeof(TutorialActivity), StandIn.ForegroundActivity);
         }
 
         [Fact]

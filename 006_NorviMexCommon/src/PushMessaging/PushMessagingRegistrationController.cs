@@ -15,9 +15,9 @@ namespace NorviMex.Common.PushMessaging
     public class PushMessagingRegistrationController : IAuthStateListener, IPushMessagingRegistrationEventsListener
     {
         /// <summary>
-        /// Static and never set here: each AuthenticationWorker sets them when it is made.
-        /// SendPushTokenToServer takes its own worker first, so requestProcessor is set by the
-        /// time it is read.
+        /// Static and never set here: AuthenticationWorker sets authWorker at each login and
+        /// requestProcessor when it is made. SendPushTokenToServer passes its own worker, whose
+        /// Value (evaluated first) makes it, so requestProcessor is set by the time it is read.
         /// </summary>
         public static IAuthenticationWorker authWorker;
         public static IHttpRequestProcessor requestProcessor;

@@ -813,6 +813,8 @@ namespace NorviMex.Droid.Fragments
             Events
         }
 
+        // OnDestroy cancels it, so the handlers that retry after a login await it through Task.WhenAny, which does not
+        // throw, and then check that the activity is still there.
         private TaskCompletionSource<int> viewModelReadyTCS;
 
         public Android.Support.V4.Content.Loader OnCreateLoader(int id, Bundle args)

@@ -327,14 +327,12 @@ namespace Android.App
         public string[] Actions { get; }
         public string[] Categories { get; set; }
         public string DataScheme { get; set; }
-        public string[] DataSchemes { get; set; }
 
         /// <summary>Android's test for an activity: the action, the default category and the data's scheme (none without data).</summary>
         internal bool Matches(Intent intent)
         {
-            var schemes = DataSchemes ?? (DataScheme == null ? new string[0] : new[] { DataScheme });
             return Actions.Contains(intent.Action) && Categories?.Contains(Intent.CategoryDefault) == true
-                && (intent.Data == null ? schemes.Length == 0 : schemes.Contains(intent.Data.Scheme));
+                && (intent.Data == null ? DataScheme == null : DataScheme == intent.Data.Scheme);
         }
     }
 

@@ -75,8 +75,8 @@ namespace NorviMex.Common.DataAccess.Implementations
             this.authenticationStore = authenticationStore;
             this.authStateListeners = authStateListeners;
 
-            // set up the push-registration controller
-            PushMessagingRegistrationController.authWorker = this;
+            // The push-registration controller reads this when it registers a token, also after a
+            // sign-up or at a start with a user logged in, before any login.
             PushMessagingRegistrationController.requestProcessor = requestProcessor;
         }
         #endregion
@@ -164,6 +164,9 @@ namespace NorviMex.Common.DataAccess.Implementations
         {
             var registerUrl = string.Concat(configurationProvider.WebServiceBase,
                 "/api/login");
+
+            // set up the push-registration controller
+            PushMessagingRegistrationController.authWorker = this;
 
             var registrationRequest = new LoginRequest(username, password);
 

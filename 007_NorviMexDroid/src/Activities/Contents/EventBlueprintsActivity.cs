@@ -71,7 +71,7 @@ namespace NorviMex.Droid.Activities.Contents
 			if (savedInstanceState == null)
 			{
 				var blueprintsFragment = BlueprintsFragment.NewInstance(eventId);
-				this.SupportFragmentManager.BeginTransaction().Add(Resource.Id.fragmentContentContainer, blueprintsFragment).Commit();
+				this.SupportFragmentManager.BeginTransaction().Add(Resource.Id.blueprints_fragment_container, blueprintsFragment).Commit();
 			}
 		}
 
