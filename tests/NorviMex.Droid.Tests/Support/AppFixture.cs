@@ -121,7 +121,7 @@ namespace NorviMex.Droid.Tests.Support
         {
             StandIn.Pump(TimeSpan.Zero);
             var login = ServiceLocator.Get<IAuthenticationWorker>().LoginAsync("ana.lopez", "Visitor2024!");
-            while (!login.IsCompleted) StandIn.Pump(TimeSpan.FromMilliseconds(50));
+            Wait(() => login);
             Wait(() => ServiceLocator.Get<IAuthenticationStore>().ReplaceStoredProfileAsync(login.Result));
         }
 
