@@ -105,7 +105,8 @@ namespace NorviMexHost
                         : Arg(2) == "bottom" ? SwipyRefreshLayoutDirection.Bottom : throw new ArgumentException("swipe top or bottom"));
                     return true;
                 case "item":
-                    var list = Find(Arg(1)) as ViewGroup ?? throw new ArgumentException($"no list '{words[1]}'");
+                    var list = new Java.Lang.Object[] { StandIn.OpenDialog, StandIn.ForegroundActivity }.Select(StandIn.RootView).Where(r => r != null)
+                        .Select(r => Walk(r).LastOrDefault(v => v is ViewGroup && Name(v.Id) == Arg(1))).FirstOrDefault(v => v != null) as ViewGroup ?? throw new ArgumentException($"no list '{words[1]}'");
                     var index = int.Parse(Arg(2));
                     (list.GetChildAt(index) ?? throw new ArgumentException($"'{words[1]}' has no item {index}")).PerformClick();
                     return true;
