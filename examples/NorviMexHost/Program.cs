@@ -105,8 +105,8 @@ namespace NorviMexHost
                         : Arg(2) == "bottom" ? SwipyRefreshLayoutDirection.Bottom : throw new ArgumentException("swipe top or bottom"));
                     return true;
                 case "item":
-                    var list = new Java.Lang.Object[] { StandIn.OpenDialog, StandIn.ForegroundActivity }.Select(StandIn.RootView).Where(r => r != null)
-                        .Select(r => Walk(r).LastOrDefault(v => v is ViewGroup && Name(v.Id) == Arg(1))).FirstOrDefault(v => v != null) as ViewGroup ?? throw new ArgumentException($"no list '{words[1]}'");
+                    var list = Roots().Select(r => Walk(r).LastOrDefault(v => v is ViewGroup && Name(v.Id) == Arg(1))).FirstOrDefault(v => v != null) as ViewGroup
+                        ?? throw new ArgumentException($"no list '{words[1]}'");
                     var index = int.Parse(Arg(2));
                     (list.GetChildAt(index) ?? throw new ArgumentException($"'{words[1]}' has no item {index}")).PerformClick();
                     return true;
@@ -293,11 +293,10 @@ namespace NorviMexHost
         static string Fingerprint() => StandIn.ForegroundActivity?.Title + StandIn.Toasts.Count
             + string.Concat(Visible().Select(v => $"|{v.Id} {v.GetType().Name} {(v as TextView)?.Text}"));
 
-        static IEnumerable<View> Visible()
-        {
-            var roots = new List<View> { StandIn.RootView(StandIn.OpenDialog), StandIn.RootView(StandIn.ForegroundActivity) };
-            return roots.Where(r => r != null).SelectMany(r => Walk(r));
-        }
+        static IEnumerable<View> Visible() => Roots().SelectMany(r => Walk(r));
+
+        /// <summary>The open dialog's view, then the foreground activity's: the one on top first.</summary>
+        static IEnumerable<View> Roots() => new[] { StandIn.RootView(StandIn.OpenDialog), StandIn.RootView(StandIn.ForegroundActivity) }.Where(r => r != null);
 
         static IEnumerable<View> Walk(View view)
         {
