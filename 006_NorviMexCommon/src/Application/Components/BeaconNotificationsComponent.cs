@@ -258,7 +258,7 @@ namespace NorviMex.Common.Application.Components
                 await this.payloadsCache.StoreBeaconPayloadsAsync(configuration.AssociatedNotifications, configuration.EventId);
 
                 // Add a geofence for this event too.
-                SetupGeofenceForEvent(configuration);
+                await SetupGeofenceForEventAsync(configuration);
             }
 
             // Evaluate the current position against the geofences. NOTE: this must be done after registering the all the geofences.
@@ -283,10 +283,9 @@ namespace NorviMex.Common.Application.Components
         }
 
         /// <summary>
-        /// async void: the caller does not wait for this, and exceptions from it are not observed
-        /// by the caller's task.
+        /// Sets up the geofence for an event; callers can await its registration.
         /// </summary>
-        private async void SetupGeofenceForEvent(EventBeaconsInformation configuration)
+        private async Task SetupGeofenceForEventAsync(EventBeaconsInformation configuration)
         {
             if (configuration == null)
                 throw new ArgumentNullException("configuration");
@@ -314,8 +313,7 @@ namespace NorviMex.Common.Application.Components
         }
 
         /// <summary>
-        /// The geofence is set up without awaiting, so the position check below can run before the
-        /// geofence is registered.
+        /// The geofence is set up and awaited before the position check below runs.
         /// </summary>
         public async Task OnUserSubscribedToEventAsync(NorviMexEvent vEvent)
         {
@@ -326,7 +324,7 @@ namespace NorviMex.Common.Application.Components
             var eventInformation = await this.eventsProvider.GetEventAsync(vEvent.Id);
 
             // Add one geofence for the event.
-            SetupGeofenceForEvent(new EventBeaconsInformation
+            await SetupGeofenceForEventAsync(new EventBeaconsInformation
             {
                 EventId = eventInformation.Id,
                 LocationLatitude = eventInformation.Latitude,
