@@ -70,8 +70,8 @@ namespace NorviMex.Common.Tests
 
             await sync.SynchronizeDataAsync();
             var cached = await CachedAsync();
-            // The exhibitor sync logs each exhibitor it stores, the ad sync each event.
-            Assert.Equal("Botones del Bajío, Denim Norte, Hilados Andinos | Pabellón A, Pabellón B | https://img.example/ad1.png, https://img.example/ad2.png | 3 | 1", cached);
+            // The exhibitor and ad syncs each log the event once.
+            Assert.Equal("Botones del Bajío, Denim Norte, Hilados Andinos | Pabellón A, Pabellón B | https://img.example/ad1.png, https://img.example/ad2.png | 1 | 1", cached);
             Assert.Equal(new[] { "Buttons", "Zips" }, (await exhibitors.GetExhibitorAsync(1, 602)).Products.Select(p => p.Name.ToString()));
 
             // Nothing changed on the server, so both syncs answer 304 and leave the cache and its log as they were.

@@ -1005,6 +1005,7 @@ namespace NorviMex.Common.Caching.SQLite
 					connection.Table<CachedExhibitorCountry>().Delete(eC => eC.EventId == userEvent.Id);
 				});
 
+				var allInserted = exhibitors.Any();
 				foreach (var exhibitor in exhibitors) {
 					var pavilion = new CachedExhibitionPavilion(userEvent.Id, exhibitor.PavilionName);
 					//fetching the pavilion gives its ID after insert
@@ -1104,11 +1105,12 @@ namespace NorviMex.Common.Caching.SQLite
 						connection.Commit();
 						insertionSuccess = true;
 					});
-					// The server is told the event was synchronized after each exhibitor that
-					// committed, not once per event.
-					if (insertionSuccess) {
-						await exhibitorsProvider.MarkSynchronizationSuccess(userEvent.Id);
-					}
+					// The sync is logged once per event, only when every exhibitor committed; that
+					// time is the next sync's If-Modified-Since.
+					allInserted &= insertionSuccess;
+				}
+				if (allInserted) {
+					await exhibitorsProvider.MarkSynchronizationSuccess(userEvent.Id);
 				}
 			}
 		}
