@@ -131,7 +131,9 @@ namespace NorviMex.Common.Caching.SQLite
             // The query runs inside the posted lambda, and the converted sequence is not
             // materialized, so each enumeration of the result repeats the conversion.
             IEnumerable<CachedEventTalk> cachedTalks = await workProcessor.PostSQLiteQuery(connection => connection.Table<CachedEventTalk>()
-                                                                                                                    .Where(cETalk => cETalk.EventId == eventId));
+                                                                                                                    .Where(cETalk => cETalk.EventId == eventId)
+                                                                                                                    .ToList()
+                                                                                                                    .AsEnumerable());
 
             return cachedTalks.Select(eTalk => eTalk.ToModel(dateTimeConverter));
         }
