@@ -85,9 +85,8 @@ namespace NorviMex.Common.Caching.Synchronization.Implementations
             // With no recorded sync, the header is omitted and the server is asked for the full
             // set.
             if (lastSyncDate != null) {
-                // Uses ConvertDateTimeToUnixTime, while the exhibitor path and the sync log use
-                // ConvertDateTimeToUTCUnixTime; changing either side alters which changes the
-                // server reports.
+                // The sync log hands back a UTC time, which is sent unchanged, as on the exhibitor
+                // path.
                 long ifModifiedSinceValue = this.dateTimeConverter.ConvertDateTimeToUnixTime(lastSyncDate.Value);
                 getAllAdvertisementsRequest.Headers.Add("X-If-Modified-Since", ifModifiedSinceValue.ToString());
             }
@@ -146,7 +145,7 @@ namespace NorviMex.Common.Caching.Synchronization.Implementations
 
             if (lastSyncDate != null)
             {
-                long ifModifiedSinceValue = this.dateTimeConverter.ConvertDateTimeToUTCUnixTime(lastSyncDate.Value);
+                long ifModifiedSinceValue = this.dateTimeConverter.ConvertDateTimeToUnixTime(lastSyncDate.Value);
                 getAllExhibitorsRequest.Headers.Add("X-If-Modified-Since", ifModifiedSinceValue.ToString());
             }
 
