@@ -209,7 +209,7 @@ namespace NorviMex.Common.DataAccess.Implementations
 
             IEnumerable<NorviMexProfile> responseContacts = jsonCodec.DeserializeObject<IEnumerable<NorviMexProfile>>(payload);
 
-            return new CacheableResponse<IEnumerable<NorviMexProfile>>(new NorviMexProfile[0]);
+            return new CacheableResponse<IEnumerable<NorviMexProfile>>(responseContacts);
         }
 
         public async Task RemovePersonFromContactsAsync(string username)
