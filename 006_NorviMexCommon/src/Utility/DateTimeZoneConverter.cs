@@ -3,8 +3,8 @@ using System;
 namespace NorviMex.Common.Utility
 {
     /// <summary>
-    /// Converts between local time, UTC and Unix milliseconds using only the local zone's base
-    /// offset.
+    /// Converts between local time, UTC and Unix milliseconds using the local zone's offset,
+    /// including daylight saving.
     /// </summary>
     class DateTimeZoneConverter : IDateTimeZoneConverter
     {
@@ -13,9 +13,9 @@ namespace NorviMex.Common.Utility
         public DateTime ConvertFromLocalToUTCTime(DateTime sourceDateTime)
         {
             var localTimeZone = TimeZoneInfo.Local;
-            // BaseUtcOffset leaves out daylight saving, so during DST the result is off by the DST
-            // shift. For example, with UTC-5, 10:00 local becomes 15:00.
-            var localTime = sourceDateTime.Subtract(localTimeZone.BaseUtcOffset);
+            // The offset in effect at the given local time is used, so daylight saving is included.
+            // For example, with UTC-5 outside DST, 10:00 local becomes 15:00.
+            var localTime = sourceDateTime.Subtract(localTimeZone.GetUtcOffset(DateTime.SpecifyKind(sourceDateTime, DateTimeKind.Unspecified)));
 
             return localTime;
         }
@@ -23,7 +23,7 @@ namespace NorviMex.Common.Utility
         public DateTime ConvertFromUTCToLocalTime(DateTime sourceDateTime)
         {
             var localTimeZone = TimeZoneInfo.Local;
-            var localTime = sourceDateTime.Add(localTimeZone.BaseUtcOffset);
+            var localTime = sourceDateTime.Add(localTimeZone.GetUtcOffset(DateTime.SpecifyKind(sourceDateTime, DateTimeKind.Utc)));
 
             return localTime;
         }

@@ -44,8 +44,7 @@ namespace NorviMex.Common.Utility
             var unixTime = (long)value;
 
             var utcDateTime = this.timeZoneConverter.ConvertUnixTimeToDateTime(unixTime);
-            // Values read from JSON are shifted to local time using the base offset only,
-            // mirroring WriteJson.
+            // Values read from JSON are shifted to local time, mirroring WriteJson.
             var localDateTime = this.timeZoneConverter.ConvertFromUTCToLocalTime(utcDateTime);
 
             return localDateTime;
