@@ -258,9 +258,18 @@ namespace NorviMex.Droid.Activities.Contents
                 // leaves nothing in the cache.
                 response.EnsureSuccessStatusCode();
 
-                using (var localFileStream = File.Create(localFilePath))
+                var localFileStream = File.Create(localFilePath);
+                try
                 {
-                    await response.Content.CopyToAsync(localFileStream);
+                    using (localFileStream)
+                    {
+                        await response.Content.CopyToAsync(localFileStream);
+                    }
+                }
+                catch
+                {
+                    File.Delete(localFilePath);
+                    throw;
                 }
 
                 return localFilePath;
