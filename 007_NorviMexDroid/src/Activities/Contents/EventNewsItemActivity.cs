@@ -228,5 +228,15 @@ namespace NorviMex.Droid.Activities.Contents
         {
             ReloadNewsItem();
         }
+
+        protected override void OnDestroy()
+        {
+            if (newsItemSubscription != null)
+            {
+                newsItemSubscription.Dispose();
+                newsItemSubscription = null;
+            }
+            base.OnDestroy();
+        }
     }
 }
