@@ -92,8 +92,8 @@ namespace NorviMex.Droid.Adapters
         public void AddBlueprint(Album newBlueprint)
         {
             blueprints.Add(newBlueprint);
-            // Signals the insert at index Count, one past the new item, which sits at Count - 1.
-            NotifyItemInserted(blueprints.Count);
+            // Signals the insert at index Count - 1, where the new item sits.
+            NotifyItemInserted(blueprints.Count - 1);
         }
 
         // Clear out the blueprint in the blueprint adapter
