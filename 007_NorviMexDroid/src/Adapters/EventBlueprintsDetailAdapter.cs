@@ -76,8 +76,8 @@ namespace NorviMex.Droid.Adapters
         public void AddImage(AlbumImage newImage)
         {
             blueprintsImages.Add(newImage);
-            // Signals the insert at index Count, one past the new item, which sits at Count - 1.
-            NotifyItemInserted(blueprintsImages.Count);
+            // Signals the insert at index Count - 1, where the new item sits.
+            NotifyItemInserted(blueprintsImages.Count - 1);
         }
 
         public void Clear()
