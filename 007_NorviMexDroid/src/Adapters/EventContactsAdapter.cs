@@ -183,9 +183,9 @@ namespace NorviMex.Droid.Adapters
             imageView.SetImageResource(Resource.Drawable.ic_lock);
             imageView.LayoutParameters.Width = imageSize / 2;
             imageView.LayoutParameters.Height = imageSize / 2;
+            viewHolder.NoteTextContextText.Text = "";
 
-            // Returning early leaves the note text and photo from whatever row this holder showed
-            // before.
+            // Returning early skips the note and photo binding below.
             return;
           }
           else
