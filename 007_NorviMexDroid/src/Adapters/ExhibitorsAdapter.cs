@@ -165,8 +165,12 @@ namespace NorviMex.Droid.Adapters
             var candidate = (from ex in exhibitors.Select((exh, index) => new { Exhibitor = exh, Index = index })
                              where ex.Exhibitor.CompanyId == exhibitor.CompanyId && ex.Exhibitor.EventId == exhibitor.EventId
                              select ex).FirstOrDefault();
+            if (candidate == null)
+            {
+                return;
+            }
             exhibitors.RemoveAt(candidate.Index);
-            specifications.RemoveAt(candidate.Index);
+            specifications.RemoveAll(spec => spec.ViewType == ViewTypeExhibitor && spec.CollectionIndex >= exhibitors.Count);
             RefreshList();
         }
 
