@@ -21,6 +21,7 @@ namespace NorviMex.Droid.Adapters
         /// Every holder ever created is kept so a selection can clear the highlight on all pills.
         /// </summary>
         private List<PillsMediaViewHolder> pillViewHolders;
+        private Media selectedMediaItem;
 
         public PillsMediaAdapter(Context owner, List<Media> media)
         {
@@ -47,7 +48,7 @@ namespace NorviMex.Droid.Adapters
             pillsViewHolder.MediaSelected += OnMediaSelected;
 
             // The first holder created is highlighted, which assumes it shows the first pill;
-            // highlight lives on holders, so recycling can move it to another item.
+            // binding then sets the highlight from the selected media.
             if (!pillViewHolders.Any())
             {
                 pillsViewHolder.SetSelected(true);
@@ -62,10 +63,12 @@ namespace NorviMex.Droid.Adapters
             var selectedMedia = media[position];
 
             (holder as PillsMediaViewHolder).BindToMedia(selectedMedia);
+            (holder as PillsMediaViewHolder).SetSelected(selectedMediaItem == null ? position == 0 : selectedMediaItem == selectedMedia);
         }
 
         private void OnMediaSelected(object sender, Media selectedMedia)
         {
+            selectedMediaItem = selectedMedia;
             // Notify parent that the media was selected
             MediaSelected?.Invoke(this, selectedMedia);
 
