@@ -22,6 +22,7 @@ namespace NorviMex.Droid.Adapters
     /// emptied.
     /// </summary>
     private List<PillsScheduleViewHolder> pillViewHolders;
+    private Agenda selectedAgenda;
 
     public PillsScheduleAdapter(Context owner)
     {
@@ -65,11 +66,13 @@ namespace NorviMex.Droid.Adapters
       var agenda = agendas[position];
       var agendaVH = holder as PillsScheduleViewHolder;
       agendaVH.BindToAlbum(agenda);
+      agendaVH.SetSelected(selectedAgenda != null ? Equals(agenda, selectedAgenda) : position == 0);
     }
 
     private void OnScheduleSelected(object sender, Agenda selectedAlbum)
     {
       AgendaSelected?.Invoke(this, selectedAlbum);
+      selectedAgenda = selectedAlbum;
 
       // Deselect all holders first so exactly one ends up selected.
       this.pillViewHolders.ForEach((vh) => {
@@ -86,6 +89,7 @@ namespace NorviMex.Droid.Adapters
     public void ClearAgendas()
     {
       this.agendas.Clear();
+      this.selectedAgenda = null;
       this.NotifyDataSetChanged();
     }
 
