@@ -47,17 +47,10 @@ namespace NorviMex.Droid.Adapters
             talks = new List<TalkOverview>();
             layoutInflater = LayoutInflater.From(owner);
 
-            // One bar colour is built per entry in the schedule_colors resource, so the resource
-            // only sets how many colours the band cycles through; the values it holds are not
-            // read.
+            // One bar colour is built from each entry in the schedule_colors resource, and the
+            // band cycles through them in order.
             barColors = owner.Resources.GetIntArray(Resource.Array.schedule_colors)
-                .Select(colorValue =>
-                {
-                    var base2LightBlue = Color.ParseColor("#004F51");
-                    var orange = Color.ParseColor("#FF681D");
-                    var yellow = Color.ParseColor("#FEBE10");
-                    return Color.Argb(Color.ParseColor("#58595B"), base2LightBlue, orange, yellow);
-                })
+                .Select(colorValue => new Color(colorValue))
                 .ToArray();
         }
 
@@ -202,8 +195,8 @@ namespace NorviMex.Droid.Adapters
         public void AddATalk(TalkOverview newTalk)
         {
             talks.Add(newTalk);
-            // Signals the insert at index Count, one past the new item, which sits at Count - 1.
-            NotifyItemInserted(talks.Count);
+            // Signals the insert at index Count - 1, where the new item sits.
+            NotifyItemInserted(talks.Count - 1);
         }
 
         /// <summary>
@@ -221,11 +214,15 @@ namespace NorviMex.Droid.Adapters
             return nextColor;
         }
         /// <summary>
-        /// adapterPosition can be NO_POSITION (-1) while layout is pending, and indexing the list
-        /// with it throws.
+        /// adapterPosition can be NO_POSITION (-1) while layout is pending, and such taps are
+        /// ignored.
         /// </summary>
         void ItemViewClickedTalk(object sender, int adapterPosition)
         {
+            if (adapterPosition == RecyclerView.NoPosition)
+            {
+                return;
+            }
             var talk = talks[adapterPosition];
             TalkSelected?.Invoke(this, talk);
         }
