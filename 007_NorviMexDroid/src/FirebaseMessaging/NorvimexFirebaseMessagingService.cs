@@ -15,7 +15,10 @@ namespace NorviMex.Droid.FirebaseMessaging
     {
         public override void OnMessageReceived(RemoteMessage message)
         {
-			SendNotification(message.GetNotification().Body);
+			var notification = message.GetNotification();
+			if (notification == null)
+				return;
+			SendNotification(notification.Body);
         }
 
         void SendNotification(string body)
