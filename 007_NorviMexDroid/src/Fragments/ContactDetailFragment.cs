@@ -467,6 +467,7 @@ namespace NorviMex.Droid.Fragments
             if (contactResponse.Exception != null)
             {
                 errorState = ErrorStates.GenericError;
+                uiState.IsSavingContact = false;
                 ShowErrorUI();
                 return;
             }
@@ -788,11 +789,14 @@ namespace NorviMex.Droid.Fragments
                            .SetPositiveButton(Resource.String.action_apply,
                                               (s, e) =>
                                               {
-                                                  // Apply saves and leaves at once. The save request
-                                                  // has already been sent to the loader when the list
-                                                  // is shown.
+                                                  // Apply saves and leaves at once when the form is
+                                                  // valid. The save request has already been sent to
+                                                  // the loader when the list is shown.
                                                   this.SaveContact();
-                                                  navSink.ShowContactsList();
+                                                  if (!contactNameTextLayout.ErrorEnabled)
+                                                  {
+                                                      navSink.ShowContactsList();
+                                                  }
                                               })
                            .SetNeutralButton(Resource.String.action_discard,
                                              (s, e) =>
