@@ -220,8 +220,9 @@ namespace NorviMex.Droid.Fragments.Contacts
             errorContainerView.Visibility = ViewStates.Gone;
             contactsListView.Visibility = ViewStates.Gone;
 
-            // A retry calls this again and overwrites changesSubscription without disposing the
-            // previous subscription first.
+            // A retry calls this again, so the previous subscription is disposed before it is
+            // replaced.
+            changesSubscription?.Dispose();
             changesSubscription = workerFragment.GetContactChangesObservable(manifest.EventId).Subscribe(OnContactChanged);
         }
 
