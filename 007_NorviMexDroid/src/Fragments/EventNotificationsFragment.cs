@@ -210,7 +210,7 @@ namespace NorviMex.Droid.Fragments
 		}
 
 		/// <summary>
-		/// Each error state maps to its own follow-up: sign in, retry the load, or nothing at all
+		/// Each error state maps to its own follow-up: sign in, retry the load, or reload the list
 		/// for the empty-list refresh action.
 		/// </summary>
 		[InjectOnClick(Resource.Id.error_action_text)]
@@ -233,6 +233,7 @@ namespace NorviMex.Droid.Fragments
 
 				case ErrorStates.NoNotifications:
 
+					this.LoadNotifications();
 					break;
 
 				default:
