@@ -106,8 +106,8 @@ namespace NorviMex.Droid.Fragments.Exhibitors
         {
             base.OnDestroy();
 
-            // The subscription is made in OnViewCreated but only released here, so it stays alive
-            // until the fragment itself is destroyed.
+            // The subscription is made in OnViewCreated, replacing any earlier one, and the last one
+            // is released here, so it stays alive until the fragment itself is destroyed.
             interestExhibitorsSubscription?.Dispose();
         }
 
@@ -133,6 +133,7 @@ namespace NorviMex.Droid.Fragments.Exhibitors
             exhibitorsAdapter.UserInterestToggleRequested += OnUserInterestToggleRequested;
 
             // Subscribe before fetching so that no update pushed by the fetch is missed.
+            interestExhibitorsSubscription?.Dispose();
             interestExhibitorsSubscription = workerFragment.InterestExhibitors.Subscribe(OnExhibitorInterestChanged);
 
             FetchExhibitors();
