@@ -236,6 +236,7 @@ namespace NorviMex.Droid.Fragments.Gallery
 				} else {
 					Snackbar.Make(refreshLayout, Resource.String.no_more_to_load, Snackbar.LengthShort).Show();
 				}
+                refreshLayout.Refreshing = false;
                 return;
             }
 
@@ -265,6 +266,8 @@ namespace NorviMex.Droid.Fragments.Gallery
             if (ex == null) {
                 return;
             }
+
+            refreshLayout.Refreshing = false;
 
             // With nothing shown yet the error takes the whole screen; otherwise the loaded images
             // stay and only a snackbar appears.
