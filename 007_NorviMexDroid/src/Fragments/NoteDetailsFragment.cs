@@ -115,6 +115,11 @@ namespace NorviMex.Droid.Fragments
         private Intent musicPlaybackIntent;
 
         /// <summary>
+        /// A value indicating whether this fragment currently holds a binding to the playback service.
+        /// </summary>
+        private bool playbackServiceBound;
+
+        /// <summary>
         /// The object that interfaces with the activity that owns this fragment.
         /// </summary>
         private INavigationCallbacks navActivity;
@@ -512,6 +517,7 @@ namespace NorviMex.Droid.Fragments
             // started on the previous line; the controller arrives asynchronously in
             // OnServiceConnected.
             this.Activity.BindService(this.musicPlaybackIntent, this, Bind.None);
+            this.playbackServiceBound = true;
 
             // Look for any voice recording fragment that may be running
             this.voiceNoteFragment =
@@ -597,6 +603,18 @@ namespace NorviMex.Droid.Fragments
 
             // Release anyone still waiting for the note to be loaded
             this.noteLoadedTCS.TrySetCanceled();
+
+            // Release the playback service binding; the service keeps running across a configuration change
+            if (this.playbackServiceBound)
+            {
+                this.Activity.UnbindService(this);
+                this.playbackServiceBound = false;
+
+                if (!this.Activity.IsChangingConfigurations)
+                {
+                    this.Activity.StopService(this.musicPlaybackIntent);
+                }
+            }
         }
 
         #endregion
@@ -1715,6 +1733,7 @@ namespace NorviMex.Droid.Fragments
             // Unbinding and stopping the service before leaving ends playback started from this
             // note.
             this.Activity.UnbindService(this);
+            this.playbackServiceBound = false;
             this.Activity.StopService(this.musicPlaybackIntent);
             this.navActivity.GoBackToContactDetails();
         }

@@ -53,6 +53,7 @@ namespace Android.App
         public FragmentManager FragmentManager => fragmentManager ?? (fragmentManager = new FragmentManager(Engine<FragmentManager>(() => new FragmentEngine(this))));
         public bool IsDestroyed => LifeState < 0;
         public bool IsFinishing { get; private set; }
+        public bool IsChangingConfigurations => false;
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public virtual MenuInflater MenuInflater => new MenuInflater(this);
         public IWindowManager WindowManager => Android.Views.WindowManager.Instance;
