@@ -968,9 +968,8 @@ namespace NorviMex.Droid.Fragments
 					return;
 				}
 
-				// The countdown is kept locally, one step per pass, and is not read again from the
-				// clock.
-				secondsToExpiration--;
+				// The remaining time is read again from the clock on each pass.
+				secondsToExpiration = expirationDate.Subtract(DateTime.Now).TotalSeconds;
 			}
 			while (secondsToExpiration > 0);
 
