@@ -182,6 +182,7 @@ namespace NorviMex.Droid.Fragments.Schedule
 			errorContainer.Visibility = ViewStates.Gone;
 			detailView.Visibility     = ViewStates.Gone;
 			loaderContainer.Visibility  = ViewStates.Visible;
+			submarineContainer.Visibility = ViewStates.Gone;
 
 			if (scheduleSubscription != null) {
 				scheduleSubscription.Dispose();
@@ -213,7 +214,7 @@ namespace NorviMex.Droid.Fragments.Schedule
 			errorMessageLabel.Text = GetString(Resource.String.error_generic_api_service);
 			errorActionLabel.Text = GetString(Resource.String.generic_action_retry);
 			errorActionLabel.Visibility = ViewStates.Visible;
-			errorContainer.Visibility = ViewStates.Gone;
+			errorContainer.Visibility = ViewStates.Visible;
 			detailView.Visibility     = ViewStates.Gone;
 
 			loaderContainer.Visibility  = ViewStates.Gone;
