@@ -24,6 +24,7 @@ namespace Android.Net
             public override string ToString() => text;
         }
         public static Uri Parse(string uriString) => new Parsed(uriString);
+        public static string Encode(string s) => System.Uri.EscapeDataString(s);
         public string Scheme { get { var s = ToString(); var i = s.IndexOf(':'); return i > 0 ? s.Substring(0, i) : null; } }
         public string Path => System.Uri.TryCreate(ToString(), UriKind.Absolute, out var u) ? System.Uri.UnescapeDataString(u.AbsolutePath) : ToString();
         public override bool Equals(object o) => o is Uri u && u.ToString() == ToString();

@@ -9,6 +9,7 @@ using Android.Net;
 using NorviMex.Droid.Utility;
 using NorviMex.Droid.ViewModels;
 using System;
+using System.Globalization;
 
 namespace NorviMex.Droid.Fragments.Specialized
 {
@@ -197,12 +198,12 @@ namespace NorviMex.Droid.Fragments.Specialized
         {
             // Generate our URI string through the Google Maps API. This tutorial has helped though:
             // http://stackoverflow.com/questions/2662531/launching-google-maps-directions-via-an-intent-on-android
-            string googleMapsUri = string.Format("geo:{0},{1}", latitude, longitude);
+            string googleMapsUri = string.Format(CultureInfo.InvariantCulture, "geo:{0},{1}", latitude, longitude);
             if (!string.IsNullOrEmpty(locationName))
             {
-                // The name is appended in parentheses straight after the coordinates, for example
-                // "geo:51.5,-0.12(Office)". It is not URI-escaped.
-                googleMapsUri += string.Format("({0})", locationName);
+                // The name is added as a URI-escaped label in the query part, for example
+                // "geo:51.5,-0.12?q=51.5,-0.12(Office)".
+                googleMapsUri += string.Format(CultureInfo.InvariantCulture, "?q={0},{1}({2})", latitude, longitude, Android.Net.Uri.Encode(locationName));
             }
 
             // Create the intent
