@@ -85,10 +85,13 @@ namespace NorviMex.Droid.Loaders
 
         public async void FetchEventTalks(NorviMexEvent norvimexEvent)
         {
-            // A null event here throws out of an async void method after being called from
-            // FetchEventWithTalks, not as a delivered Response.
+            // A null event, e.g. one passed on from FetchEventWithTalks, is reported as a
+            // delivered Response rather than thrown out of this async void method.
             if (norvimexEvent == null)
-                throw new ArgumentNullException("norvimexEvent");
+            {
+                DeliverResult(new Response<EventWithTalks>(ResponseType.EventWithTalks, new ArgumentNullException("norvimexEvent")));
+                return;
+            }
 
             Response<EventWithTalks> response = null;
             try
