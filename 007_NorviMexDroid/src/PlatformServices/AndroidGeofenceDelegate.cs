@@ -94,11 +94,15 @@ namespace NorviMex.Droid.PlatformServices
 
 		private async Task InitializeGoogleAPIClient()
 		{
-			// A new source is created for each connect attempt. OnConnected or OnConnectionFailed
-			// completes it and then clears it.
-			googleApiConnectionTCS = new TaskCompletionSource<int>();
-			googleApiClient.Connect();
-			await googleApiConnectionTCS.Task;
+			// A new source is created for each connect attempt, and calls made while it is pending
+			// await the same one. OnConnected or OnConnectionFailed completes it and then clears it.
+			var connectionTCS = googleApiConnectionTCS;
+			if (connectionTCS == null)
+			{
+				connectionTCS = googleApiConnectionTCS = new TaskCompletionSource<int>();
+				googleApiClient.Connect();
+			}
+			await connectionTCS.Task;
 		}
 
 		public Task DisposeAsync()
