@@ -334,7 +334,8 @@ namespace Android.Content
 
     public class ContentValues : Java.Lang.Object { }
     public class ContentProviderClient : Java.Lang.Object { }
-    public class SyncResult : Java.Lang.Object { }
+    public class SyncResult : Java.Lang.Object { public readonly SyncStats Stats = new SyncStats(); }
+    public class SyncStats : Java.Lang.Object { public long NumIoExceptions; }
 
     public abstract class ContentProvider : Java.Lang.Object
     {

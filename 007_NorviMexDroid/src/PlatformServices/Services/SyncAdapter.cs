@@ -68,7 +68,15 @@ namespace NorviMex.Droid.PlatformServices.Services
 		{
 			// OnPerformSync already runs on a background thread, so blocking until the sync
 			// finishes keeps the sync active for the whole job.
-			syncInvoker.InvokeDataSynchronizationAsync().Wait();
+			try
+			{
+				syncInvoker.InvokeDataSynchronizationAsync().Wait();
+			}
+			catch (Exception)
+			{
+				syncResult.Stats.NumIoExceptions++;
+				return;
+			}
 			// Sent only after a sync succeeds; if the sync throws, no completion broadcast goes
 			// out.
 			broadcastManager.SendBroadcast(new Intent(SyncCompletedEvent));
