@@ -180,9 +180,9 @@ namespace NorviMex.Droid.Services {
         }
 
         public void StartRecording() {
-            // The name uses a minute-then-hour pattern at minute resolution, so two recordings in
-            // the same minute collide and the second throws.
-            StartRecording(Path.Combine(CacheDir.AbsolutePath, DateTime.UtcNow.ToString("yyyyMMdd_mmHH") + ".mp3"));
+            // The name uses an hour-minute-second-millisecond pattern, so successive recordings
+            // get distinct names.
+            StartRecording(Path.Combine(CacheDir.AbsolutePath, DateTime.UtcNow.ToString("yyyyMMdd_HHmmss_fff") + ".mp3"));
         }
 
         public void StartRecording(string targetFilePath) {
@@ -245,6 +245,7 @@ namespace NorviMex.Droid.Services {
                 // Stop throws a RuntimeException when no valid data was recorded, for example
                 // after a very short recording.
                 mediaRecorder.Stop();
+                recordingEndDateTime = DateTime.UtcNow;
                 recordingState = RecordingState.Stopped;
 
             }
@@ -265,7 +266,6 @@ namespace NorviMex.Droid.Services {
             mediaRecorder.Dispose();
             mediaRecorder = null;
 
-            recordingEndDateTime = DateTime.UtcNow;
             // The path is always cleared, so callers that need it must read it before calling
             // StopRecording.
             targetFilePath = null;
