@@ -308,6 +308,7 @@ namespace NorviMex.Droid.Services {
             // Release frees the native player. Dispose frees the managed peer.
             mediaPlayer.Dispose();
             mediaPlayer = null;
+            audioManager.AbandonAudioFocus(this);
             // The player is released, so resuming needs a new PlayFile call.
             currentState = PlaybackState.Stopped;
         }
@@ -331,6 +332,7 @@ namespace NorviMex.Droid.Services {
 
         private void OnMediaPlayerError(object sender, MediaPlayer.ErrorEventArgs e) {
             // The player is kept, so the next PlayFile or StopPlayback is what releases it.
+            audioManager.AbandonAudioFocus(this);
             currentState = PlaybackState.Failure;
         }
 
@@ -341,6 +343,7 @@ namespace NorviMex.Droid.Services {
         }
 
         private void OnMediaPlayerCompletion(object sender, EventArgs e) {
+            audioManager.AbandonAudioFocus(this);
             currentState = PlaybackState.Stopped;
         }
 

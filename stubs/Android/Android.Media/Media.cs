@@ -19,6 +19,7 @@ namespace Android.Media
     {
         public const string ActionAudioBecomingNoisy = "android.media.AUDIO_BECOMING_NOISY";
         public AudioFocusRequest RequestAudioFocus(IOnAudioFocusChangeListener l, Stream streamType, AudioFocus durationHint) => AudioFocusRequest.Granted;
+        public AudioFocusRequest AbandonAudioFocus(IOnAudioFocusChangeListener l) => AudioFocusRequest.Granted;
         public interface IOnAudioFocusChangeListener : IJavaObject { void OnAudioFocusChange([GeneratedEnum] AudioFocus focusChange); }
     }
 
