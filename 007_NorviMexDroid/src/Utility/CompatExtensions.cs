@@ -27,7 +27,7 @@ namespace NorviMex.Droid.Utility
             // from Lollipop and otherwise get a flat background instead.
             if (appCompatButton != null)
             {
-                appCompatButton.BackgroundTintList = ColorStateList.ValueOf(buttonColor);
+                appCompatButton.SupportBackgroundTintList = ColorStateList.ValueOf(buttonColor);
             }
             else if ((int) Build.VERSION.SdkInt >= (int) BuildVersionCodes.Lollipop)
             {

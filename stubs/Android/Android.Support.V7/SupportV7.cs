@@ -111,6 +111,7 @@ namespace Android.Support.V7.Widget
     {
         public AppCompatButton(Context context) : base(context) { }
         public AppCompatButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public Android.Content.Res.ColorStateList SupportBackgroundTintList { get => BackgroundTintList; set => BackgroundTintList = value; }
     }
 
     public class AppCompatImageView : ImageView
