@@ -42,20 +42,19 @@ namespace NorviMex.Droid.Utility
 
         public override void OnReceive(Context context, Intent intent)
         {
+            var completedTcs = broadcastTcs;
+            broadcastTcs = new TaskCompletionSource<Intent>();
+
             broadcastsStreamSubject.OnNext(intent);
-            // SetResult is safe here because the source is replaced after each broadcast, so it is
+            // SetResult is safe here because the source is replaced on each broadcast, so it is
             // never completed twice.
-            broadcastTcs.SetResult(intent);
+            completedTcs.SetResult(intent);
 
             BroadcastReceived?.Invoke(this, intent);
-
-            broadcastTcs = new TaskCompletionSource<Intent>();
         }
 
         protected override void Dispose(bool disposing)
         {
-            base.Dispose(disposing);
-
             // Releases anyone still awaiting. The receiver unregisters itself only if it was built
             // with a manager.
             broadcastTcs.TrySetCanceled();
@@ -65,6 +64,8 @@ namespace NorviMex.Droid.Utility
             {
                 broadcastManager.UnregisterReceiver(this);
             }
+
+            base.Dispose(disposing);
         }
     }
 }
