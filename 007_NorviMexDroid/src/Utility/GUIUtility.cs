@@ -23,7 +23,7 @@ namespace NorviMex.Droid.Utility
         {
             // Converts through a hex string: 0xFF3F51B5 becomes "#ff3f51b5", which is parsed back
             // into a Color.
-            var rgbStr = Integer.ToHexString(ContextCompat.GetColor(context, id));
+            var rgbStr = Integer.ToHexString(ContextCompat.GetColor(context, id)).PadLeft(8, '0');
             var hexStr = "#" + rgbStr;
             return Color.ParseColor(hexStr);
         }
@@ -41,7 +41,7 @@ namespace NorviMex.Droid.Utility
 
         public static void ConfigureWindowEnterExitExplodeTransition(Window window)
         {
-            if ((int)Build.VERSION.SdkInt < (int) BuildVersionCodes.Kitkat)
+            if ((int)Build.VERSION.SdkInt < (int) BuildVersionCodes.Lollipop)
             {
                 return;
             }
