@@ -24,10 +24,9 @@ namespace NorviMex.Droid.Utility.PicassoTransformations {
         #region ITransformation implementation
 
         /// <summary>
-        /// The key holds only the colour. Instances that differ only in layoutAbove produce the
-        /// same key.
+        /// The key holds the colour and whether the colour is laid above the image.
         /// </summary>
-        public string Key => $"Color layer: {layeredColor.ToString("x8")}";
+        public string Key => $"Color layer: {layeredColor.ToString("x8")}, above: {layoutAbove}";
 
         public Bitmap Transform(Bitmap source) {
 
