@@ -32,12 +32,12 @@ namespace NorviMex.Droid.Utility.PicassoTransformations {
         #region ITransformation implementation
 
         /// <summary>
-        /// The key is constant whatever the radius, margin, border width or colour, so two
-        /// differently configured instances share cached results.
+        /// The key includes the radius, margin, border width and colour, so two
+        /// differently configured instances do not share cached results.
         /// </summary>
         public string Key {
             //The Picasso library uses cache keys to determine existing entries.
-            get { return "RoundImageWithBorderTransformation"; }
+            get { return "RoundImageWithBorderTransformation(" + cornerRadius + "," + margin + "," + borderWidth + "," + borderColor + ")"; }
         }
 
         public Bitmap Transform(Bitmap sourceBitmap) {
