@@ -129,15 +129,15 @@ namespace NorviMex.Droid.ViewModels
 
             bool hasContent = source.ReadBool();
 
-            // The class loader of the Parcel's own class is passed so the nested creator can be
+            // The application's class loader is passed so the nested creator can be
             // found. An object of another type yields null through the as cast rather than an
             // exception.
-            return hasContent ? source.ReadParcelable(source.Class.ClassLoader) as TParcelable : null;
+            return hasContent ? source.ReadParcelable(Android.App.Application.Context.ClassLoader) as TParcelable : null;
         }
 
         /// <summary>
-        /// Format: an int count followed by each item through WriteParcelable without a presence
-        /// flag.
+        /// Format: an int count followed by each item through WriteDotNetParcelable, with a
+        /// presence flag.
         /// </summary>
         public static void WriteParcelableEnumerable(this Parcel dest, IEnumerable<IParcelable> values,
             ParcelableWriteFlags flags)
@@ -153,13 +153,12 @@ namespace NorviMex.Droid.ViewModels
             dest.WriteInt(count);
 
             foreach (var item in values)
-                dest.WriteParcelable(item, flags);
+                dest.WriteDotNetParcelable(item, flags);
         }
 
         /// <summary>
         /// Each item is read through ReadDotNetParcelable, which expects a presence flag before
-        /// every item, while WriteParcelableEnumerable writes none; the two use different formats
-        /// and must not be paired with each other.
+        /// every item, as WriteParcelableEnumerable writes it.
         /// </summary>
         public static IEnumerable<TParcelable> ReadDotNetParcelableEnumerable<TParcelable>(this Parcel source)
             where TParcelable : class, IParcelable

@@ -22,6 +22,7 @@ namespace Android.Content
         protected Context() { }
         protected Context(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
+        public Java.Lang.ClassLoader ClassLoader => Java.Lang.ClassLoader.Instance;
         public virtual Context ApplicationContext => (Context)Application.Context ?? this;
         public virtual AssetManager Assets => AssetManager.Instance;
         public virtual Resources Resources => Resources.Instance;
