@@ -62,12 +62,14 @@ namespace NorviMex.Droid.WorkerFragments {
     }
 
     /// <summary>
-    /// The receiver is registered on attach and released in OnDestroy.
+    /// The receiver is registered on the first attach and released in OnDestroy.
     /// </summary>
     public override void OnAttach(Context context) {
       base.OnAttach(context);
 
       FlagCache = new FlagIconCache(context);
+      if (syncFinishedReceiver != null)
+        return;
       broadcastManger = LocalBroadcastManager.GetInstance(context);
       syncFinishedReceiver = new DotNetBroadcastReceiver();
 
@@ -148,12 +150,12 @@ namespace NorviMex.Droid.WorkerFragments {
       // The subject decouples the feed from the replay so the feed can be dropped on sync without
       // touching already delivered items.
       contactChangesSubject = new Subject<DataChangeEvent<Contact>>();
-      contactChangeFeed.Subscribe(contactChangesSubject);
 
       // Connected immediately, so the fetch starts now and every item is replayed to subscribers
       // that attach later.
       var resultStream = contactChangesSubject.Replay();
       resultStream.Connect();
+      contactChangeFeed.Subscribe(contactChangesSubject);
 
       contactsEventId = eventId;
       contactChangesObservable = resultStream.ObserveOn(Android.App.Application.SynchronizationContext);
