@@ -141,7 +141,9 @@ namespace NorviMex.Droid.WorkerFragments
             }
             catch (Exception e)
             {
-                exhibitorsSubject.OnError(e);
+                var failedSubject = exhibitorsSubject;
+                exhibitorsSubject = new BehaviorSubject<IEnumerable<Exhibitor>>(null);
+                failedSubject.OnError(e);
             }
         }
 
@@ -175,9 +177,19 @@ namespace NorviMex.Droid.WorkerFragments
             // returns early. The initial -1 means nothing has loaded yet.
             currentCountriesEventId = eventId;
 
-            var countries = await exhibitorsRepository.GetCountriesForEventAsync(currentCountriesEventId);
+            try
+            {
+                var countries = await exhibitorsRepository.GetCountriesForEventAsync(eventId);
 
-            countriesObservable.OnNext(countries);
+                countriesObservable.OnNext(countries);
+            }
+            catch (Exception)
+            {
+                if (currentCountriesEventId == eventId)
+                {
+                    currentCountriesEventId = -1;
+                }
+            }
         }
 
         internal async void FetchExhibitorPavilions(long eventId)
@@ -190,21 +202,38 @@ namespace NorviMex.Droid.WorkerFragments
             // Stored before awaiting, for the same reason as the countries guard.
             currentPavilionsEventId = eventId;
 
-            var pavilions = await exhibitorsRepository.GetPavilionsForEventAsync(currentPavilionsEventId);
+            try
+            {
+                var pavilions = await exhibitorsRepository.GetPavilionsForEventAsync(eventId);
 
-            pavilionsObservable.OnNext(pavilions);
+                pavilionsObservable.OnNext(pavilions);
+            }
+            catch (Exception)
+            {
+                if (currentPavilionsEventId == eventId)
+                {
+                    currentPavilionsEventId = -1;
+                }
+            }
         }
 
         internal async void MarkUserInterestOnExhibitor(Exhibitor exhibitor, bool hasUserInterest)
         {
-            var profile = await authStore.GetStoredProfileAsync();
+            try
+            {
+                var profile = await authStore.GetStoredProfileAsync();
 
-            // The server is updated first; local copies change only after this call succeeds.
-            await exhibitorsRepository.MarkUserInterestAsync(
-                exhibitor.CompanyId, 
-                exhibitor.EventId, 
-                profile.Id, 
-                hasUserInterest);
+                // The server is updated first; local copies change only after this call succeeds.
+                await exhibitorsRepository.MarkUserInterestAsync(
+                    exhibitor.CompanyId, 
+                    exhibitor.EventId, 
+                    profile.Id, 
+                    hasUserInterest);
+            }
+            catch (Exception)
+            {
+                return;
+            }
 
             exhibitor.HasUserInterest = hasUserInterest;
             interestExhibitorsObservable.OnNext(exhibitor);
@@ -231,25 +260,47 @@ namespace NorviMex.Droid.WorkerFragments
         internal async void FetchRecommendedExhibitors(long eventId)
         {
             // Kept so interest changes can update these copies too.
-            recommendedExhibitors = await exhibitorsRepository
-                .GetRecommendedExhibitorsAsync(eventId);
+            try
+            {
+                recommendedExhibitors = await exhibitorsRepository
+                    .GetRecommendedExhibitorsAsync(eventId);
 
-            recommendedExhibitorsObservable.OnNext(recommendedExhibitors);
+                recommendedExhibitorsObservable.OnNext(recommendedExhibitors);
+            }
+            catch (Exception)
+            {
+                // The screen subscribes without an error handler and shows null as "no exhibitors".
+                recommendedExhibitorsObservable.OnNext(null);
+            }
         }
 
         internal async void FetchExhibitor(long eventId, long companyId)
         {
             // Kept so interest changes also reach the detail copy.
-            currentExhibitor = await exhibitorsRepository
-                .GetExhibitorAsync(eventId, companyId);
+            try
+            {
+                currentExhibitor = await exhibitorsRepository
+                    .GetExhibitorAsync(eventId, companyId);
 
-            exhibitorObservable.OnNext(currentExhibitor);
+                exhibitorObservable.OnNext(currentExhibitor);
+            }
+            catch (Exception)
+            {
+                // The details screen subscribes without an error handler, so the failure ends here.
+            }
         }
 
         internal async void FetchInterestExhibitors(long eventId)
         {
-            interestExhibitors = await exhibitorsRepository
-                .GetUserInterestExhibitors(eventId);
+            try
+            {
+                interestExhibitors = await exhibitorsRepository
+                    .GetUserInterestExhibitors(eventId);
+            }
+            catch (Exception)
+            {
+                return;
+            }
 
             // An empty result publishes a single null, so subscribers must treat null as "no
             // interest exhibitors".
