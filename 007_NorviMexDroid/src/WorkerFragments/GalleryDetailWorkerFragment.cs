@@ -89,15 +89,21 @@ namespace NorviMex.Droid.WorkerFragments {
 
     /// <summary>
     /// The page index advances only after a page is delivered, so after a failure calling again
-    /// retries the same page. Two calls overlapping before either finishes request the same page.
+    /// retries the same page. Two calls overlapping before either finishes request the same page, which is delivered once,
+    /// and a page or error of an album no longer shown is dropped.
     /// </summary>
     public async void FetchNextAlbumPage() {
+      var subject = albumPagesSubject;
+      var pageIndex = lastDeliveredPageIndex + 1;
       try {
-        var result = await contentProvider.GetAlbumDetailAsync(eventId, albumId, lastDeliveredPageIndex + 1);
-        albumPagesSubject.OnNext(result);
+        var result = await contentProvider.GetAlbumDetailAsync(eventId, albumId, pageIndex);
+        if (subject != albumPagesSubject || pageIndex != lastDeliveredPageIndex + 1)
+          return;
+        subject.OnNext(result);
         lastDeliveredPageIndex++;
       } catch (Exception ex) {
-        albumPagesExceptionsSubject.OnNext(ex);
+        if (subject == albumPagesSubject)
+          albumPagesExceptionsSubject.OnNext(ex);
       }
     }
   }
