@@ -30,6 +30,7 @@ namespace NorviMex.Droid.WorkerFragments {
 
     private IObservable<Album> eventGalleryAlbumObservable;
     private long eventGalleryAlbumEventId;
+    private bool eventGalleryAlbumIsGallery;
 
     [Inject]
     public void ProvideDependencies(IEventContentsProvider contentProvider) {
@@ -51,14 +52,16 @@ namespace NorviMex.Droid.WorkerFragments {
     }
 
     /// <summary>
-    /// The cache key is only eventId, so switching isGallery for the same event returns the stream
-    /// built for the earlier flag.
+    /// The cache key is eventId together with isGallery, so switching isGallery for the same event
+    /// builds a new stream for that flag.
     /// </summary>
     public IObservable<Album> GetEventGalleryAlbums(long eventId, bool isGallery = false) {
-      if (eventGalleryAlbumObservable != null && eventGalleryAlbumEventId == eventId)
+      if (eventGalleryAlbumObservable != null && eventGalleryAlbumEventId == eventId
+          && eventGalleryAlbumIsGallery == isGallery)
         return eventGalleryAlbumObservable;
 
       eventGalleryAlbumEventId = eventId;
+      eventGalleryAlbumIsGallery = isGallery;
       if (!isGallery) {
         eventGalleryAlbumObservable = contentProvider.GetEventGalleryAsync(eventId).ToObservable().SelectMany(
                 albums => albums).Replay().RefCount().ObserveOn(Android.App.Application.SynchronizationContext);
