@@ -53,12 +53,12 @@ namespace NorviMex.Droid.WorkerFragments.Observables
 
 		public virtual void OnNext(TObserved value)
 		{
-			for (int i = 0; i < observers.Count; i++)
+			IObserver<TObserved>[] current = observers.ToArray();
+			for (int i = 0; i < current.Length; i++)
 			{
-				// Count is checked on every pass and ElementAtOrDefault can return null, so an
-				// observer that unsubscribes during delivery does not throw, though the next
-				// observer may be skipped.
-				IObserver<TObserved> observer = observers.ElementAtOrDefault(i);
+				// Delivery runs over a copy of the list, so an observer that unsubscribes during
+				// delivery does not throw and does not cause the next observer to be skipped.
+				IObserver<TObserved> observer = current.ElementAtOrDefault(i);
 				observer?.OnNext(value);
 			}
 		}
