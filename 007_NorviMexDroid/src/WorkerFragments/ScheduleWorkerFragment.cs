@@ -55,10 +55,14 @@ namespace NorviMex.Droid.WorkerFragments {
         return eventScheduleObservable;
 
       eventScheduleEventId = eventId;
-      // Replay with RefCount shares a single fetch while subscribed; a failed fetch stays cached
-      // here because nothing clears the field on error.
+      // Replay with RefCount shares a single fetch while subscribed; a failed fetch clears the field
+      // so the next request for the event fetches again.
       eventScheduleObservable = contentProvider.GetAgendasAsync(eventId).ToObservable().SelectMany(albums => albums).
-            Replay().RefCount().ObserveOn(Android.App.Application.SynchronizationContext);
+            Replay().RefCount().ObserveOn(Android.App.Application.SynchronizationContext).
+            Do(_ => { }, ex => {
+              if (eventScheduleEventId == eventId)
+                eventScheduleObservable = null;
+            });
 
       return eventScheduleObservable;
     }
