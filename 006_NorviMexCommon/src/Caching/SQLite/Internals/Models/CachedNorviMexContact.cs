@@ -180,10 +180,10 @@ namespace NorviMex.Common.Caching.SQLite.Internals.Models
                 Name = Name,
                 EventId = EventId,
                 Rating = Rating,
-                /*The dates are already stored as UTC. They don't need
-                 * a timezone conversion*/
-                CreationDate = dateTimeConverter.ConvertUnixTimeToDateTime(CreationDate),
-                UpdateDate = dateTimeConverter.ConvertUnixTimeToDateTime(UpdateDate),
+                /*The dates are stored as UTC; the JSON writer takes local
+                 * times, as the reader hands them back*/
+                CreationDate = dateTimeConverter.ConvertUnixTimeToLocalDateTime(CreationDate),
+                UpdateDate = dateTimeConverter.ConvertUnixTimeToLocalDateTime(UpdateDate),
                 Username = ContactUsername //When sending to the server, the name comes off the SessionInfo class.
             };
 
