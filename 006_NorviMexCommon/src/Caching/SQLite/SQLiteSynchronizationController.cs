@@ -498,7 +498,7 @@ namespace NorviMex.Common.Caching.SQLite
 			// Unlike contacts and notes, this query does not filter by owner, so marked
 			// attachments of every user on the device are processed.
 			var groupedAttachments = (await workProcessor.PostSQLiteQuery(connection => 
-				connection.Table<CachedContactNoteAttachment>().Where(cAttachment => cAttachment.MarkedForDeletion)
+				connection.Table<CachedContactNoteAttachment>().Where(cAttachment => cAttachment.MarkedForDeletion).ToList()
 			)).GroupBy(cAttach => cAttach.UploadedToServer);
 
 			var attachmentStatusEvaluates = groupedAttachments.Where(grouping => grouping.Key);
