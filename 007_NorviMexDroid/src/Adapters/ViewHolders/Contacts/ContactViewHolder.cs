@@ -128,14 +128,15 @@ namespace NorviMex.Droid.Adapters.ViewHolders.Contacts
 			var photoImageHeightWidth = (int)owner.Resources.GetDimension(Resource.Dimension.contacts_photo_size);
 
 			// Locked contacts show a gray background and a lock icon at half the photo size, for
-			// example 48 becomes 24. The return leaves the note text unchanged, and no Picasso
-			// request is made for this view.
+			// example 48 becomes 24. The note text is cleared, and no Picasso request is made for
+			// this view.
 			if (!contact.IsWithinAllowance)
 			{
 				rootContainer.Background = new ColorDrawable(owner.Resources.GetColor(Resource.Color.gray_100));
 				photoView.SetImageResource(Resource.Drawable.ic_lock_outline_black_24dp);
 				photoView.LayoutParameters.Width = photoImageHeightWidth / 2;
 				photoView.LayoutParameters.Height = photoImageHeightWidth / 2;
+				noteTextContextText.Text = "";
 				
 				return;
 			}
