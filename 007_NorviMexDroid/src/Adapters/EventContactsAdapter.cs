@@ -267,6 +267,8 @@ namespace NorviMex.Droid.Adapters
 
     private void OnViewClicked(object sender, int adapterPosition)
     {
+      if (adapterPosition == RecyclerView.NoPosition)
+        return;
       // Subtracts one for the header row, matching the shift in OnBindViewHolder.
       Contact contact = contacts.ElementAt(adapterPosition - 1);
       ContactSelected?.Invoke(this, contact);
