@@ -678,6 +678,8 @@ namespace NorviMex.Droid.Fragments
 			/// </summary>
 			void ItemViewClicked (object sender, int adapterPosition)
 			{
+				if (adapterPosition == RecyclerView.NoPosition)
+					return;
 				var selectedEvent = events[adapterPosition];
 				EventSelected?.Invoke (this, selectedEvent);
 			}
