@@ -1104,6 +1104,10 @@ namespace NorviMex.Droid.Fragments
 
             private void ItemViewClickedSurvey(object sender, int adapterPosition)
             {
+                if (adapterPosition == RecyclerView.NoPosition)
+                {
+                    return;
+                }
                 // Subtracting 2 turns the adapter position back into a Surveys index, since the
                 // event header and survey header come first. This index rule must match
                 // GetItemViewType and OnBindViewHolder.
