@@ -118,7 +118,8 @@ namespace NorviMex.Droid.Fragments.Exhibitors
 
 			// The subscription is made before the fetch starts, so a result that arrives right
 			// away is not missed. If the view is created again, the earlier subscription is
-			// overwritten without being disposed.
+			// disposed first.
+			recommendedExhibitorsSubscription?.Dispose();
 			recommendedExhibitorsSubscription = workerFragment.RecommendedExhibitors.Subscribe(OnExhibitorsArrived);
 			FetchExhibitors();
 		}
