@@ -181,7 +181,10 @@ namespace NorviMex.Droid.Fragments.Exhibitors
 			exhibitorsAdapter.ExhibitorDetailsRequested += OnExhibitorsDetailRequested;
 			exhibitorsAdapter.AdvertisementSelected += OnAdvertisementSelected;
 			// Fetches are started before subscribing. Results that arrive first are only seen here
-			// if the worker's streams replay to late subscribers.
+			// if the worker's streams replay to late subscribers. Those of an earlier view are
+			// released first.
+			subscriptions.ForEach(subscription => subscription.Dispose());
+			subscriptions.Clear();
 			ReloadFilterData();
 			ReloadExhibitors();
 
@@ -219,8 +222,8 @@ namespace NorviMex.Droid.Fragments.Exhibitors
 		public override void OnDestroy()
 		{
 			base.OnDestroy();
-			// Subscriptions live until OnDestroy, not OnDestroyView. Each view re-creation and
-			// each ReloadExhibitors call adds more entries to this list.
+			// Subscriptions live until OnDestroy, or until the view is created again. Each
+			// ReloadExhibitors call adds more entries to this list.
 			subscriptions.ForEach(subscriptions => subscriptions.Dispose());
 		}
 
