@@ -113,6 +113,8 @@ namespace NorviMex.Droid.Fragments.Blueprints
 			loaderContainer.Visibility = ViewStates.Visible;
 			workerFragment = host.WorkerDetailFragment;
 			var pagesStream = workerFragment.GetAlbumPagesStream(eventId, albumId);
+			pagesSubscription?.Dispose();
+			faultsSubscription?.Dispose();
 			pagesSubscription = pagesStream.DataStream.Subscribe(OnPageArrived);
 			faultsSubscription = pagesStream.FaultsStream.Subscribe(OnPageError);
 		}
