@@ -100,6 +100,7 @@ namespace NorviMex.Droid.Fragments.Videos
 			loaderContainer.Visibility = ViewStates.Visible;
 			// Subscribed first: the worker's stream keeps its last list and hands it to late
 			// subscribers too.
+			videosSubscription?.Dispose();
 			videosSubscription = host.workerFragment.Videos.Subscribe(OnVideosArrived, OnVideosError);
 			host.workerFragment.FetchVideos(eventId);
 		}
