@@ -65,18 +65,20 @@ namespace NorviMex.Droid.WorkerFragments.Observables
 
 		public virtual void OnError(Exception error)
 		{
-			for (int i = 0; i < observers.Count; i++)
+			IObserver<TObserved>[] current = observers.ToArray();
+			for (int i = 0; i < current.Length; i++)
 			{
-				IObserver<TObserved> observer = observers.ElementAtOrDefault(i);
+				IObserver<TObserved> observer = current.ElementAtOrDefault(i);
 				observer?.OnError(error);
 			}
 		}
 
 		public virtual void OnCompleted()
 		{
-			for (int i = 0; i < observers.Count; i++)
+			IObserver<TObserved>[] current = observers.ToArray();
+			for (int i = 0; i < current.Length; i++)
 			{
-				IObserver<TObserved> observer = observers.ElementAtOrDefault(i);
+				IObserver<TObserved> observer = current.ElementAtOrDefault(i);
 				observer?.OnCompleted();
 			}
 		}
