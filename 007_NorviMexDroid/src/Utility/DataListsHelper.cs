@@ -113,9 +113,9 @@ namespace NorviMex.Droid.Utility
                 highlightColorIndex = 0;
             }
 
-            // Formats the packed ARGB int as hex, so 0xFF2196F3 becomes "#FF2196F3". A zero alpha
-            // drops leading digits and changes how the string parses.
-            return Color.ParseColor($"#{requestedColor.ToString("X")}");
+            // Formats the packed ARGB int as eight hex digits, so 0xFF2196F3 becomes "#FF2196F3"
+            // and a low alpha keeps its leading zeros.
+            return Color.ParseColor($"#{requestedColor.ToString("X8")}");
         }
 
         #endregion
