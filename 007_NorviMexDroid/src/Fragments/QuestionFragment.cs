@@ -625,9 +625,9 @@ namespace NorviMex.Droid.Fragments
 			optionsSelected = new bool[answers.Count()];
 			int[] answerColors = Resources.GetIntArray(Resource.Array.answer_indicator_colors);
 			var useDefaultColors = question.SelectedAnswers.Any() || !question.UserCanAnswerQuestion;
-			// The colour int is written as hex for ParseColor. An opaque colour is a negative int,
-			// so "X" gives all eight digits, for example 0xFF2196F3 becomes "#FF2196F3".
-			Func<int, Color> parseColor = intColorValue => Color.ParseColor($"#{intColorValue.ToString("X")}");
+			// The colour int is written as eight hex digits for ParseColor, for example 0xFF2196F3
+			// becomes "#FF2196F3".
+			Func<int, Color> parseColor = intColorValue => Color.ParseColor($"#{intColorValue.ToString("X8")}");
 			int answerColorIndex = 0;
 			// This cycles through the palette. With three colours, the fourth answer gets the
 			// first colour again.
