@@ -22,6 +22,7 @@ using NorviMex.Droid.Fragments.Schedule;
 using NorviMex.Droid.Loaders;
 using NorviMex.Droid.Tests.Support;
 using NorviMex.Droid.TutorialControllers;
+using NorviMex.Droid.ViewModels;
 using NorviMex.Droid.WorkerFragments;
 using Xunit;
 using static NorviMex.Droid.Tests.Support.AppFixture;
@@ -246,6 +247,12 @@ namespace NorviMex.Droid.Tests
             var after = Fetch();
             Assert.Equal((Count(before, 1), Count(before, 2) + 1), (Count(after, 1), Count(after, 2)));
             Assert.Equal((2L, false), (after.SelectedAnswers.Single(), after.UserCanAnswerQuestion));
+            // As the question screen keeps it across a restart: written to a parcel and read back whole.
+            var parcel = new Parcel();
+            after.AsParcelable().WriteToParcel(parcel, ParcelableWriteFlags.None);
+            var restored = ((ParcelableNorviMexQuestion)ParcelableNorviMexQuestion.GetCreator().CreateFromParcel(parcel)).PackedQuestion;
+            Assert.Equal(after.PossibleAnswers.Select(a => (a.Text, a.UsageCount)), restored.PossibleAnswers.Select(a => (a.Text, a.UsageCount)));
+            Assert.Equal((2L, after.DurationInMilliseconds), (restored.SelectedAnswers.Single(), restored.DurationInMilliseconds));
 
             // Answered, the question opened from the talk shows its results.
             questions.GetChildAt(0).PerformClick();

@@ -141,6 +141,8 @@ namespace NorviMex.Droid.Tests
             var faults = new List<Exception>();
             worker.GetAlbumPagesStream(1, 501).DataStream.Subscribe(pages.Add);
             Pump();
+            // Two requests for the next page before either answers deliver it once.
+            worker.FetchNextAlbumPage();
             worker.FetchNextAlbumPage();
             Pump();
 
@@ -150,6 +152,16 @@ namespace NorviMex.Droid.Tests
             worker.GetAlbumPagesStream(1, 999).FaultsStream.Subscribe(faults.Add);
             Pump();
             Assert.Single(faults);
+            // Albums opened one after another while their first pages are on the way: the last gets only its own page.
+            worker.GetAlbumPagesStream(1, 501);
+            worker.GetAlbumPagesStream(1, 999);
+            var last = worker.GetAlbumPagesStream(1, 501);
+            pages.Clear();
+            faults.Clear();
+            last.DataStream.Subscribe(pages.Add);
+            last.FaultsStream.Subscribe(faults.Add);
+            Pump();
+            Assert.Equal((1, 0), (pages.Count, faults.Count));
         }
 
         [Fact]

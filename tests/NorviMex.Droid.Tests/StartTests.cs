@@ -109,6 +109,10 @@ namespace NorviMex.Droid.Tests
         public void APushMessagePostsItsNotificationWhoseTapOpensTheApp()
         {
             StandIn.TakeNotifications();
+            // A message of data alone has no notification part, and nothing is posted for it.
+            app.Application.StartService(new Intent("com.google.firebase.MESSAGING_EVENT").PutExtra("eventId", "1"));
+            Pump();
+            Assert.Empty(StandIn.TakeNotifications());
             FirebaseStandIn.Deliver("Aviso", "Hoy hay desfile", new Dictionary<string, string>());
             Pump();
             var posted = Assert.Single(StandIn.TakeNotifications());
