@@ -98,6 +98,12 @@ namespace NorviMex.Droid.Tests
             Type(Resource.Id.contact_scan_username_editText, "marta.ruiz");
             Tap(Resource.Id.contact_scan_username_confirmation_img_btn);
             Assert.Equal("marta.ruiz", View<EditText>(Resource.Id.contact_name_text).Text);
+            // With the name cleared, applying the changes on leaving keeps the form open with its error.
+            Type(Resource.Id.contact_name_text, "");
+            StandIn.Back();
+            Tap(Resource.String.action_apply, text: true);
+            Assert.True(View<Android.Support.Design.Widget.TextInputLayout>(Resource.Id.contact_name_label_parent).ErrorEnabled);
+            Type(Resource.Id.contact_name_text, "marta.ruiz");
 
             StandIn.Back();
             Pump();
