@@ -65,14 +65,14 @@ namespace NorviMex.Droid.Adapters
     {
       var agenda = agendas[position];
       var agendaVH = holder as PillsScheduleViewHolder;
-      agendaVH.BindToAlbum(agenda);
+      agendaVH.BindToAgenda(agenda);
       agendaVH.SetSelected(selectedAgenda != null ? Equals(agenda, selectedAgenda) : position == 0);
     }
 
-    private void OnScheduleSelected(object sender, Agenda selectedAlbum)
+    private void OnScheduleSelected(object sender, Agenda agenda)
     {
-      AgendaSelected?.Invoke(this, selectedAlbum);
-      selectedAgenda = selectedAlbum;
+      AgendaSelected?.Invoke(this, agenda);
+      selectedAgenda = agenda;
 
       // Deselect all holders first so exactly one ends up selected.
       this.pillViewHolders.ForEach((vh) => {

@@ -29,10 +29,7 @@ namespace NorviMex.Droid.Adapters.ViewHolders
 			Cheeseknife.Inject(this, itemView);
 		}
 
-		/// <summary>
-		/// The name says album, but it binds an Agenda; callers use this name.
-		/// </summary>
-		public void BindToAlbum(Agenda agenda)
+		public void BindToAgenda(Agenda agenda)
 		{
 			if(agenda == null)
 			{
