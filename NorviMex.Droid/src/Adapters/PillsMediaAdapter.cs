@@ -60,10 +60,10 @@ namespace NorviMex.Droid.Adapters
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            var selectedMedia = media[position];
+            var mediaItem = media[position];
 
-            (holder as PillsMediaViewHolder).BindToMedia(selectedMedia);
-            (holder as PillsMediaViewHolder).SetSelected(selectedMediaItem == null ? position == 0 : selectedMediaItem == selectedMedia);
+            (holder as PillsMediaViewHolder).BindToMedia(mediaItem);
+            (holder as PillsMediaViewHolder).SetSelected(selectedMediaItem == null ? position == 0 : selectedMediaItem == mediaItem);
         }
 
         private void OnMediaSelected(object sender, Media selectedMedia)
