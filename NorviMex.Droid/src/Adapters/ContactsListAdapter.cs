@@ -131,14 +131,14 @@ namespace NorviMex.Droid.Adapters
       // Rest of cells hold contacts, decrement position
       --position;
       ContactViewHolder viewHolder = (ContactViewHolder)holder;
-      Contact decrementedContact;
+      Contact contact;
 
       if (filteredContacts != null)
-        decrementedContact = filteredContacts.ElementAt(position);
+        contact = filteredContacts.ElementAt(position);
       else
-        decrementedContact = contacts.ElementAt(position);
+        contact = contacts.ElementAt(position);
 
-      viewHolder.BindContact(decrementedContact);
+      viewHolder.BindContact(contact);
     }
 
     /// <summary>
@@ -153,8 +153,8 @@ namespace NorviMex.Droid.Adapters
       Contact changedContact = contactsChange.ChangeObject;
       // Pairs each contact with its index and finds the first with the same Username, or null if
       // none.
-      var unmodifiedContactFilter = contacts.Zip(Enumerable.Range(0, contacts.Count),
-        (contact, index) => new { Contact = contact, Index = index }).FirstOrDefault((cMap) => cMap.Contact.Username == changedContact.Username);
+      var existingEntry = contacts.Zip(Enumerable.Range(0, contacts.Count),
+        (contact, index) => new { Contact = contact, Index = index }).FirstOrDefault((entry) => entry.Contact.Username == changedContact.Username);
 
       switch (contactsChange.Change)
       {
@@ -166,19 +166,19 @@ namespace NorviMex.Droid.Adapters
           break;
 
         case DataChangeType.Modification:
-          if (unmodifiedContactFilter != null)
+          if (existingEntry != null)
           {
-            contacts[unmodifiedContactFilter.Index] = changedContact;
+            contacts[existingEntry.Index] = changedContact;
             // Adds one to move from list index to adapter position past the header.
-            NotifyItemChanged(unmodifiedContactFilter.Index + 1);
+            NotifyItemChanged(existingEntry.Index + 1);
           }
           break;
 
         case DataChangeType.Removal:
-          if (unmodifiedContactFilter != null)
+          if (existingEntry != null)
           {
-            contacts.RemoveAt(unmodifiedContactFilter.Index);
-            NotifyItemRemoved(unmodifiedContactFilter.Index + 1);
+            contacts.RemoveAt(existingEntry.Index);
+            NotifyItemRemoved(existingEntry.Index + 1);
           }
           break;
       }
