@@ -23,10 +23,10 @@ namespace NorviMex.Droid.Adapters
         private Context owner;
         private LayoutInflater layoutInflater;
         private Picasso picasso;
-        private Fragment getFragment;
+        private Fragment hostFragment;
         private int imageSize;
 
-        public EventBlueprintsAdapter(Context owner, Picasso picasso, int imageSize, Fragment getFragment)
+        public EventBlueprintsAdapter(Context owner, Picasso picasso, int imageSize, Fragment hostFragment)
         {
             if (owner == null)
             {
@@ -36,15 +36,15 @@ namespace NorviMex.Droid.Adapters
             {
                 throw new ArgumentNullException(nameof(picasso));
             }
-            if (getFragment == null)
+            if (hostFragment == null)
             {
-                throw new ArgumentNullException(nameof(getFragment));
+                throw new ArgumentNullException(nameof(hostFragment));
             }
 
             this.picasso = picasso;
             this.owner = owner;
             this.imageSize = imageSize;
-            this.getFragment = getFragment;
+            this.hostFragment = hostFragment;
             blueprints = new List<Album>();
             layoutInflater = LayoutInflater.From(owner);
         }
@@ -83,7 +83,7 @@ namespace NorviMex.Droid.Adapters
 
             var blueprintDetailFragment = BlueprintDetailFragment.NewInstance(selectedBlueprint.EventId, selectedBlueprint.Id);
             // Added to the back stack so Back returns to the album list.
-            getFragment.FragmentManager.BeginTransaction().Replace(Resource.Id.fragmentContentContainer, blueprintDetailFragment)
+            hostFragment.FragmentManager.BeginTransaction().Replace(Resource.Id.fragmentContentContainer, blueprintDetailFragment)
                 .AddToBackStack(null)
                 .Commit();
         }

@@ -21,22 +21,22 @@ namespace NorviMex.Droid.Adapters
     private Context owner;
     private LayoutInflater layoutInflater;
     private Picasso picasso;
-    private Fragment getFragment;
+    private Fragment hostFragment;
     private int imageSize;
 
-    public EventGalleryAlbumAdapter(Context owner, Picasso picasso, int imageSize, Fragment getFragment)
+    public EventGalleryAlbumAdapter(Context owner, Picasso picasso, int imageSize, Fragment hostFragment)
     {
       if (owner == null)
         throw new ArgumentNullException(nameof(owner));
       else if (picasso == null)
         throw new ArgumentNullException(nameof(picasso));
-      else if (getFragment == null)
-        throw new ArgumentNullException(nameof(getFragment));
+      else if (hostFragment == null)
+        throw new ArgumentNullException(nameof(hostFragment));
 
       this.picasso = picasso;
       this.owner = owner;
       this.imageSize = imageSize;
-      this.getFragment = getFragment;
+      this.hostFragment = hostFragment;
       this.albums = new List<Album>();
       this.layoutInflater = LayoutInflater.From(owner);
     }
@@ -74,7 +74,7 @@ namespace NorviMex.Droid.Adapters
 
       var fragment = GalleryFragment.NewInstance(selectedAlbum.EventId, selectedAlbum.Id);
       // Replacing the container and adding to the back stack lets Back return to the album list.
-      getFragment.FragmentManager.BeginTransaction()
+      hostFragment.FragmentManager.BeginTransaction()
                                          .Replace(Resource.Id.FragmentContainer, fragment)
                                          .AddToBackStack(null)
                                          .Commit();
