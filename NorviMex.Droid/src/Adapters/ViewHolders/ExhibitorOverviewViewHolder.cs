@@ -114,10 +114,10 @@ namespace NorviMex.Droid.Adapters.ViewHolders
             physicalAddress.Text = exhibitor.PhysicalAddress;
             stateName.Text = exhibitor.StateName;
 
-            var contactsList = exhibitor.ContactPhoneNumbers as IList<string>;
+            var phoneNumbers = exhibitor.ContactPhoneNumbers as IList<string>;
             // Only the first phone number is shown; the cast gives null if the collection is not
             // an IList, and an empty list shows no number.
-            contactNumber.Text = string.Format("{0}: {1}", owner.GetString(Resource.String.Tel), contactsList.Count > 0 ? contactsList[0] : "");
+            contactNumber.Text = string.Format("{0}: {1}", owner.GetString(Resource.String.Tel), phoneNumbers.Count > 0 ? phoneNumbers[0] : "");
             exhibitorEmailAddressLabel.Text = boundExhibitor.ContactEmail;
             exhibitorProductsLabel.Text = boundExhibitor.ProductsString;
             exhibitorWebsiteLabel.Text = boundExhibitor.Website;
