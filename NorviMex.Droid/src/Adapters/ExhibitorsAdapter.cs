@@ -210,8 +210,6 @@ namespace NorviMex.Droid.Adapters
         /// </summary>
         private void RefreshList()
         {
-            const int startA = ViewTypeExhibitor;
-            const int startB = ViewTypeAdvertiser;
             if (exhibitors == null || (advertisements == null && adStrategy != AdvertisingStrategy.None))
             {
                 return;
@@ -220,14 +218,14 @@ namespace NorviMex.Droid.Adapters
             // rows in their original order.
             if (adStrategy == AdvertisingStrategy.None || !advertisements.Any())
             {
-                specifications = exhibitors.Select((ex, index) => new ExhibitorViewSpecification(startA, index)).ToList();
+                specifications = exhibitors.Select((ex, index) => new ExhibitorViewSpecification(ViewTypeExhibitor, index)).ToList();
                 NotifyDataSetChanged();
                 return;
             }
             // When there are adverts but no exhibitors, every advert is shown.
             if (!exhibitors.Any())
             {
-                specifications = advertisements.Select((ad, index) => new ExhibitorViewSpecification(startB, index)).ToList();
+                specifications = advertisements.Select((ad, index) => new ExhibitorViewSpecification(ViewTypeAdvertiser, index)).ToList();
                 NotifyDataSetChanged();
                 return;
             }
@@ -304,7 +302,7 @@ namespace NorviMex.Droid.Adapters
 
             //Show remainder
             specifications.AddRange(remainingExhibitors.Select(exh => new ExhibitorViewSpecification(ViewTypeExhibitor, exhibitorIndex++)));
-            specifications.AddRange(remainingAds.Select(exh => new ExhibitorViewSpecification(ViewTypeAdvertiser, getAdvertIndex())));
+            specifications.AddRange(remainingAds.Select(ad => new ExhibitorViewSpecification(ViewTypeAdvertiser, getAdvertIndex())));
             NotifyDataSetChanged();
         }
 
