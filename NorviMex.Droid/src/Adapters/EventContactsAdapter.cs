@@ -168,7 +168,7 @@ namespace NorviMex.Droid.Adapters
           }
 
           viewHolder.ContactNameText.Text = displayName;
-          viewHolder.ContactRatingBar.Rating = (float)contact.Rating;
+          viewHolder.ContactRatingBar.Rating = contact.Rating;
 
           var imageView = viewHolder.ContactPhotoImageView;
           var imageSize = (int)owner.Resources.GetDimension(Resource.Dimension.contactDefaultImageSize);

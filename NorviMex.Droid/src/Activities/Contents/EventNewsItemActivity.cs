@@ -186,12 +186,12 @@ namespace NorviMex.Droid.Activities.Contents
             errorContainer.Visibility = ViewStates.Gone;
             newsDisplayContainer.Visibility = ViewStates.Visible;
 
-            this.Title = (string)newNewsItem.Headline;
+            this.Title = newNewsItem.Headline;
             newsItem = newNewsItem;
             overviewHolder.BindToItem(newsItem);
 
             var markdownProcessor = new Markdown();
-            var htmlContent = markdownProcessor.Transform((string)newsItem.Content);
+            var htmlContent = markdownProcessor.Transform(newsItem.Content);
             // The style block is prepended to the generated HTML so the page has a transparent
             // background, no margins and images scaled to fit the width.
             htmlContent = "<style>body{background-color: transparent; margin:0; padding: 0; font-family: \"HelveticaNeue-UltraLight\", \"Segoe UI\", \"Roboto Light\", sans-serif;}img{display: inline; height: auto; max-width: 100%;}</style>" + htmlContent;
