@@ -1037,8 +1037,8 @@ namespace NorviMex.Common.Caching.SQLite
 
 					// Each exhibitor's search text joins its product names, e.g. products named A
 					// and B give "A, B".
-					var searchTextEs = string.Join(", ", products.Select(product => product.NameEN));
-					var searchTextEn = string.Join(", ", products.Select(product => product.NameES));
+					var searchTextEn = string.Join(", ", products.Select(product => product.NameEN));
+					var searchTextEs = string.Join(", ", products.Select(product => product.NameES));
 
 					var cacheExhibitor = new CachedExhibitor(
 						exhibitor.CompanyId,
@@ -1055,8 +1055,8 @@ namespace NorviMex.Common.Caching.SQLite
 						pavilionId,
 						exhibitor.PavilionName,
 						exhibitor.Universe,
-						searchTextEs,
-						searchTextEn
+						searchTextEn,
+						searchTextEs
 					);
 
 					bool insertionSuccess = false;
