@@ -383,9 +383,9 @@ namespace NorviMex.Common.Caching.SQLite
 
 			// Contacts already uploaded must be deleted on the server first; contacts never
 			// uploaded exist only locally and can be dropped straight away.
-			var contactStatusEvaluates = groupedContacts.Where(grouping => grouping.Key);
+			var uploadedContactGroups = groupedContacts.Where(grouping => grouping.Key);
 
-			var remoteContacts = contactStatusEvaluates.SelectMany(grouping => grouping);
+			var remoteContacts = uploadedContactGroups.SelectMany(grouping => grouping);
 
 			var localContacts = groupedContacts.Where(grouping => !grouping.Key).SelectMany(grouping => grouping
 			);
@@ -465,25 +465,25 @@ namespace NorviMex.Common.Caching.SQLite
 				select cNote
 			)).GroupBy(cNote => cNote.UploadedToServer);
 
-			var noteStatusEvaluates = groupedNotes.Where(grouping => grouping.Key);
+			var uploadedNoteGroups = groupedNotes.Where(grouping => grouping.Key);
 
-			var remoteNotes = noteStatusEvaluates.SelectMany(grouping => grouping);
+			var remoteNotes = uploadedNoteGroups.SelectMany(grouping => grouping);
 
 			var localNotes = groupedNotes.Where(grouping => !grouping.Key).SelectMany(grouping => grouping
 			);
 
-			// Despite the name, this holds notes whose remote deletion succeeded; notes whose
-			// remote delete fails keep their mark and are retried later.
-			var deletedRemoteContacts = new List<CachedContactNote>();
+			// This holds notes whose remote deletion succeeded; notes whose remote delete fails
+			// keep their mark and are retried later.
+			var deletedRemoteNotes = new List<CachedContactNote>();
 			foreach (var note in remoteNotes) {
 				try {
 					await contactsProvider.DeleteRemoteNote(note.Id);
-					deletedRemoteContacts.Add(note);
+					deletedRemoteNotes.Add(note);
 				} catch (Exception) {
 					continue;
 				}
 			}
-			var notesToDelete = localNotes.Concat(deletedRemoteContacts);
+			var notesToDelete = localNotes.Concat(deletedRemoteNotes);
 
 			await DeleteNotesAsync(notesToDelete);
 		}
@@ -501,9 +501,9 @@ namespace NorviMex.Common.Caching.SQLite
 				connection.Table<CachedContactNoteAttachment>().Where(cAttachment => cAttachment.MarkedForDeletion).ToList()
 			)).GroupBy(cAttach => cAttach.UploadedToServer);
 
-			var attachmentStatusEvaluates = groupedAttachments.Where(grouping => grouping.Key);
+			var uploadedAttachmentGroups = groupedAttachments.Where(grouping => grouping.Key);
 
-			var remoteAttachments = attachmentStatusEvaluates.SelectMany(grouping => grouping
+			var remoteAttachments = uploadedAttachmentGroups.SelectMany(grouping => grouping
 			);
 
 			var localAttachments = groupedAttachments.Where(grouping => !grouping.Key).SelectMany(grouping => grouping
@@ -802,10 +802,10 @@ namespace NorviMex.Common.Caching.SQLite
 				    remoteNote
 					in remoteNotes
 					on localNote.Id equals remoteNote.Id
-					into tempMatchings
+					into matchingRemoteNotes
 					
 					from remoteNote
-					in tempMatchings.DefaultIfEmpty()
+					in matchingRemoteNotes.DefaultIfEmpty()
 
 					select new { Remote = remoteNote, Local = localNote };
 				// ...and the notes that exist only remotely, paired with null, make it a full outer join.
@@ -899,18 +899,18 @@ namespace NorviMex.Common.Caching.SQLite
 						remoteAttachment
 						in remoteAttachments
 						on localAttachment.Id equals remoteAttachment.Id
-						into tempMatchings
+						into matchingRemoteAttachments
 
 						from remoteAttachment
-						in tempMatchings.DefaultIfEmpty()
+						in matchingRemoteAttachments.DefaultIfEmpty()
 
 						select new { Remote = remoteAttachment, Local = localAttachment };
 					attachmentsJoin = attachmentsJoin.Concat(remoteAttachments.Where(remoteAttachment => localAttachments.All(localAttachment => localAttachment.Id != remoteAttachment.Id))
 						.Select(remoteAttachment => new { Remote = remoteAttachment, Local = (CachedContactNoteAttachment)null }));
 
-					foreach (var att in attachmentsJoin) {
-						var localAttachment = att.Local;
-						var remoteAttachment = att.Remote;
+					foreach (var attachmentJoin in attachmentsJoin) {
+						var localAttachment = attachmentJoin.Local;
+						var remoteAttachment = attachmentJoin.Remote;
 						
 						if (localAttachment == null && remoteAttachment == null) {
 							throw new InvalidOperationException("Notes merging - Cannot operate on null operands");
@@ -1001,7 +1001,7 @@ namespace NorviMex.Common.Caching.SQLite
 					connection.Table<CachedExhibitorPhoneNumber>().Delete(pN => pN.EventId == userEvent.Id);
 					connection.Table<CachedExhibitorProduct>().Delete(eP => eP.EventId == userEvent.Id);
 					connection.Table<CachedExhibitor>().Delete(cE => cE.EventId == userEvent.Id);
-					connection.Table<CachedExhibitionPavilion>().Delete(eP => eP.EventId == userEvent.Id);
+					connection.Table<CachedExhibitionPavilion>().Delete(pavilion => pavilion.EventId == userEvent.Id);
 					connection.Table<CachedExhibitorCountry>().Delete(eC => eC.EventId == userEvent.Id);
 				});
 
@@ -1136,7 +1136,7 @@ namespace NorviMex.Common.Caching.SQLite
 					var advertisements = await this.advertisementsProvider.GetRemoteAdvertisementsAsync(userEvent.Id);
 					try {
 						await workProcessor.PostSQLiteCommand(connection => {
-							connection.Table<CachedAdvertisement>().Delete(pN => pN.EventId == userEvent.Id);
+							connection.Table<CachedAdvertisement>().Delete(advertisement => advertisement.EventId == userEvent.Id);
 						});
 					}
 					catch (Exception) {
