@@ -30,8 +30,8 @@ namespace NorviMex.Common.DataAccess
         /// <summary>
         /// Registers a new person into NorviMex and returns its corresponding profile.
         /// </summary>
-        /// <param name="registrationToken">Registration token.</param>
-		Task<NorviMexProfile> RegisterAsync(NorviMexRegistrationRequest registrationToken);
+        /// <param name="registrationRequest">Registration request.</param>
+		Task<NorviMexProfile> RegisterAsync(NorviMexRegistrationRequest registrationRequest);
 
         /// <summary>
         /// Updates the user profile for the currently logged instance.

@@ -15,9 +15,9 @@ namespace NorviMex.Common.Utility
             var localTimeZone = TimeZoneInfo.Local;
             // The offset in effect at the given local time is used, so daylight saving is included.
             // For example, with UTC-5 outside DST, 10:00 local becomes 15:00.
-            var localTime = sourceDateTime.Subtract(localTimeZone.GetUtcOffset(DateTime.SpecifyKind(sourceDateTime, DateTimeKind.Unspecified)));
+            var utcTime = sourceDateTime.Subtract(localTimeZone.GetUtcOffset(DateTime.SpecifyKind(sourceDateTime, DateTimeKind.Unspecified)));
 
-            return localTime;
+            return utcTime;
         }
 
         public DateTime ConvertFromUTCToLocalTime(DateTime sourceDateTime)

@@ -86,7 +86,7 @@ namespace NorviMex.Droid.Loaders
 
 		public bool RegistrationInProgress { get; private set; }
 
-		public async void PerformRegistration(NorviMexRegistrationRequest registrationToken)
+		public async void PerformRegistration(NorviMexRegistrationRequest registrationRequest)
 		{
 			// Unlike login, there is no guard here, so overlapping registrations are not rejected.
 			RegistrationInProgress = true;
@@ -95,7 +95,7 @@ namespace NorviMex.Droid.Loaders
 
 			try
 			{
-				NorviMexProfile userProfile = await authWorker.RegisterAsync(registrationToken);
+				NorviMexProfile userProfile = await authWorker.RegisterAsync(registrationRequest);
                 await authStore.ReplaceStoredProfileAsync(userProfile);
 
 				response = new Response<NorviMexProfile>(ResultType.Registration, userProfile);

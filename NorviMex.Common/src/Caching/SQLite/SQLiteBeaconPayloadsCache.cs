@@ -120,7 +120,7 @@ namespace NorviMex.Common.Caching.SQLite
                 .PostSQLiteQuery((connection) => {
                     // Both tables are loaded fully for the event and compared in memory, so the
                     // cost grows with payloads times history entries.
-                    var pendingDisplayEvents = connection
+                    var shownHistoryEntries = connection
                         .Table<CachedBeaconDisplayHistory>()
                         .Where((pHistory) =>
                             pHistory.Username == username && pHistory.EventId == eventId
@@ -137,7 +137,7 @@ namespace NorviMex.Common.Caching.SQLite
                     // user; an event with no payloads gives false.
                     foreach (var payload in allPayloads) {
                         // Find at least one payload that hasn't been displayed
-                        var matchingHistoryEntry = pendingDisplayEvents.FirstOrDefault((hEntry) => {
+                        var matchingHistoryEntry = shownHistoryEntries.FirstOrDefault((hEntry) => {
                             return hEntry.BeaconGuid == payload.BeaconGuid;
                         });
 

@@ -302,8 +302,8 @@ namespace NorviMex.Common.Caching.SQLite
             {
                 // Reads the cached profile synchronously, so this depends on a profile already
                 // being cached.
-                var accountsUri = new AdvertisementsUri() { UserId = authStore.CachedProfile.Id, WebServiceBase=configurationProvider.WebServiceBase };
-                return accountsUri;
+                var advertisementsUri = new AdvertisementsUri() { UserId = authStore.CachedProfile.Id, WebServiceBase=configurationProvider.WebServiceBase };
+                return advertisementsUri;
             }
         }
     }

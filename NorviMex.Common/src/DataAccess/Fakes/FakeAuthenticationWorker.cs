@@ -28,19 +28,19 @@ namespace NorviMex.Common.DataAccess.Fakes
             throw new NotImplementedException();
         }
 
-        public async System.Threading.Tasks.Task<NorviMexProfile> RegisterAsync(NorviMexRegistrationRequest registrationToken)
+        public async System.Threading.Tasks.Task<NorviMexProfile> RegisterAsync(NorviMexRegistrationRequest registrationRequest)
         {
             await Task.Delay(MiscConstants.FakeOperationsDelay);
             // Registration is refused for any e-mail that is a login key, compared exactly and
             // case-sensitively. So "a" and the sample addresses cannot be registered again.
-            if (this.validCredentials.Any(i => i.Key == registrationToken.Email))
+            if (this.validCredentials.Any(i => i.Key == registrationRequest.Email))
             {
                 throw new EmailAlreadyUsedException();
             }
 
             // The banned address is checked only after the taken-e-mail check, and it raises a
             // plain Exception rather than a typed one.
-            if (registrationToken.Email == "banned.user@mail.example")
+            if (registrationRequest.Email == "banned.user@mail.example")
             {
                 throw new Exception("'banned.user@mail.example' is banned");
             }
@@ -49,8 +49,8 @@ namespace NorviMex.Common.DataAccess.Fakes
             return new NorviMexProfile
             {
                 AuthToken = "fakeToken",
-                Name = registrationToken.Name,
-                Email = registrationToken.Email
+                Name = registrationRequest.Name,
+                Email = registrationRequest.Email
             };
         }
 

@@ -141,11 +141,11 @@ namespace NorviMex.Common.DataAccess.Implementations
         /// </summary>
         private async Task RunLoginHooksAsync(NorviMexProfile userProfile)
         {
-            foreach (var gl in authStateListeners)
+            foreach (var listener in authStateListeners)
             {
                 try
                 {
-                    await gl.OnUserLoggedInAsync(userProfile);
+                    await listener.OnUserLoggedInAsync(userProfile);
                 }
                 catch (Exception)
                 {
@@ -162,17 +162,17 @@ namespace NorviMex.Common.DataAccess.Implementations
         public async Task<NorviMexProfile> LoginAsync(string username,
             string password)
         {
-            var registerUrl = string.Concat(configurationProvider.WebServiceBase,
+            var loginUrl = string.Concat(configurationProvider.WebServiceBase,
                 "/api/login");
 
             // set up the push-registration controller
             PushMessagingRegistrationController.authWorker = this;
 
-            var registrationRequest = new LoginRequest(username, password);
+            var loginRequest = new LoginRequest(username, password);
 
-            var serializedRequestBody = jsonCodec.SerializeObject(registrationRequest);
+            var serializedRequestBody = jsonCodec.SerializeObject(loginRequest);
 
-            var requestMessage = new HttpRequestMessage(HttpMethod.Post, registerUrl)
+            var requestMessage = new HttpRequestMessage(HttpMethod.Post, loginUrl)
             {
                 Content = new StringContent(serializedRequestBody, Encoding.UTF8, "application/json"),
             };
@@ -305,13 +305,13 @@ namespace NorviMex.Common.DataAccess.Implementations
             // fails, the user stays signed in locally.
             await authenticationStore.ClearStoredProfileAsync();
 
-            foreach (var l in authStateListeners)
+            foreach (var listener in authStateListeners)
             {
                 // don't let a listener interrupt the others
                 try
                 {
                     // OnUserLoggedOut is synchronous and is not awaited, unlike the login hooks.
-                    l.OnUserLoggedOut(currentProfile);
+                    listener.OnUserLoggedOut(currentProfile);
                 }
                 catch (Exception) { }
             }

@@ -46,8 +46,8 @@ namespace NorviMex.Common.Caching.Synchronization.Implementations
             await request.AuthenticateAsync(authenticationWorker);
             var response = await requestProcessor.SendHTTPRequestAsync(request);
             response.EnsureSuccessStatusCode();
-            var rawContact = await response.Content.ReadAsStringAsync();
-            return jsonCodec.DeserializeObject<IEnumerable<RemoteContactManifest>>(rawContact);
+            var rawManifests = await response.Content.ReadAsStringAsync();
+            return jsonCodec.DeserializeObject<IEnumerable<RemoteContactManifest>>(rawManifests);
         }
 
         public async Task<IEnumerable<RemoteContactWithIdentity>> GetRemoteContactsAsync()
