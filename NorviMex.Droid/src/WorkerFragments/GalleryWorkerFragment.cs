@@ -30,7 +30,7 @@ namespace NorviMex.Droid.WorkerFragments {
 
     private IObservable<Album> eventGalleryAlbumObservable;
     private long eventGalleryAlbumEventId;
-    private bool eventGalleryAlbumIsGallery;
+    private bool eventGalleryAlbumIsBlueprint;
 
     [Inject]
     public void ProvideDependencies(IEventContentsProvider contentProvider) {
@@ -52,17 +52,17 @@ namespace NorviMex.Droid.WorkerFragments {
     }
 
     /// <summary>
-    /// The cache key is eventId together with isGallery, so switching isGallery for the same event
+    /// The cache key is eventId together with isBlueprint, so switching isBlueprint for the same event
     /// builds a new stream for that flag.
     /// </summary>
-    public IObservable<Album> GetEventGalleryAlbums(long eventId, bool isGallery = false) {
+    public IObservable<Album> GetEventGalleryAlbums(long eventId, bool isBlueprint = false) {
       if (eventGalleryAlbumObservable != null && eventGalleryAlbumEventId == eventId
-          && eventGalleryAlbumIsGallery == isGallery)
+          && eventGalleryAlbumIsBlueprint == isBlueprint)
         return eventGalleryAlbumObservable;
 
       eventGalleryAlbumEventId = eventId;
-      eventGalleryAlbumIsGallery = isGallery;
-      if (!isGallery) {
+      eventGalleryAlbumIsBlueprint = isBlueprint;
+      if (!isBlueprint) {
         eventGalleryAlbumObservable = contentProvider.GetEventGalleryAsync(eventId).ToObservable().SelectMany(
                 albums => albums).Replay().RefCount().ObserveOn(Android.App.Application.SynchronizationContext);
 
