@@ -232,11 +232,11 @@ namespace NorviMex.Droid.Fragments
 		/// </summary>
 		public void TextSubmit(object s, EventArgs e)
 		{
-			var context = searchPublicEvents.Query;
+			var query = searchPublicEvents.Query;
 			eventsAdapter = new EventsAdapter (Activity);
 			eventsList.SetAdapter (eventsAdapter);
 			eventsWorkerFragment = navActivity.WorkerFragment;
-			eventListSubscription = eventsWorkerFragment.GetEventName(context)
+			eventListSubscription = eventsWorkerFragment.GetEventName(query)
 									   .Subscribe (OnEventListArrived,
 			                               OnEventListError,
 									           OnEventListLoadComplete

@@ -212,8 +212,8 @@ namespace NorviMex.Droid.PlatformServices
 
 			var prefs = context.GetSharedPreferences(SharedPreferencesId, FileCreationMode.Private);
 			// The current list is passed as the default, so a missing key yields an empty list.
-			var cachedPermittedMacAddresses = prefs.GetStringSet("addedFenceIds", this.addedFenceIds);
-			this.addedFenceIds = cachedPermittedMacAddresses.ToList();
+			var cachedFenceIds = prefs.GetStringSet("addedFenceIds", this.addedFenceIds);
+			this.addedFenceIds = cachedFenceIds.ToList();
 		}
 
 		private void UpdateCachedFenceIds()

@@ -106,8 +106,8 @@ namespace NorviMex.Droid.WorkerFragments {
         newsFetchInProgress = true;
         currentEventId = eventId;
 
-        var newstease = await contentsProvider.GetEventNewsAsync(eventId);
-        newsItemsObservable.OnNext(newstease);
+        var newsItems = await contentsProvider.GetEventNewsAsync(eventId);
+        newsItemsObservable.OnNext(newsItems);
       } catch (Exception ex) {
         newsItemsObservable.OnError(ex);
       } finally {

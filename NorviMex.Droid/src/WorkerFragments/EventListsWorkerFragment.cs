@@ -147,7 +147,7 @@ namespace NorviMex.Droid.WorkerFragments {
       // This subscription keeps the replayed fetch connected; on error the cached field is
       // cleared.
       eventNorvimexObservable.Subscribe(
-          album => { },
+          norvimexEvent => { },
           error => {
             eventNorvimexObservable = null;
           });

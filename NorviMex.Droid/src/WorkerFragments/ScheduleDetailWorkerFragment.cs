@@ -69,7 +69,7 @@ namespace NorviMex.Droid.WorkerFragments
 
 			// This subscription starts the load at once, and an error drops the cache so the next
 			// call retries.
-			eventScheduleDetailObservable.Subscribe(album => { },
+			eventScheduleDetailObservable.Subscribe(talk => { },
 													error =>
 													{
 														eventScheduleDetailObservable = null;

@@ -57,7 +57,7 @@ namespace NorviMex.Droid.WorkerFragments {
       eventScheduleEventId = eventId;
       // Replay with RefCount shares a single fetch while subscribed; a failed fetch clears the field
       // so the next request for the event fetches again.
-      eventScheduleObservable = contentProvider.GetAgendasAsync(eventId).ToObservable().SelectMany(albums => albums).
+      eventScheduleObservable = contentProvider.GetAgendasAsync(eventId).ToObservable().SelectMany(agendas => agendas).
             Replay().RefCount().ObserveOn(Android.App.Application.SynchronizationContext).
             Do(_ => { }, ex => {
               if (eventScheduleEventId == eventId)

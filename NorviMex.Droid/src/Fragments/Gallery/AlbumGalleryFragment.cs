@@ -153,8 +153,8 @@ namespace NorviMex.Droid.Fragments.Gallery
             int itemSize = screenWidth / gridSpan;
 
             // Assign grid layout.
-            var linearManager = new GridLayoutManager(Activity, gridSpan);
-            galleryView.SetLayoutManager(linearManager);
+            var gridLayoutManager = new GridLayoutManager(Activity, gridSpan);
+            galleryView.SetLayoutManager(gridLayoutManager);
 
             // The fragment itself is passed to the adapter alongside the cell size.
             albumsAdapter = new EventGalleryAlbumAdapter(Activity, picasso, itemSize, this);
@@ -172,10 +172,10 @@ namespace NorviMex.Droid.Fragments.Gallery
         /// Selecting an album only changes the toolbar title here; any navigation is left to the
         /// adapter or host.
         /// </summary>
-        private void OnAlbumSelected(object sender, Album selectedImage)
+        private void OnAlbumSelected(object sender, Album selectedAlbum)
         {
             // Change activity toolbar title.
-            host.ChangeTitleToolbar(selectedImage.Name);
+            host.ChangeTitleToolbar(selectedAlbum.Name);
         }
 
         /// <summary>

@@ -160,8 +160,8 @@ namespace NorviMex.Droid.Fragments.Gallery
             int itemSize = screenWidth / gridSpan;
 
             // Assign grid layout.
-            var linearManager = new GridLayoutManager(Activity, gridSpan);
-            galleryView.SetLayoutManager(linearManager);
+            var gridLayoutManager = new GridLayoutManager(Activity, gridSpan);
+            galleryView.SetLayoutManager(gridLayoutManager);
 
             galleryDetailAdapter = new EventGalleryDetailAdapter(Activity, picasso, itemSize);
             galleryView.SetAdapter(galleryDetailAdapter);
