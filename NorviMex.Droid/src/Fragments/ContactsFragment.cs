@@ -865,12 +865,12 @@ namespace NorviMex.Droid.Fragments
 					// If this event doesn't exist, don't request to open via event anymore
 					uiState.PendingContactAdditionRequestEventId = -1;
 
-					var pdMessag = new AlertDialog.Builder(Activity)
+					var invalidEventDialog = new AlertDialog.Builder(Activity)
 							.SetTitle(Resource.String.ContactsFragment_EventActionOnInvalidDesc)
 						.SetMessage(Resource.String.ContactsFragment_EventActionOnInvalidMessage)
 							.SetPositiveButton(Resource.String.DialogContinue, delegate { })
 							.Create();
-					pdMessag.Show();
+					invalidEventDialog.Show();
 				}
 			}
 
@@ -1007,8 +1007,8 @@ namespace NorviMex.Droid.Fragments
 				case Loaders.Contacts:
 					// A single loader serves both contacts and manifests; the response type
 					// decides which handler runs.
-					var response = ((ContactsLoader.IResponse)data).ResponseType;
-					switch(response) {
+					var responseType = ((ContactsLoader.IResponse)data).ResponseType;
+					switch(responseType) {
 						case ContactsLoader.ResultType.ContactsList:
 							var contactsResponse = (ContactsLoader.Response<IEnumerable<Contact>>)data;
 							OnContactsLoaded(contactsResponse);

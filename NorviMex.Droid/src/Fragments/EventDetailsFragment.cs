@@ -327,14 +327,14 @@ namespace NorviMex.Droid.Fragments
             if (!Arguments.ContainsKey(ParceledEventArgument))
                 return;
 
-            var parceledEvent = (ParcelableNorviMexEvent)Arguments.GetParcelable(ParceledEventArgument);
-            var pristineEvent = parceledEvent.Unpack();
+            var parceledArgument = (ParcelableNorviMexEvent)Arguments.GetParcelable(ParceledEventArgument);
+            var pristineEvent = parceledArgument.Unpack();
             // Only UserIsFollowing is copied onto the original event, and its other fields keep
             // their parceled values.
             pristineEvent.UserIsFollowing = viewModel.Event.UserIsFollowing;
-            parceledEvent = new ParcelableNorviMexEvent(pristineEvent);
+            parceledArgument = new ParcelableNorviMexEvent(pristineEvent);
 
-            Arguments.PutParcelable(ParceledEventArgument, parceledEvent);
+            Arguments.PutParcelable(ParceledEventArgument, parceledArgument);
         }
 
         [InjectOnClick(Resource.Id.eventNewsButton)]
@@ -500,20 +500,20 @@ namespace NorviMex.Droid.Fragments
             return talks;
         }
 
-        public IEnumerable<SatisfactionSurveyOverview> OrderSurveysByDate(IEnumerable<SatisfactionSurveyOverview> talks)
+        public IEnumerable<SatisfactionSurveyOverview> OrderSurveysByDate(IEnumerable<SatisfactionSurveyOverview> surveys)
         {
             Func<DateTime, DateTime> extractDay = (date) =>
                 new DateTime(date.Year, date.Month, date.Day);
 
             // This uses the same day grouping as for talks. The adapter recognises the inserted
             // entries by Description == DateHeaderRowName.
-            talks = talks.GroupBy(x => extractDay(x.StartDate), x => x)
-                          .SelectMany(talkGrouping =>
+            surveys = surveys.GroupBy(x => extractDay(x.StartDate), x => x)
+                          .SelectMany(surveyGrouping =>
                           // Add a fake talk overview to act as a display header view
-                          new[] { new SatisfactionSurveyOverview() { Title = talkGrouping.Key.ToString("D"), StartDate = talkGrouping.Key, Description = DateHeaderRowName } }
-                                           .Concat(talkGrouping))
+                          new[] { new SatisfactionSurveyOverview() { Title = surveyGrouping.Key.ToString("D"), StartDate = surveyGrouping.Key, Description = DateHeaderRowName } }
+                                           .Concat(surveyGrouping))
                           .OrderBy(x => x.StartDate).ToList();
-            return talks;
+            return surveys;
         }
 
         private void OnEventWithTalksLoaded(EventsLoader.Response<EventWithTalks> eventWithTalksResponse)
@@ -1009,28 +1009,28 @@ namespace NorviMex.Droid.Fragments
                         }
                     case ViewTypes.SurveyRow:
                         {
-                            var surveyObjects = EventViewModel.Surveys.ElementAt<SatisfactionSurveyOverview>(position - 2);
+                            var survey = EventViewModel.Surveys.ElementAt<SatisfactionSurveyOverview>(position - 2);
                             var talkRow = (TalkRowViewHolder)holder;
-                            talkRow.TalkTitleText.Text = surveyObjects.Title;
+                            talkRow.TalkTitleText.Text = survey.Title;
 
                             talkRow.TalkLocationText.Visibility = ViewStates.Gone;
-                            talkRow.TalkLocationText.Text = surveyObjects.Location;
-                            talkRow.TalkDatesText.Text = surveyObjects.StartDate.ToString();
-                            talkRow.TalkDescriptionText.Text = surveyObjects.Description;
+                            talkRow.TalkLocationText.Text = survey.Location;
+                            talkRow.TalkDatesText.Text = survey.StartDate.ToString();
+                            talkRow.TalkDescriptionText.Text = survey.Description;
 
                             talkRow.TalkSpeakerText.Visibility = ViewStates.Gone;
                             talkRow.ColorBandView.Visibility = ViewStates.Gone;
                             talkRow.SpeakerPhotoView.Visibility = ViewStates.Gone;
                             talkRow.TalkDatesText.Visibility = ViewStates.Gone;
 
-                            if (string.IsNullOrEmpty(surveyObjects.Description))
+                            if (string.IsNullOrEmpty(survey.Description))
                             {
                                 talkRow.TalkDescriptionText.Visibility = ViewStates.Gone;
                             }
 
                             talkRow.TalkContainer.SetCardBackgroundColor(ContextCompat.GetColor(owner, Android.Resource.Color.White));
 
-                            if (string.IsNullOrEmpty(surveyObjects.Description))
+                            if (string.IsNullOrEmpty(survey.Description))
                             {
                                 talkRow.TalkDescriptionText.Visibility = ViewStates.Gone;
                             }

@@ -2230,8 +2230,8 @@ namespace NorviMex.Droid.Fragments
 
                 // The cast binds to TotalSeconds before the multiply, so whole seconds are used:
                 // 30.7 s of a 120.9 s file gives 30*100/120 = 25.
-                int playbackPositionS = (int)playbackManifest.PlaybackPosition.Value.TotalSeconds*100/fileLengthSeconds;
-                this.playbackProgressbar.Progress = playbackPositionS;
+                int playbackPercent = (int)playbackManifest.PlaybackPosition.Value.TotalSeconds*100/fileLengthSeconds;
+                this.playbackProgressbar.Progress = playbackPercent;
             }
 
             /// <summary>

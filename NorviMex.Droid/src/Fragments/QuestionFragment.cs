@@ -370,12 +370,12 @@ namespace NorviMex.Droid.Fragments
 			{
 				// A question restored from saved state is shown through the normal load path
 				// without another fetch.
-				var mockResponse = new QuestionsLoader.Response<Question>(
+				var restoredResponse = new QuestionsLoader.Response<Question>(
 					QuestionsLoader.ResultType.SingleQuestion,
 					question
 				);
 
-				OnQuestionLoaded(mockResponse);
+				OnQuestionLoaded(restoredResponse);
 			}
 		}
 

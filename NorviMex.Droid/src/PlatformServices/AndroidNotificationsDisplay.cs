@@ -130,10 +130,10 @@ namespace NorviMex.Droid.PlatformServices
 				builder.SetStyle(style);
 			}
 
-			var not = builder.Build();
+			var notification = builder.Build();
 			// AutoCancel removes the notification once the user taps it.
-			not.Flags |= NotificationFlags.AutoCancel;
-			notificationManager.Notify(NotificationsCount++, not);
+			notification.Flags |= NotificationFlags.AutoCancel;
+			notificationManager.Notify(NotificationsCount++, notification);
 		}
 	}
 }

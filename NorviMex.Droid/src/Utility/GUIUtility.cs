@@ -47,12 +47,12 @@ namespace NorviMex.Droid.Utility
             }
 
             // Despite the name, this applies a fade lasting 5000 ms to both entering and exiting.
-            Transition explode = new Fade();
-            explode.SetInterpolator(new PathInterpolator(0.4f, 0, 1, 1));
-            explode.SetDuration(5000);
+            Transition fade = new Fade();
+            fade.SetInterpolator(new PathInterpolator(0.4f, 0, 1, 1));
+            fade.SetDuration(5000);
 
-            window.ExitTransition = explode;
-            window.EnterTransition = explode;
+            window.ExitTransition = fade;
+            window.EnterTransition = fade;
         }
 
         public static int GetStatusBarHeight(Context caller)

@@ -88,7 +88,7 @@ namespace NorviMex.Droid.ViewModels
 
 			// The six flag reads inside this initializer depend on property order; reordering them
 			// silently swaps the flags.
-			NorviMexEvent event0 = new NorviMexEvent
+			NorviMexEvent restoredEvent = new NorviMexEvent
 			{
 				Id = id,
 				Name = name,
@@ -123,10 +123,10 @@ namespace NorviMex.Droid.ViewModels
 				// Only read when the leading marker is 1, matching the 1/0 marker written before
 				// the banner.
 				EventBanner banner = (source.ReadParcelable(Class.ClassLoader) as ParcelableEventBanner).Unpack();
-				event0.Banner = banner;
+				restoredEvent.Banner = banner;
 			}
 
-			this.packedEvent = event0;
+			this.packedEvent = restoredEvent;
 		}
 
 		/// <summary>

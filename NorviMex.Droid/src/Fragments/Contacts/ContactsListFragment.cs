@@ -184,14 +184,14 @@ namespace NorviMex.Droid.Fragments.Contacts
             filterSearchView.QueryHint = GetString(Resource.String.contact_filter_search_query_hint);
 
             // These events are C#, Xamarin MonoDroid doesn't provide these implementations :)
-            DotNetMenuItemOnActionExpandListener magicListener = new DotNetMenuItemOnActionExpandListener();
+            DotNetMenuItemOnActionExpandListener expandListener = new DotNetMenuItemOnActionExpandListener();
             // Collapsing the search view clears the filter, so the list never stays filtered with
             // no visible query.
-            magicListener.MenuItemActionCollapsed += OnFilterSearchViewClosed;
+            expandListener.MenuItemActionCollapsed += OnFilterSearchViewClosed;
             filterSearchView.QueryTextSubmit += OnFilterRequested;
 
             // This is the magic here, attach our event listeners (indirectly) to events we care about
-            MenuItemCompat.SetOnActionExpandListener(filterMenuItem, magicListener);
+            MenuItemCompat.SetOnActionExpandListener(filterMenuItem, expandListener);
         }
 
         public override void OnViewCreated(View view, Bundle savedInstanceState)

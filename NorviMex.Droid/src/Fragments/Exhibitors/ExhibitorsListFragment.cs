@@ -224,7 +224,7 @@ namespace NorviMex.Droid.Fragments.Exhibitors
 			base.OnDestroy();
 			// Subscriptions live until OnDestroy, or until the view is created again. Each
 			// ReloadExhibitors call adds more entries to this list.
-			subscriptions.ForEach(subscriptions => subscriptions.Dispose());
+			subscriptions.ForEach(subscription => subscription.Dispose());
 		}
 
 		void ReloadExhibitors()

@@ -37,8 +37,8 @@ namespace NorviMex.Droid.Utility.PicassoTransformations {
         /// Bitmap.
         /// </summary>
         public void OnBitmapLoaded(AndroidBitmap loadedBitmap, Picasso.LoadedFrom source) {
-            var bitmap = new BitmapDrawable(loadedBitmap);
-            targetView.Background = bitmap;
+            var drawable = new BitmapDrawable(loadedBitmap);
+            targetView.Background = drawable;
         }
 
         public void OnPrepareLoad(Drawable placeholderDrawable) {
