@@ -1295,7 +1295,7 @@ namespace NorviMex.Droid.Fragments
             // Ensure we have permission to use the microphone
             if (Build.VERSION.SdkInt >= BuildVersionCodes.M &&
                 ContextCompat.CheckSelfPermission(Activity, Android.Manifest.Permission.RecordAudio) !=
-                (int)Permission.Granted)
+                Permission.Granted)
             {
                 // Requested through the activity, so the result reaches this fragment only if the
                 // activity forwards OnRequestPermissionsResult.
@@ -1358,7 +1358,7 @@ namespace NorviMex.Droid.Fragments
         private void AddPictureToNote()
         {
             if (Build.VERSION.SdkInt >= BuildVersionCodes.M &&
-                ContextCompat.CheckSelfPermission(this.Activity, Android.Manifest.Permission.Camera) != (int)Permission.Granted)
+                ContextCompat.CheckSelfPermission(this.Activity, Android.Manifest.Permission.Camera) != Permission.Granted)
             {
                 ActivityCompat.RequestPermissions(this.Activity, new[] { Android.Manifest.Permission.Camera }, CameraPermissionRequestId);
             }

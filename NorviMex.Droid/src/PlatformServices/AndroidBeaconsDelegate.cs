@@ -64,7 +64,7 @@ namespace NorviMex.Droid.PlatformServices
 			get
 			{
 				// The cutoff is API level 19, even though the comment below mentions 4.3.
-				if ((int)Build.VERSION.SdkInt < 19)
+				if (Build.VERSION.SdkInt < BuildVersionCodes.Kitkat)
 				{
 					// Bluetooth low energy requires Android 4.3
 					return false;
@@ -83,7 +83,7 @@ namespace NorviMex.Droid.PlatformServices
 		{
 			// Runtime permissions exist only from API 23. Below that level, the permissions
 			// granted at install are assumed.
-			if ((int)Build.VERSION.SdkInt >= 23)
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
 			{
 				var unapprovedPermissions = BeaconPermissions.Where((permission) => ContextCompat.CheckSelfPermission(this.context, permission) != Android.Content.PM.Permission.Granted);
 				if (unapprovedPermissions.Any())

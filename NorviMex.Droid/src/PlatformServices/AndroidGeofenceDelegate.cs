@@ -75,7 +75,7 @@ namespace NorviMex.Droid.PlatformServices
 		public async Task InitializeAsync()
 		{
 			// Ask for runtime permissions on Android 6.0 or above
-			if ((int)Build.VERSION.SdkInt >= 23)
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
 			{
 				var unapprovedPermissions = LocationPermissions.Where((permission) => ContextCompat.CheckSelfPermission(this.context, permission) != global::Android.Content.PM.Permission.Granted);
 				if (unapprovedPermissions.Any())

@@ -123,7 +123,7 @@ namespace NorviMex.Droid.PlatformServices
 			                                     .SetContentIntent(pendingIntent);
 			// BigTextStyle is applied only from JellyBean on, so long contents can expand instead
 			// of being cut off to one line.
-			if ((int)Build.VERSION.SdkInt >= Convert.ToInt32(BuildVersionCodes.JellyBean) ) 
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBean) 
 			{
 				NotificationCompat.BigTextStyle style = new NotificationCompat.BigTextStyle();
 				style.BigText(contents);

@@ -29,7 +29,7 @@ namespace NorviMex.Droid.Utility
             {
                 appCompatButton.SupportBackgroundTintList = ColorStateList.ValueOf(buttonColor);
             }
-            else if ((int) Build.VERSION.SdkInt >= (int) BuildVersionCodes.Lollipop)
+            else if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 button.BackgroundTintList = ColorStateList.ValueOf(buttonColor);
             }

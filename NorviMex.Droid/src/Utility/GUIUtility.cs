@@ -30,7 +30,7 @@ namespace NorviMex.Droid.Utility
 
         public static void SetStatusBarColor(Context context, Window window, int id)
         {
-            if ((int)Build.VERSION.SdkInt >= (int) BuildVersionCodes.Lollipop)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 // Without this flag the window does not draw the status bar background, so the
                 // color would not show.
@@ -41,7 +41,7 @@ namespace NorviMex.Droid.Utility
 
         public static void ConfigureWindowEnterExitExplodeTransition(Window window)
         {
-            if ((int)Build.VERSION.SdkInt < (int) BuildVersionCodes.Lollipop)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
             {
                 return;
             }
@@ -76,7 +76,7 @@ namespace NorviMex.Droid.Utility
 
         public static void HideRevealEffect(View viewToHide, int centerX, int centerY, int initialRadius)
         {
-            if ((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.Lollipop)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
             {
                 return;
             }
@@ -93,7 +93,7 @@ namespace NorviMex.Droid.Utility
         public static void ShowRevealEffect(View viewToReveal, int centerX, int centerY,
             Animator.IAnimatorListener animationListener)
         {
-            if ((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.Lollipop)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
             {
                 return;
             }

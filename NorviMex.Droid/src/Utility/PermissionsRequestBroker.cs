@@ -40,7 +40,7 @@ namespace NorviMex.Droid.Utility
 
         public Task<IEnumerable<Permission>> RequestPermissionsAsync(IEnumerable<string> requestedPermissions)
         {
-            if ((int)Build.VERSION.SdkInt < (int) BuildVersionCodes.M)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.M)
             {
                 throw new InvalidOperationException("Permissions should not be requested on sdk versions lower than 23");
             }

@@ -64,7 +64,7 @@ namespace NorviMex.Droid.Utility.PicassoTransformations
 
             // The platform RenderScript blur requires API 17, so older devices use the compat
             // implementation.
-            if ((int) Build.VERSION.SdkInt >= (int) BuildVersionCodes.JellyBeanMr1)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1)
             {
                 RenderScriptBlurEffect.ApplyBlurEffect(context, destinationBitmap, blurRadius);
             }
