@@ -161,10 +161,9 @@ namespace NorviMex.Droid.DialogFragments
 				uiState.UserFilter = currentFilter;
 			}
 
-			const int loaderIndex = 0;
 			// InitLoader reuses an existing loader with this id after a configuration change
 			// instead of creating a new one.
-			eventsLoader = (Droid.Loaders.EventsLoader)LoaderManager.InitLoader (loaderIndex, null, this);
+			eventsLoader = (Droid.Loaders.EventsLoader)LoaderManager.InitLoader ((int)Loaders.Events, null, this);
 		}
 
 		public override void OnSaveInstanceState (Bundle outState)

@@ -336,7 +336,7 @@ namespace NorviMex.Droid.DialogFragments
 
             // With a two-minute cap, 30 seconds elapsed gives (30 * 100) / 120 = 25 percent
             // progress.
-            var maximumRecording = TimeSpan.FromMinutes(2.0);
+            var maximumRecording = TimeSpan.FromMinutes(MaxRecordingLengthInMinutes);
 
             double ellapsedSeconds = manifest.Length.Value.TotalSeconds;
             double maximumSeconds = maximumRecording.TotalSeconds;
