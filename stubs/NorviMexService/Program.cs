@@ -1,5 +1,5 @@
 // Stand-in for the NorviMex web service, for running and testing on this machine.
-// Serves, on 127.0.0.1, the routes that the 006 library's providers call, from the in-memory Store.
+// Serves, on 127.0.0.1, the routes that the NorviMex.Common library's providers call, from the in-memory Store.
 // Port: first argument, else NORVIMEX_SERVICE_PORT, else 5080 (0 picks a free port); the address is printed.
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;

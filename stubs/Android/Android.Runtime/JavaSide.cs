@@ -1,5 +1,5 @@
 // Stand-in for the Android platform (Mono.Android) for running on desktop .NET: the Java side of the bound libraries whose
-// Java classes show something (001's date and time pickers, 002's tap-target prompt), written here in C# because no Java
+// Java classes show something (CalraRio.MaterialDateTimePicker's date and time pickers, UKCONorrarix.MaterialTapTargetPrompt's tap-target prompt), written here in C# because no Java
 // runs here. JNIEnv hands a binding's calls on these classes to them; they call the app's listeners back the way Java
 // calls a managed object: through the connector handler that the [Register] of the listener's method names.
 using System;

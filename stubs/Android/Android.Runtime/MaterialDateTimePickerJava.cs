@@ -1,4 +1,4 @@
-// Stand-in for the Java side of 001's library (com.calrario.materialdatetimepicker) for running on desktop .NET: the date
+// Stand-in for the Java side of CalraRio.MaterialDateTimePicker's library (com.calrario.materialdatetimepicker) for running on desktop .NET: the date
 // and time picker dialog fragments. The view of each is a plain form: its fields, then OK and Cancel. OK tells the
 // listener the fields through its onDateSet / onTimeSet, as the Java dialog does, then dismisses the dialog.
 using System;

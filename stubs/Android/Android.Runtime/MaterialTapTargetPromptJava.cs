@@ -1,4 +1,4 @@
-// Stand-in for the Java side of 002's library (uk.co.norrarix.materialtaptargetprompt) for running on desktop .NET: the
+// Stand-in for the Java side of UKCONorrarix.MaterialTapTargetPrompt's library (uk.co.norrarix.materialtaptargetprompt) for running on desktop .NET: the
 // prompt's Builder. show() puts the prompt over the activity as a plain dialog: the primary and secondary texts, and in
 // place of the focal circle a view with the target's id. Tapping it hides the prompt and the tap goes on to the target
 // (as the focal area lets it through); back hides the prompt too. The hide listener hears of either as from Java.

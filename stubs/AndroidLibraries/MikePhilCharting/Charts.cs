@@ -1,4 +1,4 @@
-// Stand-in for the MikePhil.Charting classes (MPAndroidChart) that the 003 binding lacks, for running on desktop
+// Stand-in for the MikePhil.Charting classes (MPAndroidChart) that the MikePhil.Charting.Util binding lacks, for running on desktop
 // .NET: the bar chart keeps its data, description, axes and settings so a host can read them; nothing is drawn.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the Solnetra push SDK's BasePushMessageReceiver (not in the 005 binding) for running on desktop .NET:
+// Stand-in for the Solnetra push SDK's BasePushMessageReceiver (not in the Solnetra.Beacons binding) for running on desktop .NET:
 // a broadcast receiver that hands each intent it receives to OnMessageReceive. Nothing registers with a push service.
 using Android.Content;
 

@@ -1,5 +1,5 @@
 // Stand-in for OrangeGangsters.Swipy (the SwipyRefreshLayout library, Java package
-// com.brariren.github.swipyrefreshlayout.library, whose type registrations are 004) for running on desktop .NET:
+// com.brariren.github.swipyrefreshlayout.library, whose type registrations are in Java.Interop) for running on desktop .NET:
 // the layout keeps Refreshing and Direction (app:srl_direction of a layout, else Top); a swipe (SwipyStandIn.Swipe,
 // as no finger is here) in an allowed direction starts refreshing and tells the listener and the Refresh event.
 using System;

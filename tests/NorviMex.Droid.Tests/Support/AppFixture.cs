@@ -60,7 +60,7 @@ namespace NorviMex.Droid.Tests.Support
             service.StandardOutput.ReadToEndAsync();
 
             Trace.Listeners.Add(this);
-            // As Android does first: library resource ids become the app's (other tests may have used 008 earlier).
+            // As Android does first: library resource ids become the app's (other tests may have used NorviMex.Droid.Core earlier).
             ResourceIdManager.UpdateIdValues();
             Application.OnCreate();
             Pump();
