@@ -53,32 +53,26 @@ namespace NorviMex.Droid.WorkerFragments.Observables
 
 		public virtual void OnNext(TObserved value)
 		{
-			IObserver<TObserved>[] current = observers.ToArray();
-			for (int i = 0; i < current.Length; i++)
+			// Delivery runs over a copy of the list, so an observer that unsubscribes during
+			// delivery does not throw and does not cause the next observer to be skipped.
+			foreach (IObserver<TObserved> observer in observers.ToArray())
 			{
-				// Delivery runs over a copy of the list, so an observer that unsubscribes during
-				// delivery does not throw and does not cause the next observer to be skipped.
-				IObserver<TObserved> observer = current.ElementAtOrDefault(i);
 				observer?.OnNext(value);
 			}
 		}
 
 		public virtual void OnError(Exception error)
 		{
-			IObserver<TObserved>[] current = observers.ToArray();
-			for (int i = 0; i < current.Length; i++)
+			foreach (IObserver<TObserved> observer in observers.ToArray())
 			{
-				IObserver<TObserved> observer = current.ElementAtOrDefault(i);
 				observer?.OnError(error);
 			}
 		}
 
 		public virtual void OnCompleted()
 		{
-			IObserver<TObserved>[] current = observers.ToArray();
-			for (int i = 0; i < current.Length; i++)
+			foreach (IObserver<TObserved> observer in observers.ToArray())
 			{
-				IObserver<TObserved> observer = current.ElementAtOrDefault(i);
 				observer?.OnCompleted();
 			}
 		}
