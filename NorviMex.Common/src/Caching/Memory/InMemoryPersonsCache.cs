@@ -46,10 +46,10 @@ namespace NorviMex.Common.Caching.Memory
         /// Throws synchronously rather than returning a faulted task, so callers catching only on
         /// await will still see the exception at the call.
         /// </summary>
-        public Task<NorviMexProfile> GetCachedProfileAsync(string documentNumber)
+        public Task<NorviMexProfile> GetCachedProfileAsync(string username)
         {
-            // A null documentNumber matches profiles whose DocumentNumber is also null.
-            var profile = this.personsCache.FirstOrDefault(x => x.DocumentNumber == documentNumber);
+            // A null username matches profiles whose Username is also null.
+            var profile = this.personsCache.FirstOrDefault(x => x.Username == username);
             if (profile == null)
             {
                 throw new ResourceNotFoundException();
@@ -58,20 +58,20 @@ namespace NorviMex.Common.Caching.Memory
             return Task.FromResult(profile);
         }
 
-        public Task RemoveProfileFromCacheAsync(string documentNumber)
+        public Task RemoveProfileFromCacheAsync(string username)
         {
-            // Unknown document numbers are ignored; no exception is raised.
-            this.personsCache.RemoveAll(profile => profile.DocumentNumber == documentNumber);
+            // Unknown usernames are ignored; no exception is raised.
+            this.personsCache.RemoveAll(profile => profile.Username == username);
             return Task.FromResult(0);
         }
 
         /// <summary>
-        /// Keeps at most one profile per DocumentNumber; storing again replaces the old entry and
+        /// Keeps at most one profile per Username; storing again replaces the old entry and
         /// moves it to the end.
         /// </summary>
         public Task StoreProfileIntoCacheAsync(NorviMexProfile profile)
         {
-            this.personsCache.RemoveAll(person => person.DocumentNumber == profile.DocumentNumber);
+            this.personsCache.RemoveAll(person => person.Username == profile.Username);
             this.personsCache.Add(profile);
             return Task.FromResult(0);
         }
