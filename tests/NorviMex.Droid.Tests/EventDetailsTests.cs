@@ -16,6 +16,7 @@ using NorviMex.Common.DataModels;
 using NorviMex.Common.DataModels.Enumerations;
 using NorviMex.Common.DataModels.Requests;
 using NorviMex.Droid.Activities;
+using NorviMex.Droid.Activities.Contents;
 using NorviMex.Droid.Configuration;
 using NorviMex.Droid.Fragments;
 using NorviMex.Droid.Fragments.Schedule;
@@ -180,6 +181,10 @@ namespace NorviMex.Droid.Tests
             OpenDetails(1);
             Tap(Resource.Id.action_event_plans);
             Assert.Equal(new[] { "Plano del recinto" }, Texts(Resource.Id.name_label));
+
+            // A picture the service does not have is tried again a few times, then given up: the main queue goes idle.
+            app.Application.StartActivity(EventGalleryImageViewActivity.MakeIntent(app.Application, app.ServiceBase + "missing.png", "Plano general").AddFlags(ActivityFlags.NewTask));
+            Assert.True(StandIn.Pump(TimeSpan.FromSeconds(10)));
         }
 
         [Fact]

@@ -58,6 +58,12 @@ namespace NorviMex.Droid.Activities.Contents
         private IDisposable downloadSubscription;
 
         /// <summary>
+        /// A download that keeps failing is tried again this many times, then given up.
+        /// </summary>
+        private const int MaxDownloadRetries = 3;
+        private int downloadRetries;
+
+        /// <summary>
         /// Builds the intent that opens this screen. A null caller or empty URL throws before any
         /// intent is created.
         /// </summary>
@@ -154,12 +160,13 @@ namespace NorviMex.Droid.Activities.Contents
         }
 
         /// <summary>
-        /// Retries straight away with no delay or limit. The worker cleared its failed observable,
-        /// so this call starts a fresh request instead of replaying the error.
+        /// Retries straight away, up to MaxDownloadRetries times. The worker cleared its failed
+        /// observable, so this call starts a fresh request instead of replaying the error.
         /// </summary>
         private void OnFileDownloadError(Exception ex)
         {
-            FetchFileIntoLocalCache();
+            if (downloadRetries++ < MaxDownloadRetries)
+                FetchFileIntoLocalCache();
         }
 
         #region Inner Classes
