@@ -946,15 +946,18 @@ namespace NorviMex.Droid.Fragments
 			// stops.
 			StopSearchTimer();
 
+			var timerCts = new CancellationTokenSource();
 			try {
-				searchTimerCts = new CancellationTokenSource();
+				searchTimerCts = timerCts;
 				await Task.Delay(TimeSpan.FromSeconds(2), searchTimerCts.Token);
 				LoadContacts();
 			} catch (TaskCanceledException) {
 				// Ignore the cancellation result
 			} finally {
-				// Clears the field once this delay ends, whether it finished or was cancelled.
-				searchTimerCts = null;
+				// Clears the field once this delay ends, whether it finished or was cancelled,
+				// unless a later keystroke has already put its own delay there.
+				if (searchTimerCts == timerCts)
+					searchTimerCts = null;
 			}
 		}
 
