@@ -124,6 +124,24 @@ namespace NorviMex.Droid.Tests
             StandIn.Back();
             Pump();
             Assert.Equal($"{used + 1} of 50 contacts", Texts(Resource.Id.UsageRatingLabel).Single());
+
+            // With the list still open behind the home, she logs out and a new visitor, who has no saved event, signs up:
+            // his contacts screen lists the events to choose from.
+            app.Start(typeof(EventsActivity));
+            StandIn.OptionsMenu.PerformIdentifierAction(Resource.Id.LogOutMenuItem, 0);
+            Pump();
+            Tap(Resource.String.LogOut, text: true);
+            Tap(Resource.String.events_tab_mine, text: true);
+            Tap(Resource.Id.error_view_action);
+            Tap(Resource.String.no_text, text: true);
+            Type(Resource.Id.NameText, "Luis Pérez");
+            Type(Resource.Id.EmailText, $"luis.{Guid.NewGuid():N}@example.com");
+            Type(Resource.Id.PasswordText, "Visitor2025!");
+            Tap(Resource.Id.RegistrationButton);
+            StandIn.Back();
+            Pump();
+            Assert.IsType<ContactsActivity>(StandIn.ForegroundActivity);
+            Assert.Empty(Texts(Resource.Id.UsageRatingLabel));
         }
 
         [Fact]

@@ -600,10 +600,10 @@ namespace NorviMex.Droid.Fragments
 			var prefs = Activity.GetSharedPreferences(PreferencesFile, Con.FileCreationMode.Private);
 			var currentUser = authStore.CachedProfile.Username;
 			// -1 when this user has no saved event, which sends the manifest list through its
-			// no-anchored-event path.
+			// no-anchored-event path, even when the user before had a list open.
 			anchoredEventId = prefs.GetLong($"{currentUser}_{AnchoredEventIdPreference}", -1);
 
-			switch (uiState.DisplayStage) {
+			switch (anchoredEventId < 0 ? DisplayStages.Manifests : uiState.DisplayStage) {
 				case DisplayStages.Manifests:
 					LoadContactManifests();
 					break;
