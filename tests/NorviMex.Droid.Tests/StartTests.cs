@@ -182,8 +182,12 @@ namespace NorviMex.Droid.Tests
             app.Start(typeof(EventsActivity));
             StandIn.OptionsMenu.PerformIdentifierAction(Resource.Id.search, 0);
             Pump();
-            View<Android.Support.V7.Widget.SearchView>(Resource.Id.search_public_events).SetQuery("Expo", true);
+            // A search sent while an earlier one is still on its way: only its own results are listed.
+            var search = View<Android.Support.V7.Widget.SearchView>(Resource.Id.search_public_events);
+            search.SetQuery("Foro", true);
+            search.SetQuery("Expo", true);
             Pump();
+            Assert.Equal(new[] { "Expo Insumos", "Expo Moda Textil" }, Titles());
             StandIn.OptionsMenu.PerformIdentifierAction(Resource.Id.filter, 0);
             Pump();
 

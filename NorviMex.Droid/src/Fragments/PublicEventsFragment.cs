@@ -227,8 +227,8 @@ namespace NorviMex.Droid.Fragments
 
 		/// <summary>
 		/// Replaces the adapter with an empty one and streams matching events into it one by one.
-		/// The previous subscription is overwritten without being disposed, so an earlier search
-		/// can still add rows.
+		/// The previous search's subscription is disposed first, so its rows cannot reach the new
+		/// list.
 		/// </summary>
 		public void TextSubmit(object s, EventArgs e)
 		{
@@ -236,6 +236,7 @@ namespace NorviMex.Droid.Fragments
 			eventsAdapter = new EventsAdapter (Activity);
 			eventsList.SetAdapter (eventsAdapter);
 			eventsWorkerFragment = navActivity.WorkerFragment;
+			eventListSubscription?.Dispose ();
 			eventListSubscription = eventsWorkerFragment.GetEventName(query)
 									   .Subscribe (OnEventListArrived,
 			                               OnEventListError,
