@@ -170,8 +170,8 @@ namespace NorviMex.Droid.Loaders
         public Boolean IsTogglingStatus { get; private set; }
         public async void ActivateQuestion(long questionId)
         {
-            // Thrown synchronously before the first await, so the caller sees it directly instead
-            // of as a failed response.
+            // In an async void method this throw reaches the synchronization context, not the
+            // caller; QuestionFragment disables its button until the toggle's result arrives.
             if (this.IsTogglingStatus)
                 throw new InvalidOperationException("Already toggling the question status");
 
@@ -203,9 +203,7 @@ namespace NorviMex.Droid.Loaders
             try
             {
                 await this.questionsProvider.DisableQuestionAsync(questionId);
-                // NewQuestionStatus is true even when deactivating, so it marks success rather
-                // than the question's resulting state.
-                response = new QuestionStatusResponse(true);
+                response = new QuestionStatusResponse(false);
             }
             catch (Exception e)
             {
