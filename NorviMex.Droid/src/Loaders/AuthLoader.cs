@@ -52,7 +52,8 @@ namespace NorviMex.Droid.Loaders
 		/// </summary>
 		public async void PerformLogin(string username, string password)
 		{
-			// This guard throws straight to the caller because it runs before the first await.
+			// In an async void method this throw reaches the synchronization context, not the
+			// caller; LoginActivity checks IsLoggingIn before it calls.
 			if (IsLoggingIn == true)
 			    throw new InvalidOperationException("Login operation already in progress");
 
