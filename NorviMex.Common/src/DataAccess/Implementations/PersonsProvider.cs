@@ -153,14 +153,8 @@ namespace NorviMex.Common.DataAccess.Implementations
             var request = new HttpRequestMessage(HttpMethod.Post, url);
             request.Headers.Add("X-NORVIMEX-TOKEN", token);
 
-            HttpResponseMessage response = null;
-            // A timeout or WebException is swallowed and the contact is not added, with no error
-            // raised. The other exceptions from the request processor still propagate.
-            try
-            {
-                response = await requestProcessor.SendHTTPRequestAsync(request);
-            }
-            catch(Exception ex) when (ex is WebException || ex is TaskCanceledException) { }
+            // A timeout or a network error reaches the caller, as every other failure does.
+            var response = await requestProcessor.SendHTTPRequestAsync(request);
 
             if (response != null)
             {
