@@ -81,12 +81,13 @@ namespace NorviMex.Droid.Utility
                 return;
             }
 
-            // The view must be visible for the circle to shrink; it stays visible once the
-            // animation ends.
+            // The view must be visible for the circle to shrink; it is hidden once the animation
+            // ends.
             viewToHide.Visibility = ViewStates.Visible;
             Animator animator = ViewAnimationUtils.CreateCircularReveal(viewToHide,
                 centerX, centerY, initialRadius, 0);
             animator.SetDuration(350);
+            animator.AnimationEnd += (sender, args) => viewToHide.Visibility = ViewStates.Invisible;
             animator.Start();
         }
 

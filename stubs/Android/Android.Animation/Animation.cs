@@ -9,12 +9,13 @@ namespace Android.Animation
     {
         readonly List<IAnimatorListener> listeners = new List<IAnimatorListener>();
         public void AddListener(IAnimatorListener listener) => listeners.Add(listener);
+        public event System.EventHandler AnimationEnd;
         public virtual Animator SetDuration(long duration) => this;
         /// <summary>Runs at once: the listeners hear the start now and the end on the main queue.</summary>
         public virtual void Start()
         {
             foreach (var l in listeners.ToList()) l.OnAnimationStart(this);
-            MainLoop.Post(() => { foreach (var l in listeners.ToList()) l.OnAnimationEnd(this); });
+            MainLoop.Post(() => { foreach (var l in listeners.ToList()) l.OnAnimationEnd(this); AnimationEnd?.Invoke(this, System.EventArgs.Empty); });
         }
 
         public interface IAnimatorListener : IJavaObject
