@@ -134,8 +134,9 @@ namespace NorviMex.Droid.PlatformServices
 		/// </summary>
 		public async void ClearAllGeofences()
 		{
-			// If no fence IDs are cached, the method returns early and does not connect.
-			if (!this.addedFenceIds.Any())
+			// If no fence IDs are cached, or Play Services is missing, the method returns early and
+			// does not connect.
+			if (!this.addedFenceIds.Any() || !this.IsGeofencingAvailable)
 			{
 				return;
 			}
@@ -148,8 +149,7 @@ namespace NorviMex.Droid.PlatformServices
 
 		public async void StartMonitoringGeofence(double latitude, double longitude, double radiusInMeters, string fenceId)
 		{
-			// When Play Services is missing, this fails silently, whereas the removal methods
-			// throw.
+			// When Play Services is missing, this does nothing, as the removal methods do.
 			if (!this.IsGeofencingAvailable)
 			{
 				return;
@@ -196,6 +196,11 @@ namespace NorviMex.Droid.PlatformServices
 			if (string.IsNullOrEmpty(fenceId))
 			{
 				throw new ArgumentNullException(nameof(fenceId));
+			}
+
+			if (!this.IsGeofencingAvailable)
+			{
+				return;
 			}
 
 			await this.EnsureGoogleAPIClientIsAvailable();
