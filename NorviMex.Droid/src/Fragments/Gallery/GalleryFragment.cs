@@ -172,6 +172,12 @@ namespace NorviMex.Droid.Fragments.Gallery
             // Retrieve instance of worker fragment.
             workerFragment = host.WorkerDetailFragment;
 
+            // A view made again has an empty grid: subscribing again replays the pages received so
+            // far into it, instead of fetching only the next one.
+            albumPagesSubscription?.Dispose();
+            exceptionsSubscription?.Dispose();
+            albumPagesStream = null;
+            lastDownloadedPage = null;
             FetchNextAlbumPage();
         }
 
@@ -186,8 +192,8 @@ namespace NorviMex.Droid.Fragments.Gallery
         }
 
         /// <summary>
-        /// On the first call this subscribes to the data and fault streams; after that it only asks
-        /// the worker fragment for the next page.
+        /// On the first call for a view this subscribes to the data and fault streams; after that it
+        /// only asks the worker fragment for the next page.
         /// </summary>
         private void FetchNextAlbumPage()
         {
