@@ -131,13 +131,7 @@ namespace NorviMex.Droid.Tests
             StandIn.OptionsMenu.PerformIdentifierAction(Resource.Id.LogOutMenuItem, 0);
             Pump();
             Tap(Resource.String.LogOut, text: true);
-            Tap(Resource.String.events_tab_mine, text: true);
-            Tap(Resource.Id.error_view_action);
-            Tap(Resource.String.no_text, text: true);
-            Type(Resource.Id.NameText, "Luis Pérez");
-            Type(Resource.Id.EmailText, $"luis.{Guid.NewGuid():N}@example.com");
-            Type(Resource.Id.PasswordText, "Visitor2025!");
-            Tap(Resource.Id.RegistrationButton);
+            SignUpFromMyEvents();
             StandIn.Back();
             Pump();
             Assert.IsType<ContactsActivity>(StandIn.ForegroundActivity);

@@ -162,13 +162,7 @@ namespace NorviMex.Droid.Tests
         public void MyEventsOfANewlyRegisteredUserSayThereAreNoneAndLeadToThePublicEvents()
         {
             app.Start(typeof(EventsActivity));
-            Tap(Resource.String.events_tab_mine, text: true);
-            Tap(Resource.Id.error_view_action);
-            Tap(Resource.String.no_text, text: true);
-            Type(Resource.Id.NameText, "Luis Pérez");
-            Type(Resource.Id.EmailText, $"luis.{Guid.NewGuid():N}@example.com");
-            Type(Resource.Id.PasswordText, "Visitor2025!");
-            Tap(Resource.Id.RegistrationButton);
+            SignUpFromMyEvents();
 
             Assert.Equal(Str(Resource.String.MyEventsNoneAvailableMessage), Text(Resource.Id.error_view_text));
             Assert.Equal(Str(Resource.String.ViewEventsActionButtonLabel), Text(Resource.Id.error_view_action));

@@ -178,6 +178,18 @@ namespace NorviMex.Droid.Tests.Support
 
         public static void Type(int id, string text) => View<TextView>(id).Text = text;
 
+        /// <summary>On the home, signs a new visitor up from the "My events" tab's login prompt.</summary>
+        public static void SignUpFromMyEvents()
+        {
+            Tap(Resource.String.events_tab_mine, text: true);
+            Tap(Resource.Id.error_view_action);
+            Tap(Resource.String.no_text, text: true);
+            Type(Resource.Id.NameText, "Luis Pérez");
+            Type(Resource.Id.EmailText, $"luis.{Guid.NewGuid():N}@example.com");
+            Type(Resource.Id.PasswordText, "Visitor2025!");
+            Tap(Resource.Id.RegistrationButton);
+        }
+
         public override void Write(string message) => WriteLine(message);
 
         public override void WriteLine(string message) { if (message?.StartsWith("Application component ") == true) failures.Enqueue(message); }
